@@ -1,0 +1,8 @@
+namespace De.Selmerex.CncGraF.Entries
+{
+	internal interface I_Entry
+	{
+		void Show();
+		void Close();
+	}
+}

@@ -1,0 +1,74 @@
+using System;
+
+namespace De.Selmerex.Grf4
+{
+	
+	/// <summary>
+	/// Beschreibungs der Grafen für XmlNode.
+	/// </summary>
+	public class C_GrfNode
+	{
+		/// <summary>
+		/// Element names of the file format; renaming one breaks reading of files that were already
+		/// saved.
+		/// </summary>
+		public const string Grf = "Grf";
+		public const string Header = "Header";
+		public const string Product = "Product";
+		public const string Autor = "Autor";
+		public const string Version = "Version";
+		public const string Polygon = "Polygon";
+		/// <summary>
+		/// Bytes, BytesLength, ToolSequence, XYZTypeOfFirstPolygon and the axis names are not
+		/// written or read by Grf4Writer or Grf4Reader.
+		/// </summary>
+		public const string Bytes = "Bytes";
+		public const string BytesLength = "BytesLength";
+		public const string VectorList = "VectorList";
+		public const string DrillList = "DrillList";
+		public const string RadiusList = "RadiusList";
+		public const string Tools = "Tools";
+		public const string ToolProperty = "ToolProperty";
+		public const string ToolSequence = "ToolSequence";
+		public const string PolygonCount = "PolygonCount";
+		public const string PolygonTotal = "PolygonTotal";
+		public const string ActiveTools = "ActiveTools";
+		public const string G41G42Tools = "G41G42Tools";
+		
+		public const string Axis4InGrad = "Axis4InGrad";
+		public const string DeviationAxis = "DeviationAxis";
+		
+		public const string XYZTypeOfFirstPolygon = "XYZTypeOfFirstPolygon";
+		
+		public const string ZeroPoint = "ZeroPoint";
+		public const string X = "X";
+		public const string Y = "Y";
+		public const string Z = "Z";
+		public const string A = "A";
+		public const string T = "T";
+		public const string MaterialHeight = "MaterialHeight";
+		public const string ToolLength = "ToolLength";
+		
+		public const string Factor = "Factor";
+		public const string FactorType = "FactorType";
+		public const string Unit = "Unit";
+		public const string Offset = "Offset";
+		
+		public const string DataFrom = "DataFrom";
+		
+		/// <summary>
+		/// Inner element names holding the polygons of each list; each pairs with a list name such
+		/// as VectorList.
+		/// </summary>
+		public const string Vectors = "Vectors";
+		public const string RadiusVectors = "RadiusVectors";
+		public const string Drills = "Drills";
+		
+		/// <summary>
+		/// Standardkonstruktor
+		/// </summary>
+		public C_GrfNode()
+		{
+		}	
+	}
+}
