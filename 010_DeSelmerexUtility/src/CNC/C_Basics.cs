@@ -6,6 +6,7 @@ namespace De.Selmerex.Utility.CNC
 	public class C_Basics
 	{
 		public const int ReadBytes = 800;
+		public const double C_PIBy2 = Math.PI / 2;
 
 		public C_Basics()
 		{

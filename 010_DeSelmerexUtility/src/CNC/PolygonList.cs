@@ -27,7 +27,7 @@ namespace De.Selmerex.Utility.CNC
 		//Werte werden nach jedem geanderten NC-File neu ermittelt
 		Dimension myDimension;
 		bool myKnowUnit;
-		DataFrom myDataFrom = DataFrom.File;
+		DataFrom myDataFrom = DataFrom.Undefined;
 		double myDistanceBetweenPiontAndLine;
 		DeviationAxis myDeviationAxis;
 		byte[] myBytes;
@@ -577,7 +577,7 @@ namespace De.Selmerex.Utility.CNC
 
                 polygonReader.Close();
 
-                File.Delete(myTempFile);
+                System.IO.File.Delete(myTempFile);
             }
 		}
 

@@ -3,7 +3,6 @@ namespace De.Selmerex.Utility.CNC
 	using System;
 	using System.Collections;
 	using System.Xml.Serialization;
-	using De.Selmerex.Utility.Programm;
 
 	[Serializable]
 	public class Txx : System.ICloneable

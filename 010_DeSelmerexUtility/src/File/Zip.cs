@@ -4,7 +4,7 @@ namespace De.Selmerex.Utility.File
 	using System.IO;
 	using System.Runtime;
 	using ICSharpCode.SharpZipLib;
-	using ICSharpCode.SharpZipLib.Checksums;
+	using ICSharpCode.SharpZipLib.Checksum;
 	using ICSharpCode.SharpZipLib.Zip;
 	
 

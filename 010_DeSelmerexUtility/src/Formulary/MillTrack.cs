@@ -3,6 +3,7 @@ namespace De.Selmerex.Utility.Formulary
 	using System;
 	using System.Drawing;
 	using De.Selmerex.Utility.CNC;
+	using CNC = De.Selmerex.Utility.CNC.C_Basics;
 
 	public class MillTrack
 	{
