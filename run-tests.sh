@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 flock /tmp/cnc-build.lock dotnet build CncGraF.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 for s in stubs/*/build.sh; do
-  [ -f "$s" ] && { bash "$s" "$PWD/bin" || exit 1; }
+  bash "$s" "$PWD/bin" && bash "$s" "$PWD/tests/CncGraF.Tests/bin" || exit 1
 done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xml=$(mktemp)

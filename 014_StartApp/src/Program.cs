@@ -12,8 +12,8 @@ namespace StartApp
 			var config=Config.Load();
 
 			// Exact, case-sensitive match: any other version string, including null, opens the
-			// setup tool instead of the application.
-			if (!config.Started || config.ShowThisDialogBevorAppStart || config.CNCVersion!="V5.05 Build 111031")
+			// setup tool instead of the application. hc.exe writes this version (cnc.exe's).
+			if (!config.Started || config.ShowThisDialogBevorAppStart || config.CNCVersion!="V3.06 Build 111118")
 			{
 				try
 				{

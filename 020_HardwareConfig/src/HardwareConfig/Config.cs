@@ -17,8 +17,8 @@ namespace HardwareConfig
     private bool myStarted = false;
     private bool myShowThisDialogBevorAppStart = false;
     public readonly string ConfigFile = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Tarnwerk Systems\\NC-TARN(Y)\\hc.xml";
-    public readonly string AppFile = string.Format("{0}\\cnc.exe", Application.StartupPath);
-    public readonly string HCFile = Application.StartupPath + "\\hc.exe";
+    public readonly string AppFile = Path.Combine(Application.StartupPath, "cnc.exe");
+    public readonly string HCFile = Path.Combine(Application.StartupPath, "hc.exe");
     private string myCNCVersion = "";
     /// <summary>
     /// -1 means no hardware; 0 and 1 are indexes into the dialog's list.
@@ -117,8 +117,7 @@ namespace HardwareConfig
     }
 
     /// <summary>
-    /// Errors are ignored. The writer does not create the folder, so nothing is written until it
-    /// exists.
+    /// Errors are ignored. The writer does not create the folder, so it is created first.
     /// </summary>
     public static void Save(Config aConfig)
     {
@@ -126,6 +125,7 @@ namespace HardwareConfig
       try
       {
         XmlSerializer objSerializer = new XmlSerializer(typeof(Config));
+        Directory.CreateDirectory(Path.GetDirectoryName(aConfig.ConfigFile));
         objXMLWriter = new XmlTextWriter(aConfig.ConfigFile, null);
         objXMLWriter.Formatting = Formatting.Indented;
         objXMLWriter.IndentChar = ' ';

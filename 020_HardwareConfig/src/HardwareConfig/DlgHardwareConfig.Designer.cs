@@ -28,6 +28,8 @@ namespace HardwareConfig
 		private void InitializeComponent()
 		{
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DlgHardwareConfig));
+      this.components = new System.ComponentModel.Container();
+      this.imageListTest = new System.Windows.Forms.ImageList(this.components);
       this.labelHardware = new System.Windows.Forms.Label();
       this.comboBoxHardwareList = new System.Windows.Forms.ComboBox();
       this.buttonOK = new System.Windows.Forms.Button();
@@ -67,8 +69,15 @@ namespace HardwareConfig
       // 
       resources.ApplyResources(this.buttonTest, "buttonTest");
       this.buttonTest.Name = "buttonTest";
+      this.buttonTest.ImageList = this.imageListTest;
       this.buttonTest.UseVisualStyleBackColor = true;
       this.buttonTest.Click += new System.EventHandler(this.buttonTest_Click);
+      // 
+      // imageListTest: 0 controller found, 1 none
+      // 
+      this.imageListTest.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+      this.imageListTest.Images.Add((System.Drawing.Image)(resources.GetObject("imageListTest.Images")));
+      this.imageListTest.Images.Add((System.Drawing.Image)(resources.GetObject("imageListTest.Images1")));
       // 
       // buttonStartSoftware
       // 
@@ -141,5 +150,6 @@ namespace HardwareConfig
     private System.Windows.Forms.Button buttonApply;
     private System.Windows.Forms.Panel panelImnfo;
     private System.Windows.Forms.Label labelInfo;
+    private System.Windows.Forms.ImageList imageListTest;
 	}
 }

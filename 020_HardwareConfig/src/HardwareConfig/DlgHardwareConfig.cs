@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using De.Selmerex.Utility;
+using WMI = De.Selmerex.Utility.WMI;
 
 namespace HardwareConfig
 {
