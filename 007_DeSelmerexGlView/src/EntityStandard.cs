@@ -1,13 +1,11 @@
 using System;
 using System.Drawing;
 using gl = OpenGL.gl;
-using utility;
 using De.Selmerex.GlView.Geometry;
 
 namespace De.Selmerex.GlView
 {
 	using De.Selmerex.GlView.Standard;
-	using De.Selmerex.GlView.Professional;
 	namespace Standard
 	{
 		/// <summary>

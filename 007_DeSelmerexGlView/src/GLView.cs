@@ -20,7 +20,12 @@ namespace De.Selmerex.GlView
             ZoomArea,
             ZoomPiece,
             ZoomPoly,
-            NoZoom
+            NoZoom,
+            // The names the main program's callers use for these values.
+            All = ZoomAll, ALL = ZoomAll,
+            area = ZoomArea,
+            GetZCenter = ZoomPoly,
+            None = NoZoom, NoChange = NoZoom, Normal = NoZoom, only = NoZoom, Redraw = NoZoom, Tools = NoZoom, UserState = NoZoom
         };
 
         #region properties
@@ -673,7 +678,7 @@ namespace De.Selmerex.GlView
         {
             ArcCircle acCircle = new ArcCircle();
 
-            acCircle.CreateCI(new Polygon(0, 0, 0, 0), 1, ArcDetail._1degree);
+            acCircle.CreateCI(new Polygon(0, 0, 0, 0), 1, ArcDetail.VeryHigh);
             rcPoints = acCircle.GetArrayList();
         }
 

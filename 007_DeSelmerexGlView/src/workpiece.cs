@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using gl = OpenGL.gl;
-using remark;
 
 namespace De.Selmerex.GlView
 {
 	using De.Selmerex.GlView.Geometry;
 	using De.Selmerex.GlView.Standard;
-	using De.Selmerex.GlView.Professional;
 	namespace Standard
 	{
 		/// <summary>

@@ -217,7 +217,7 @@ namespace De.Selmerex.GlView.Nurbs
             float deltaAngle = (float)(this.deltaAngle * Math.PI / 180.0f);
 
             subdivisions = Arc.NumberOfSegments(radius, deltaAngle,
-                            chordalErr, Formulary.ArcDetail.Highest);
+                            chordalErr, Utility.Formulary.ArcDetail.Max);
            
             return subdivisions;
         }

@@ -112,13 +112,13 @@ namespace De.Selmerex.GlView.Nurbs
         {
             //generiere kompatible Kurvenabschnitte
             uSubdivision = Arc.NumberOfSegments(baseRadius, 2.0f * (float)Math.PI * (uEnd - uStart),
-                            chordalErr, Formulary.ArcDetail.Highest);
+                            chordalErr, Utility.Formulary.ArcDetail.Max);
 
             int n1 = Arc.NumberOfSegments(baseRadius, 2.0f * (float)Math.PI * (uEnd - uStart),
-                            chordalErr, Formulary.ArcDetail.Highest);
+                            chordalErr, Utility.Formulary.ArcDetail.Max);
 
             int n2 = Arc.NumberOfSegments(topRadius, 2.0f * (float)Math.PI * (uEnd - uStart),
-                            chordalErr, Formulary.ArcDetail.Highest);
+                            chordalErr, Utility.Formulary.ArcDetail.Max);
 
             // The loop runs counter-clockwise in (u, v): bottom, right side, top backwards, left
             // side down.

@@ -55,7 +55,7 @@ namespace De.Selmerex.GlView.Standard
         /// <summary>
         /// patent approach for solving number of segments on arc when refining vertices
         /// </summary>
-        private ArcDetail mySolution=ArcDetail.Round;
+        private ArcDetail mySolution=ArcDetail.Low;
 
         /// <summary>
         /// constructor initializing property fields value including transformation
@@ -462,6 +462,13 @@ namespace De.Selmerex.GlView.Standard
         /// <param name="color"></param>
         public Circle(float xCenter, float yCenter, float zCenter, float radius, Color color) : base(xCenter, yCenter, zCenter,radius, 0f, 360f, (Transformation)null, color) 
         {			
+        }
+
+        /// <summary>
+        /// constructor of a circle about the origin with no transformation
+        /// </summary>
+        public Circle(float radius, Color color) : this(0f, 0f, 0f, radius, color)
+        {
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace De.Selmerex.GlView.Standard
                   float startAngle, float endAngle,
                   float weight, ushort pattern,
                   Color color)
-            : base(xCenter, yCenter, 0, radius, startAngle, endAngle, null, color)
+            : base(xCenter, yCenter, 0, radius, startAngle, endAngle, (Geometry.Transformation)null, color)
         {
 			this . weight = weight;
             this.pattern = pattern;
@@ -35,7 +35,7 @@ namespace De.Selmerex.GlView.Standard
                   float startAngle, float endAngle,
                   float weight, 
                   Color color)
-            : base(xCenter, yCenter, 0, radius, startAngle, endAngle, null, color)
+            : base(xCenter, yCenter, 0, radius, startAngle, endAngle, (Geometry.Transformation)null, color)
         {
             this . weight = weight;
             // All 16 bits set means a solid line.
