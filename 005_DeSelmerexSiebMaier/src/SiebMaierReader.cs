@@ -25,7 +25,7 @@ namespace De.Selmerex.SiebMaier
         {	
 			// The drill list and the writer share the temp file: the writer fills it, and the list
 			// is returned by GetDrills.
-			myPolygonList = new PolygonList(aTempFile, Dimension.Metric, false);
+			myPolygonList = new PolygonList(aTempFile, Dimension.Level2D, false);
 			myPolygonList.LoadExactly = false;
 			myWriter = new PolygonWriter(aTempFile);
 

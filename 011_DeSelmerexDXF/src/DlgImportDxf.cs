@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using De.Selmerex.CIO;
-using De.Selmerex.Menu;
 using De.Selmerex.Help;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using De.Selmerex.GlView;
-using De.Selmerex.GlView.File;
 using De.Selmerex.GlView.Standard;
 using System.Windows.Forms;
 

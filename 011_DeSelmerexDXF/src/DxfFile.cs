@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.CIO;
 using De.Selmerex.GlView;
 using De.Selmerex.GlView.Standard;
-using De.Selmerex.Friendly;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility;
 

@@ -1,4 +1,3 @@
-using De.Selmerex.GlView.ImportDXF;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Help;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using De.Selmerex.List;
-using De.Selmerex.CNCFont;
 
 namespace De.Selmerex.DXF
 {

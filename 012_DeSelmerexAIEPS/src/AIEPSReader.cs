@@ -1,11 +1,9 @@
 using System;
 using De.Selmerex.Utility.Formulary;
 using System.Drawing;
-using De.Selmerex.Utility.File.Ini;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.File.Txt;
-using De.Selmerex.Utility.Compare;
 using De.Selmerex.AIEPS;
 
 namespace De.Selmerex.AIEPS
@@ -52,7 +50,7 @@ namespace De.Selmerex.AIEPS
         {
             myProperties = aProperties;
             myBezier = new Bezier(aProperties.ArcSolution);
-            myPolygonList = new PolygonList(aTempFile, Dimension.MM, true);
+            myPolygonList = new PolygonList(aTempFile, Dimension.Level2D, true);
             myWriter = new PolygonWriter(aTempFile);
         }
 

@@ -1,6 +1,5 @@
 using De.Selmerex.AIEPS;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.File.Ini;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.Parser;
 using System.Windows.Forms;

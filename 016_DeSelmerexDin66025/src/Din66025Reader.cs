@@ -8,7 +8,6 @@ using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.File.Txt;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Help;
-using De.Selmerex.Properties;
 
 #endregion
 
@@ -105,10 +104,10 @@ namespace De.Selmerex.Din66025
       myMxx          = new Mxx(myProperties);
       myArc          = new De.Selmerex.Utility.Formulary.Arc(myProperties.ArcSolution);
       myPolygonList  = new PolygonList(myTempFile,
-                                       Dimension.D3,
+                                       Dimension.Level3D,
                                        myProperties.Axis4InGrad,
                                        true);
-      myPolygonList.DataFrom = DataFrom.DIN_66025; 
+      myPolygonList.DataFrom = DataFrom.Din66025; 
       myG87          = new G87(myProperties);
       myG86          = new G86();
       myG84          = new G84();
@@ -156,15 +155,15 @@ namespace De.Selmerex.Din66025
 
         // In 4-axis data the axis that never carried a non-zero value is chosen as deviation axis;
         // if neither X nor Y did, Y wins because it is set last.
-        if ( myPolygonList.GetDimension() == Dimension.D4 )
+        if ( myPolygonList.GetDimension() == Dimension.Level4D )
         {
           if (myXAxis == false)
           {
-            myPolygonList.DeviationAxis = DeviationAxis.X;
+            myPolygonList.DeviationAxis = DeviationAxis.AToX;
           }
           if (myYAxis == false)
           {
-            myPolygonList.DeviationAxis = DeviationAxis.Y;
+            myPolygonList.DeviationAxis = DeviationAxis.AToY;
           }
         }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using De.Selmerex.TextBoxEx;
-using De.Selmerex.Labelgradient;
+using De.Selmerex.TextBox;
+using LabelGradient;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.Formulary;
 

@@ -1,8 +1,8 @@
 using System.Collections;
 using System.Windows.Forms;
-using De.Selmerex.TextBoxEx;
+using De.Selmerex.TextBox;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Labelgradient;
+using LabelGradient;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.Formulary;
 

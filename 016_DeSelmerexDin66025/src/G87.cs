@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using De.Selmerex.TextBoxEx;
+using De.Selmerex.TextBox;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Labelgradient;
+using LabelGradient;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.Formulary;
 

@@ -213,16 +213,16 @@ namespace De.Selmerex.Din66025
 			// Unknown values fall back to the factor for high.
 			switch((int)myDinProperties.ArcSolution)
 			{
-				case (int)ArcDetail.high:
+				case (int)ArcDetail.VeryHigh:
 					return 2;
 	
-				case (int)ArcDetail.medium:
+				case (int)ArcDetail.High:
 					return 5;
 					
-				case (int)ArcDetail.low:
+				case (int)ArcDetail.Medium:
 					return 8;
 					
-				case (int)ArcDetail.superlow:
+				case (int)ArcDetail.Low:
 					return 16;
 					
 				default:

@@ -22,10 +22,10 @@ namespace De.Selmerex.Grf4
         private int myFactorType;
 
         /// <summary>
-        /// The radius-correction list is built with Dimension.XY, while vectors and drills use the
+        /// The radius-correction list is built with Dimension.Level2D, while vectors and drills use the
         /// default constructor.
         /// </summary>
-        private De.Selmerex.Utility.CNC.PolygonList myRadiusCorrection = new De.Selmerex.Utility.CNC.PolygonList(De.Selmerex.Utility.CNC.Dimension.XY);
+        private De.Selmerex.Utility.CNC.PolygonList myRadiusCorrection = new De.Selmerex.Utility.CNC.PolygonList(De.Selmerex.Utility.CNC.Dimension.Level2D);
         private De.Selmerex.Utility.CNC.PolygonList myVectors = new De.Selmerex.Utility.CNC.PolygonList();
         private De.Selmerex.Utility.CNC.PolygonList myDrills = new De.Selmerex.Utility.CNC.PolygonList();
 

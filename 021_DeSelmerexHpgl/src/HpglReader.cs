@@ -44,7 +44,7 @@ namespace De.Selmerex.Hpgl {
 		public HpglReader (HpglProperties aProperties, string aTempFile) {
 			myProperties = aProperties;
 			// The list and the writer are given the same temp file.
-			myPolygonList = new PolygonList(aTempFile , Dimension.X, false);
+			myPolygonList = new PolygonList(aTempFile , Dimension.Level2D, false);
 			myPolygonList.LoadExactly = false; 
 			myWriter = new PolygonWriter(aTempFile);
 		}

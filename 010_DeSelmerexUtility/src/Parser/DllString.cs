@@ -20,11 +20,11 @@ namespace De.Selmerex.Utility.Parser
 			return (float)StrToD(aString);
 		}
 
-		public static long StrToL(string aString)
+		public static int StrToL(string aString)
 		{
 			string s = Leading(aString, false);
-			long l;
-			return long.TryParse(s, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out l) ? l : 0;
+			int l;
+			return int.TryParse(s, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out l) ? l : 0;
 		}
 
 		private static string Leading(string aString, bool aFloat)

@@ -83,7 +83,7 @@ namespace De.Selmerex.PolygonRoute.Correction
                 myMDirection = MillingDirection.MDirection.Clockwise;
             }
 
-            if (aToolProperty.RadiusType == RadiusType.None)
+            if (aToolProperty.RadiusType == RadiusType.Inside)
             {
                 if (myMDirection == MillingDirection.MDirection.Clockwise) return true;
                 else return false;

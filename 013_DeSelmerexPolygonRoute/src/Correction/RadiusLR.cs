@@ -27,11 +27,11 @@ namespace De.Selmerex.PolygonRoute.Correction
         #endregion
 
         #region VARIABLE OUT
-        protected PolygonList myOutputPolygons = new PolygonList(Dimension.XYZ);
+        protected PolygonList myOutputPolygons = new PolygonList(Dimension.Level3D);
         #endregion
 
         #region VARIABLE - RECHTNECKE
-        private Arc myArc = new Arc(ArcDetail.Details30);
+        private Arc myArc = new Arc(ArcDetail.Low);  // 6 degree steps: 30 points on a half turn
         private Cut myCut = new Cut(0.01f);
         private Distance myDistance = new Distance();
         #endregion

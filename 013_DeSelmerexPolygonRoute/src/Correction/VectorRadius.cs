@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.Vectors;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.PolygonRoute.Correction

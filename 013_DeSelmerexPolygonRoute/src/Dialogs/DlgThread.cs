@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using De.Selmerex.Utility.Delegates;
 
 namespace De.Selmerex.PolygonRoute.Dialogs
 {

@@ -62,7 +62,7 @@ namespace De.Selmerex.PolygonRoute.Edit
         private PolygonList CreateThread(PolygonList aPolygonList, ThreadSettings aSettings, double aUnit, double aFactor)
         {
             Calculation calculation = new Calculation();
-            PolygonList aList = new PolygonList(Dimension.TXYZ);
+            PolygonList aList = new PolygonList(Dimension.Level3D);
             aList.Tools = aPolygonList.Tools;
             // Each point descends Pitch / Count, so one pass over the contour drops one pitch.
             // Example: pitch 2 with 40 points gives 0.05 per point, and depth 10 takes 200 points
