@@ -10,7 +10,7 @@ for s in stubs/*/build.sh; do
 done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xml=$(mktemp)
-xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -xml "$xml" "$@"
+timeout 1800 xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -xml "$xml" "$@"
 rc=$?
 python3 - "$xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
