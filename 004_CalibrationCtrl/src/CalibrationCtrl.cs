@@ -8,6 +8,7 @@ using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using CNCFont;
 
 namespace CalibrationCtrl
 {
@@ -91,7 +92,10 @@ namespace CalibrationCtrl
         public enum MarkerType
         {
             CircleLines,
-            CircleOnly
+            CircleOnly,
+            // the names the video forms of the main program use
+            [XmlIgnore] CycleCode = CircleLines,
+            [XmlIgnore] Circle = CircleOnly
         }
 
         private void _cameraTimer_Tick(object sender, EventArgs e)
@@ -850,12 +854,12 @@ namespace CalibrationCtrl
 
         private void spinEditOffsetX_EditValueChanged(object sender, EventArgs e)
         {
-            config.OffsetX = (decimal)this.spinEditOffsetX.EditValue;
+            config.OffsetX = (float)(decimal)this.spinEditOffsetX.EditValue;
         }
 
         private void spinEditOffsetY_EditValueChanged(object sender, EventArgs e)
         {
-            config.OffsetY = (decimal)this.spinEditOffsetY.EditValue;
+            config.OffsetY = (float)(decimal)this.spinEditOffsetY.EditValue;
         }
 
         private void checkEditInvertX_CheckedChanged(object sender, EventArgs e)
@@ -870,12 +874,12 @@ namespace CalibrationCtrl
 
         private void spinEditRadius_EditValueChanged(object sender, EventArgs e)
         {
-            config.Radius = (decimal)this.spinEditRadius.EditValue;
+            config.Radius = (float)(decimal)this.spinEditRadius.EditValue;
         }
 
         private void spinEditPositionZ_EditValueChanged(object sender, EventArgs e)
         {
-            config.PositionZ = (decimal)this.spinEditPositionZ.EditValue;
+            config.PositionZ = (float)(decimal)this.spinEditPositionZ.EditValue;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace CalibrationCtrl
         {
             BitmapData info2 = dstBmp.LockBits(new Rectangle(0, 0, dstBmp.Width, dstBmp.Height), ImageLockMode.WriteOnly, dstBmp.PixelFormat);
 
-            int Sti = info2.Scan0.ToInt32(); // pointer to the start of the true .net bitmap
+            long Sti = info2.Scan0.ToInt64(); // pointer to the start of the true .net bitmap
           
             int j = 0; // keeps track of the position in the source array
             for (int i = 0; i < info2.Height; ++i)

@@ -805,7 +805,7 @@ namespace PhotoVecControl {
 			if(this.polyList != null) polyList.List.Clear();
 			if(this.layerPolyList != null) layerPolyList.List.Clear();
 			if(this.layerListViewEx.Items.Count < 1) return;
-			polyList = 	new	PolygonList(Dimension._2);
+			polyList = 	new	PolygonList(Dimension.Level2D);
 			// Writing the rows into cfg first keeps the saved layers equal to what is generated.
 			this.genLayerListForSave();
 			if(this.tabControl4.SelectedTab == this.tabPageMill) 
@@ -885,7 +885,7 @@ namespace PhotoVecControl {
 		/// </summary>
 		public	void	genPolyListUnsafe() {
 			if(layerNr == 0)
-				polyListImage = new	PolygonList(Dimension._2);
+				polyListImage = new	PolygonList(Dimension.Level2D);
 			else
 				polyListImage.List.Clear();
 			polyListCreate = false;
@@ -1177,7 +1177,7 @@ namespace PhotoVecControl {
 				return;
 			}
 			if(this.layerPolyList == null)
-				this.layerPolyList = new PolygonList(Dimension._2);
+				this.layerPolyList = new PolygonList(Dimension.Level2D);
 			else
 				this.layerPolyList.Clear();
 			ThreadStart ts = null;
