@@ -1,6 +1,6 @@
 using System;
 
-namespace De.Selmerex.SMC4D.Mill {
+namespace De.Selmerex.SMC4D.Internal.Mill.General {
     internal class Divider {
         float[] myRest = new float[4];
         float[] myNewRest = new float[4];

@@ -1,6 +1,7 @@
 using System;
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.SMC4D.Settings;
+using De.Selmerex.SMC4D.Internal.Base;
 
 namespace De.Selmerex.SMC4D.Move
 {

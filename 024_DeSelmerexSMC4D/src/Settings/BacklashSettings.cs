@@ -1,5 +1,4 @@
 using System;
-using De.Selmerex.SMC4D.Block;
 using De.Selmerex.SMC4D.Basics;
 
 namespace De.Selmerex.SMC4D.Settings {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.SMC4D.Settings;
-using De.Selmerex.SMC4D.GUILocalisation;
 
 namespace De.Selmerex.SMC4D.Internal.Base
 {

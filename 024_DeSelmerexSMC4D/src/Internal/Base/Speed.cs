@@ -1,5 +1,6 @@
 using System;
 using De.Selmerex.SMC4D.Settings;
+using De.Selmerex.SMC4D.Basics;
 
 namespace De.Selmerex.SMC4D.Internal.Base
 {

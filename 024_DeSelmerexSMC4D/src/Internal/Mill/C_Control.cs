@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.SMC4D.Settings;
-using De.Selmerex.SMC4D.GUILocalisation;
 using De.Selmerex.SMC4D.Mill;
 
 namespace De.Selmerex.SMC4D.Internal.Mill

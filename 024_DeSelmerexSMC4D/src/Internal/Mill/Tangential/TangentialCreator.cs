@@ -5,7 +5,6 @@ using System.IO;
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.SMC4D.Settings;
-using De.Selmerex.SMC4D.GUILocalisation;
 
 namespace De.Selmerex.SMC4D.Internal.Mill.Tangential
 {
