@@ -7,11 +7,7 @@ using De.Selmerex.Editor.Dialogs;
 using De.Selmerex.Editor.Edit;
 using De.Selmerex.Editor.Selector;
 using De.Selmerex.Editor.View;
-using De.Selmerex.Draw;
-using De.Selmerex.Draw.DxfExport;
-using De.Selmerex.Show;
 
-using De.Selmerex.Databag.Resources;
 
 namespace De.Selmerex.Editor
 {

@@ -31,8 +31,8 @@ namespace De.Selmerex.Editor {
 
         private string  myProjectName = "";
         private PolygonList myVectorList = new PolygonList();
-        private PolygonList myDrillList = new PolygonList(Dimension.NulD);   
-        private PolygonList myRadiusList = new PolygonList(Dimension.NulD);
+        private PolygonList myDrillList = new PolygonList(Dimension.Unknown);   
+        private PolygonList myRadiusList = new PolygonList(Dimension.Unknown);
         private Calculation myCalculation = new Calculation();      
         private CncView myCncView;
         private CncEdit myCncEdit;

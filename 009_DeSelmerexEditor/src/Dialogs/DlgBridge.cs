@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-using De.Selmerex.Toolbox;
 using De.Selmerex.TextBox;
 
 namespace De.Selmerex.Editor.Dialogs

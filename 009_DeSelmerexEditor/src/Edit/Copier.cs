@@ -55,7 +55,7 @@ namespace De.Selmerex.Editor.Edit
 
 				// At this point the list is the radius list if it had entries, otherwise the
 				// vectors.
-				if(myPolygonList.DataFrom == De.Selmerex.Utility.CNC.DataFrom.Pumpe)
+				if(myPolygonList.DataFrom == De.Selmerex.Utility.CNC.DataFrom.Din66025)
 				{
 					SetSpindlePumpe();
 				}

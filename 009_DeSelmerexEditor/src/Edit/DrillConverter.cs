@@ -7,7 +7,6 @@ using De.Selmerex.Editor.Dialogs;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.IO;
 
 namespace De.Selmerex.Editor.Edit
 {

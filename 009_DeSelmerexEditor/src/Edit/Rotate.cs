@@ -3,7 +3,6 @@ using System.Drawing;
 
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Editor.Edit.SelectorPoly;
 using De.Selmerex.Editor.Selector;
 
 namespace De.Selmerex.Editor.Edit

@@ -5,8 +5,6 @@ using De.Selmerex.Utility.CNC;
 
 using De.Selmerex.Editor.Settings;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.Formulary.GeoCalculation;
-using De.Selmerex.Utility.Formulary.Translate;
 using System.Windows.Forms;
 
 namespace De.Selmerex.Editor.Edit
@@ -35,7 +33,7 @@ namespace De.Selmerex.Editor.Edit
         /// </summary>
         public void Split()
         {
-            if (myCncEditor.GetVectors().GetDimension() == Dimension.D1)
+            if (myCncEditor.GetVectors().GetDimension() == Dimension.Level2D)
             {
                 new De.Selmerex.Utility.Formulary.Split();
                 Polygon _First = null;

@@ -2,7 +2,6 @@ using System;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Parser;
-using De.Selmerex.Utility.View;
 
 using De.Selmerex.Editor.Settings;
 

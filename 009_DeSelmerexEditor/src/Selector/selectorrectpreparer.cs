@@ -39,7 +39,7 @@ namespace De.Selmerex.Editor.Selector {
 
 		private PolygonList				mySelectedVectorList = new PolygonList();
 		private PolygonList				mySelectedRadiusVectorList = new PolygonList();
-		private PolygonList				mySelectedDrillList = new PolygonList(Dimension.D2);
+		private PolygonList				mySelectedDrillList = new PolygonList(Dimension.Level2D);
 
 		private PointD					myStartMousePosition = new PointD(0,0);
 		#endregion
@@ -277,9 +277,9 @@ namespace De.Selmerex.Editor.Selector {
 
 			// Point mode shows the closed hand even when nothing is selected.
 			if (mySelectorPoint.Enabled == true || mySelectMode == SelectorMode.Point) {
-				myCncEditor.View.CursorLook.Look = CursorType.CloseHand;
+				myCncEditor.View.CursorLook.Look = View.CursorLook.C_SelectedCursorLook;
 			} else {
-				myCncEditor.View.CursorLook.Look = CursorType.Hand;
+				myCncEditor.View.CursorLook.Look = View.CursorLook.C_SelectCursorLook;
 			}
 		}
 
@@ -392,7 +392,7 @@ namespace De.Selmerex.Editor.Selector {
 
 			mySelectorPoint.Reset();
 
-			mySelectedDrillList = new PolygonList(Dimension.D2);
+			mySelectedDrillList = new PolygonList(Dimension.Level2D);
 			mySelectedVectorList = new PolygonList(myCncEditor.GetVectors().GetDimension());
 			mySelectedRadiusVectorList = new PolygonList(myCncEditor.GetVectors().GetDimension());
 

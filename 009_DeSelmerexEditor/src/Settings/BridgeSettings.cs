@@ -3,7 +3,6 @@ using System;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.Parser;
-using De.Selmerex.Utility.Registry;
 using De.Selmerex.Editor.Dialogs;
 
 namespace De.Selmerex.Editor.Settings

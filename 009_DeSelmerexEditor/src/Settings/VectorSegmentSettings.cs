@@ -2,7 +2,6 @@ using System;
 
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.Registry;
 
 namespace De.Selmerex.Editor.Settings
 {

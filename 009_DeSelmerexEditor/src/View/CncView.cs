@@ -120,7 +120,7 @@ namespace De.Selmerex.Editor.View {
         //------------------------------
         public void DelZoomWindow() {
             // Cursor look is reset and capture ended before the flag drops.
-            myCncEditor.View.CursorLook.Look = (int)CursorLook.Looks.NO;            
+            myCncEditor.View.CursorLook.Look = CursorLook.C_DefaultCursorLook;            
             myMouseCapture.Capture(false);
             myZoomWindow = false;
         }
@@ -260,7 +260,7 @@ namespace De.Selmerex.Editor.View {
         //------------------------------
         public void Draw() {
             // Replays the zoom mode last stored in Calculation.Type.
-            Draw(myCncEditor.Calculation.Type);
+            Draw((Drawing)myCncEditor.Calculation.Type);
         }
         
         //------------------------------
@@ -270,12 +270,12 @@ namespace De.Selmerex.Editor.View {
         //------------------------------
         public void SetEmpty() {            
             // Without vector or drill data the machine is framed; otherwise the data extent is set
-            // with type EMPTY. Nothing is drawn here.
+            // with type Redraw. Nothing is drawn here.
             if(!myCncEditor.GetVectors().IsData() && !myCncEditor.GetDrills().IsData()) {
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMMACHINE;
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomMachine;
                 SetMaxMinMachine();                                
             } else {
-                myCncEditor.Calculation.Type = Calculation.ZoomType.EMPTY;  
+                myCncEditor.Calculation.Type = Calculation.ZoomType.Redraw;  
                 myCncEditor.Calculation.SetDrawMaxMinXY(myCncEditor.GetVectors(),myCncEditor.GetDrills(),myCncEditor.Settings.Unit,myCncEditor.Settings.Factor.GetSelectedFactor());    
             }
         }
@@ -291,14 +291,14 @@ namespace De.Selmerex.Editor.View {
             // nothing through this overload; they are drawn via Draw(Drawing, PointF).
             switch (aDrawing) {
             case Drawing.ZoomWindow :                   
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMWINDOW;                
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomWindow;                
                 ThreadRedraw();                  
                 break;
             case Drawing.Redraw :                   
                 ThreadRedraw();                  
                 break;
             case Drawing.ZoomAll :
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMALL;
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomAll;
                 // Falls back to the machine extent only when both lists are empty and the vector
                 // list has no Bytes.
                 if(myCncEditor.GetVectors().List.Count == 0 &&  myCncEditor.GetDrills().List.Count == 0 && myCncEditor.GetVectors().Bytes == null)      
@@ -308,17 +308,17 @@ namespace De.Selmerex.Editor.View {
                 ThreadRedraw(); 
                 break;
             case Drawing.ZoomMachine :
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMMACHINE;        
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomMachine;        
                 SetMaxMinMachine();             
                 ThreadRedraw(); 
                 break;
             case Drawing.ZoomMaterial :                     
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMMATERIAL;        
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomMaterial;        
                 SetMaxMinMaterial();                     
                 ThreadRedraw();
                 break;
             case Drawing.ZoomPlus :
-                myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMPLUS;              
+                myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomPlus;              
                 // This overload always zooms about the picture-box centre, computed with integer
                 // halves: 372 x 291 gives (186, 145). Pointer-centred zoom goes through
                 // Draw(Drawing, PointF).
@@ -326,7 +326,7 @@ namespace De.Selmerex.Editor.View {
                 ThreadRedraw();
                 break;
             case Drawing.ZoomMinus :
-               myCncEditor.Calculation.Type = Calculation.ZoomType.ZOOMMINUS;                       
+               myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomMinus;                       
                SetCentreDraw(new Point(myCncEditor.PictureBox.Size.Width/2,myCncEditor.PictureBox.Size.Height/2));                
                ThreadRedraw();
                break;      
@@ -344,7 +344,7 @@ namespace De.Selmerex.Editor.View {
             // Calculation.Type directly.
             if(myThread == null || myThread.ThreadState != ThreadState.Running) {         
                 lock (myThisLock) {  
-                    myCncEditor.Calculation.Type = aDrawing;
+                    myCncEditor.Calculation.Type = (Calculation.ZoomType)aDrawing;
                     SetCentreDraw(aCentre);    
                     StartRedraw();
                 }                                

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 
-using De.Selmerex.Utility.View;
 using De.Selmerex.Editor.Edit;
 using De.Selmerex.Editor.Selector;
 

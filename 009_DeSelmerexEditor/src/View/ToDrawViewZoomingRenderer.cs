@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using De.Selmerex.Utility;
-using De.Selmerex.Editor.Files;
 using De.Selmerex.Editor.Dialogs;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Define;
 
 namespace De.Selmerex.Editor.View
 {

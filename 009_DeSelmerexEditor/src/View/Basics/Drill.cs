@@ -59,7 +59,7 @@ namespace De.Selmerex.Editor.View.Basics
                 DrawDrills(Gfx, myCncEditor.GetDrills().List, new Point(0, 0));
             }
 
-            if (myCncEditor.Settings.View.ViewPointsAsCrossesDIN66025 && myCncEditor.GetVectors().DataFrom == DataFrom.Punkte)
+            if (myCncEditor.Settings.View.ViewPointsAsCrossesDIN66025 && myCncEditor.GetVectors().DataFrom == DataFrom.Din66025)
             {
                 CreateCrosses(Graphics.FromImage(aBitmap));
             }

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.CNC.Control;
 using System.Collections;
 
 namespace De.Selmerex.Editor.View.Basics

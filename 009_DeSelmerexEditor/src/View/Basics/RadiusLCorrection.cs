@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Collections.Generic;
 
-using System.CNC.Control;
 
 namespace De.Selmerex.Editor.View.Basics
 {

@@ -6,8 +6,6 @@ using De.Selmerex.Editor;
 using De.Selmerex.Editor.Edit;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.Animation;
-using De.Selmerex.Utility.FileFormat.Drill;
-using De.Selmerex.Utility.FileFormat.Vektor;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.Editor.View.Symbols
