@@ -135,6 +135,16 @@ namespace De.Selmerex.SMC4D.Basics
 		}
 
 		/// <summary>
+		/// Takes over outputs the controller has set by itself (from the lines of a job), so that
+		/// the next command sends them unchanged.
+		/// </summary>
+		internal void TakeOutputs(byte aSwitchByte, byte aSwitchByte2)
+		{
+			myOut[0] = (byte)(aSwitchByte ^ (mySettings == null ? 0 : mySettings.SwitchByte));
+			myOut[1] = aSwitchByte2;
+		}
+
+		/// <summary>
 		/// Reads or writes EEPROM bytes; one device call at a time, like every other command.
 		/// </summary>
 		private static byte[] EEprom(ushort aAddress, byte[] aData, bool aWrite)

@@ -27,7 +27,7 @@ namespace De.Selmerex.SMC4D.License
 
 		/// <summary>
 		/// The key of the licence files is not part of the sources; these placeholders (as in the
-		/// program's PhotoVec registration) decrypt no licence file.
+		/// program's PhotoVec registration) decrypt no licence file: DES refuses them as weak keys.
 		/// </summary>
 		private static readonly byte[] myKey = { 0, 0, 0, 0, 0, 0, 0, 0 };
 		private static readonly byte[] myIV = { 0, 0, 0, 0, 0, 0, 0, 0 };
