@@ -9,31 +9,20 @@ using System.Runtime.InteropServices;
 using System.Resources;
 using System.ComponentModel;
 using TD.SandDock;
-using De.Selmerex.ExceptionHandling;
 
-using De.Selmerex.SelmerexLabels;
 using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Creator.Edit;
 using De.Selmerex.CncGraF.Dialog;
 using De.Selmerex.CncGraF.Dialog.Info;
-using De.Selmerex.CncGraF.Dialog.DockableWindows;
-using De.Selmerex.CncGraF.UserControls;
-using De.Selmerex.CncGraF.UserControls.General;
-using De.Selmerex.CncGraF.UserControls.TactPoti;
-using De.Selmerex.CncGraF.UserControls.Video;
 using De.Selmerex.CncGraF.Document;
 
 using De.Selmerex.Editor;
-using De.Selmerex.JoystickControl;
 
-using De.Selmerex.SMC4D.Con;
-using De.Selmerex.SMC4D.Out;
 
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
 
 using De.Selmerex.Utility.Tools;
-using Message = De.Selmerex.SMC4D.Out.Message;
 using De.Selmerex.CncGraF.Dialog.Video;
 using De.Selmerex.Autoload;
 using De.Selmerex.Utility.Parser;
@@ -198,7 +187,7 @@ namespace De.Selmerex.CncGraF
         {
             // Toolpath editing items only apply to 2D vectors or an empty drawing. Any other
             // dimension disables them all and returns early.
-            if ((myDocument.CncEditor.GetVectors().GetDimension() != Dimension.TWO) && (myDocument.CncEditor.GetVectors().GetDimension() != Dimension.NONE))
+            if ((myDocument.CncEditor.GetVectors().GetDimension() != Dimension.Level2D) && (myDocument.CncEditor.GetVectors().GetDimension() != Dimension.Unknown))
             {
                 this.routePropertiesToolStripMenuItem.Enabled = false;
                 this.radiusSetToolStripMenuItem.Enabled = false;

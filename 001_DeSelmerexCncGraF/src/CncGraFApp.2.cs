@@ -9,11 +9,9 @@ using ActiproSoftware.SyntaxEditor;
 using TD.SandDock;
 using TD.SandDock.Rendering;
 using SlimDX.DirectInput;
-using SilkItem;
 using SeriousBit.Licensing;
 using Microsoft.Win32;
 using De.Selmerex.CncGraF.SMC4D;
-using De.Selmerex.CncGraF.SMC4D.Neutral;
 
 namespace De.Selmerex.CncGraF
     {

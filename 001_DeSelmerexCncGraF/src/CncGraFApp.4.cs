@@ -8,49 +8,28 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using ActiproSoftware.SyntaxEditor;
-using De.Selmerex.CncGraF.Alarm;
-using De.Selmerex.CncGraF.Create;
 using De.Selmerex.CncGraF.Creator.Edit;
-using De.Selmerex.CncGraF.Creator.Manual;
 using De.Selmerex.CncGraF.Creator.Move;
 using De.Selmerex.CncGraF.Creator.Settings;
-using De.Selmerex.CncGraF.Creator.Tools;
 using De.Selmerex.CncGraF.Dialog;
 using De.Selmerex.CncGraF.Dialog.Info;
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.Dxf;
 using De.Selmerex.CncGraF.Entries;
-using De.Selmerex.CncGraF.Props;
 using De.Selmerex.CncGraF.SMC4D.Positions;
-using De.Selmerex.CncGraF.SerialPort;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.SMC4D;
-using De.Selmerex.CncGraF.View;
-using De.Selmerex.CncGraF.View._3D;
-using De.Selmerex.CncGraF.Vector;
-using De.Selmerex.Images;
-using De.Selmerex.NC.Monitoring;
-using De.Selmerex.NC.Monitoring.Error;
 using De.Selmerex.SMC4D.Basics;
-using De.Selmerex.SMC4D.Inputs;
-using De.Selmerex.SMC4D.Status;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.OpenGl;
 using Divelements.WizardFramework;
-using GlView;
-using SandDock;
 using SeriousBit.Licensing;
 using TD.SandDock.Rendering;
 
-using CreatorGcode = De.Selmerex.CncGraF.Creator.Gcode;
 using CD = De.Selmerex.CncGraF.Document;
 using CreatorMove = De.Selmerex.CncGraF.Creator.Move;
-using CreatorTools = De.Selmerex.CncGraF.Creator.Tools;
-using CreatorView = De.Selmerex.CncGraF.Creator.View;
-using Drawing = De.Selmerex.Utility.Formulary.Drawing;
 using Position = De.Selmerex.Utility.CNC.Position;
+using Switch = De.Selmerex.SMC4D.Basics.Switch;
 
 namespace De.Selmerex.CncGraF
 {
@@ -487,7 +466,7 @@ namespace De.Selmerex.CncGraF
                     // Export stays off for data that came from a photo unless the photo licence
                     // check passes. The check runs only when export would otherwise be enabled.
                     if (exportToolStripMenuItem.Enabled == true
-                        && myDocument.CncEditor.GetVectors().DataFrom == DataFrom.Photo
+                        && myDocument.CncEditor.GetVectors().DataFrom == DataFrom.PhotoVec
                         && Lic.CheckPhoto(this) == false)
                     {
                         exportToolStripMenuItem.Enabled = false;

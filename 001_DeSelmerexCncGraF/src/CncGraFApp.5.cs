@@ -451,7 +451,7 @@ namespace De.Selmerex.CncGraF
 
 			// Dialogs for a 2D vector set are always initialised with false, whatever the reduce
 			// state. Only 3D data follows aTrue.
-			if (myDocument.CncEditor.GetVectors().GetDimension() == Dimension.Dim2)
+			if (myDocument.CncEditor.GetVectors().GetDimension() == Dimension.Level2D)
 			{
 				InitDialogsForDataType(false);
 			}
@@ -576,7 +576,7 @@ namespace De.Selmerex.CncGraF
 
 				// When the run ends and the data is 2D, the type dialogs stay disabled. In every
 				// other case they follow !aRun.
-				if (!aRun && myDocument.CncEditor.GetVectors().GetDimension() == Dimension.Dim2)
+				if (!aRun && myDocument.CncEditor.GetVectors().GetDimension() == Dimension.Level2D)
 				{
 					InitDialogsForDataType(false);
 				}
@@ -679,7 +679,7 @@ namespace De.Selmerex.CncGraF
 					selectRadiusPolylinesToolStripMenuItem.Checked = false;
 					break;
 				}
-				case De.Selmerex.Editor.Selector.SelectorMode.Drill :
+				case De.Selmerex.Editor.Selector.SelectorMode.Drills :
 				{
 					selectDrillsToolStripMenuItem.Checked = true;
 					selectAllToolStripMenuItem.Checked = false;
@@ -688,7 +688,7 @@ namespace De.Selmerex.CncGraF
 					selectRadiusPolylinesToolStripMenuItem.Checked = false;
 					break;
 				}
-				case De.Selmerex.Editor.Selector.SelectorMode.Vector :
+				case De.Selmerex.Editor.Selector.SelectorMode.Vectors :
 				{
 					selectVectorsToolStripMenuItem.Checked = true;
 					selectAllToolStripMenuItem.Checked = false;
@@ -697,7 +697,7 @@ namespace De.Selmerex.CncGraF
 					selectRadiusPolylinesToolStripMenuItem.Checked = false;
 					break;
 				}
-				case De.Selmerex.Editor.Selector.SelectorMode.Polyline :
+				case De.Selmerex.Editor.Selector.SelectorMode.Polygons :
 				{
 					selectPolylinesToolStripMenuItem.Checked = true;
 					selectAllToolStripMenuItem.Checked = false;
@@ -706,7 +706,7 @@ namespace De.Selmerex.CncGraF
 					selectRadiusPolylinesToolStripMenuItem.Checked = false;
 					break;
 				}
-				case De.Selmerex.Editor.Selector.SelectorMode.RadiusPolyline :
+				case De.Selmerex.Editor.Selector.SelectorMode.RadiusPolygon :
 				{
 					selectRadiusPolylinesToolStripMenuItem.Checked = true;
 					selectPolylinesToolStripMenuItem.Checked = false;

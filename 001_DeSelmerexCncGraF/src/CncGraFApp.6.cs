@@ -10,15 +10,11 @@ using System.IO.Ports;
 using System.Xml.XPath;
 using DevExpress.XtraEditors.Repository;
 using De.Selmerex.CncGraF.Dialog.Edit;
-using De.Selmerex.Editor.Editor;
 using De.Selmerex.Editor.View;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.Math;
 using De.Selmerex.GlView;
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.Profiles;
-using De.Selmerex.Finger.Profiles.NavisightProfile;
 
 namespace De.Selmerex.CncGraF
 {
@@ -197,9 +193,9 @@ namespace De.Selmerex.CncGraF
         /// </summary>
         private void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Export of data that came from a 2D source needs the photo licence. Without it a
+            // Export of data that came from PhotoVec needs the photo licence. Without it a
             // message is shown and nothing is exported. Other data sources skip the licence check.
-            if ((myDocument.CncEditor.GetVectors().DataFrom == DataFrom.TWOD) && !De.Selmerex.CncGraF.Document.Lic.CheckPhoto(this))
+            if ((myDocument.CncEditor.GetVectors().DataFrom == DataFrom.PhotoVec) && !De.Selmerex.CncGraF.Document.Lic.CheckPhoto(this))
             {
                 this.ShowOK("cncGraF_154", 154, MessageBoxIcon.Asterisk);
                 return;
@@ -225,7 +221,7 @@ namespace De.Selmerex.CncGraF
             myCreatorScanMaterial.Save();
 
             // Redraws the 2D view after the scan export.
-            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.View);
+            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
         }
 
         /// <summary>
@@ -571,7 +567,7 @@ namespace De.Selmerex.CncGraF
             }
             else
             {
-                myDocument.CncEditor.View.Draw(Drawing.View);
+                myDocument.CncEditor.View.Draw(Drawing.Redraw);
             }
         }
 
@@ -603,7 +599,7 @@ namespace De.Selmerex.CncGraF
             }
             else
             {
-                myDocument.CncEditor.View.Draw(Drawing.Material);
+                myDocument.CncEditor.View.Draw(Drawing.ZoomMaterial);
             }
         }
 
@@ -615,7 +611,7 @@ namespace De.Selmerex.CncGraF
             }
             else
             {
-                myDocument.CncEditor.View.Draw(Drawing.MachineArea);
+                myDocument.CncEditor.View.Draw(Drawing.ZoomMachine);
             }
         }
 
@@ -663,7 +659,7 @@ namespace De.Selmerex.CncGraF
             // redraws the 2D view, so the setting is always what decides the state.
             myDocument.Settings.Editor.Raster.View = !myDocument.Settings.Editor.Raster.View;
             rasterToolStripMenuItem.Checked = myDocument.Settings.Editor.Raster.View;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
         }
 
         private void redrawToolStripMenuItem_Click(object sender, EventArgs e)
@@ -680,7 +676,7 @@ namespace De.Selmerex.CncGraF
             }
             else
             {
-                myDocument.CncEditor.View.Draw(Drawing.View);
+                myDocument.CncEditor.View.Draw(Drawing.Redraw);
             }
         }
 
@@ -688,7 +684,7 @@ namespace De.Selmerex.CncGraF
         {
             myDocument.Settings.Editor.ScanSettings.ScanShow = !myDocument.Settings.Editor.ScanSettings.ScanShow;
             scanAreaToolStripMenuItem.Checked = myDocument.Settings.Editor.ScanSettings.ScanShow;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
         }
 
         private void neutralVectorsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -697,7 +693,7 @@ namespace De.Selmerex.CncGraF
             // The neutral lines are rebuilt after the setting toggles and before the 2D redraw.
             // The 3D view then gets the same on/off state through showUPs.
             InitNeutralLines();
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
             glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
         }
 
@@ -708,7 +704,7 @@ namespace De.Selmerex.CncGraF
             // of the other toggles.
             colorTransparencyToolStripMenuItem.Checked = !colorTransparencyToolStripMenuItem.Checked;
             myDocument.CncEditor.Settings.View.TransparenceOn = colorTransparencyToolStripMenuItem.Checked;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
 			// The 2D view always redraws. The 3D view is refreshed only when glView exists and 3D
 			// view is switched on in the settings, and it reuses the transparency flag as its
 			// shadow setting.
@@ -730,7 +726,7 @@ namespace De.Selmerex.CncGraF
         {
             myDocument.Settings.Editor.View.ShowVectorSegment = !myDocument.Settings.Editor.View.ShowVectorSegment;
             StartingAndFinalPointsOfVectorsToolStripMenuItem.Checked = myDocument.Settings.Editor.View.ShowVectorSegment;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
         }
 
         // Menüpunkt Startpunkte von Vektoren
@@ -738,7 +734,7 @@ namespace De.Selmerex.CncGraF
         {
             myDocument.Settings.Editor.View.ShowStartPoints = !myDocument.Settings.Editor.View.ShowStartPoints;
             starpointsToolStripMenuItem.Checked = myDocument.Settings.Editor.View.ShowStartPoints;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
         }
 
         // Menüpunkt Fräserrichtung
@@ -746,7 +742,7 @@ namespace De.Selmerex.CncGraF
         {
             myDocument.Settings.Editor.View.ShowMillDirection = !myDocument.Settings.Editor.View.ShowMillDirection;
             millDirectionToolStripMenuItem.Checked = myDocument.Settings.Editor.View.ShowMillDirection;
-            this.myDocument.CncEditor.View.Draw(Drawing.View);
+            this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
         }
 
         private void deleteRelativeCoordinateToolStripMenuItem_Click(object sender, EventArgs e)

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using System.Threading;
 using TD.SandDock;
 using De.Selmerex.Editor;
-using De.Selmerex.Utility.StringUtility;
 using De.Selmerex.Utility.Parser;
-using De.Selmerex.ElectricFramework;
-using De.Selmerex.CoordinateCalculator;
 
 namespace De.Selmerex.CncGraF
 {
@@ -399,7 +396,7 @@ namespace De.Selmerex.CncGraF
 
 		private void selectVectorsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Selector.SelectorMode.VECTORS);
+			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Editor.Selector.SelectorMode.Vectors);
 		}
 
 		private void selectNoneToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -409,22 +406,22 @@ namespace De.Selmerex.CncGraF
 
 		private void selectPolylinesToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Selector.SelectorMode.POLYLINES);
+			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Editor.Selector.SelectorMode.Polygons);
 		}
 
 		private void selectRadiusPolylinesToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Selector.SelectorMode.POLYLINESKDWN);
+			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Editor.Selector.SelectorMode.RadiusPolygon);
 		}
 
 		private void selectAllToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Selector.SelectorMode.ALL);
+			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Editor.Selector.SelectorMode.All);
 		}
 
 		private void selectDrillsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Selector.SelectorMode.DRILLS);
+			myDocument.CncEditor.Edit.SelectorRectPreparer.SetOn(Editor.Selector.SelectorMode.Drills);
 		}		
 
 		/// <summary>

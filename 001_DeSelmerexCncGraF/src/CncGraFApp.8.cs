@@ -12,10 +12,6 @@ using System.Drawing.Text;
 using System.IO;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.Utility.Translate;
-using De.Selmerex.CncGraF.Creator.Model;
-using De.Selmerex.Utility.Font;
-using De.Selmerex.Tools;
 using De.Selmerex.Editor;
 using TD.SandDock;
 
@@ -246,7 +242,7 @@ namespace De.Selmerex.CncGraF
             {
                 if ( myDocument.CncEditor.Edit.SelectorRectPreparer.Copy())
                 {
-                    myDocument.CncEditor.View.Draw(Editor.View.Drawing.None);
+                    myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
                 }
             }
         }
@@ -291,7 +287,7 @@ namespace De.Selmerex.CncGraF
         {
                 myDocument.Settings.Editor.View.ShowNeutralLines = !myDocument.Settings.Editor.View.ShowNeutralLines;
                 InitNeutralLines();
-                myDocument.CncEditor.View.Draw(Editor.View.Drawing.None);
+                myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
                 glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
         }
 
@@ -582,7 +578,7 @@ namespace De.Selmerex.CncGraF
             myDocument.Settings.Editor.Material.View = toolStripButton3DViewMaterialDisable.Checked;
             myDocument.Settings.View3D.ViewMaterial = toolStripButton3DViewMaterialDisable.Checked;
             toolStripButton2DViewMaterial.Checked = toolStripButton3DViewMaterialDisable.Checked;
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.None);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
         }
 
         private void toolStripButton2DViewMaterial_Click(object sender, EventArgs e)
@@ -590,7 +586,7 @@ namespace De.Selmerex.CncGraF
             myDocument.Settings.Editor.Material.View = toolStripButton2DViewMaterial.Checked;
             myDocument.Settings.View3D.ViewMaterial = toolStripButton2DViewMaterial.Checked;
             toolStripButton3DViewMaterialDisable.Checked = toolStripButton2DViewMaterial.Checked;
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.None);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
             glView.showWorkPiece(toolStripButton3DViewMaterialDisable.Checked);
         }
 
@@ -603,7 +599,7 @@ namespace De.Selmerex.CncGraF
             myDocument.Settings.Editor.View.ShowNeutralLines = !myDocument.Settings.Editor.View.ShowNeutralLines;
             InitNeutralLines();
             glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.None);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
         }
 
         private void toolStripButton3DViewReload_Click(object sender, EventArgs e)

@@ -2,17 +2,10 @@ using System;                           //String
 using System.Windows.Forms;             //Form
 using DevExpress.XtraEditors.Controls;  //DropDownRows
 using De.Selmerex.Editor;                //CncEditor
-using De.Selmerex.Editor.Miscellaneous;  //FileConvertETCtoAG
-using De.Selmerex.Utility.WinForms;
 using De.Selmerex.CncGraF.SMC4D;
-using De.Selmerex.CncGraF.Instruments;
-using De.Selmerex.CncGraF.Parser.Gerber.Aperture;
-using De.Selmerex.CncGraF.Parser.Excellon;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
-using De.Selmerex.Utility.Init;
-using De.Selmerex.Editor.Miscellaneous.Signal;
 
 namespace De.Selmerex.CncGraF {
   public partial class CncGraFApp : System.Windows.Forms.Form, I_Runtime {

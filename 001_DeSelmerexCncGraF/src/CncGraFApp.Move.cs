@@ -681,14 +681,14 @@ namespace De.Selmerex.CncGraF
 				// value of 1 moves from (10, 10) to (11, 11), which is about 1.41 along the
 				// diagonal.
 				if (aXPlus)
-					theNextX = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).X + GetValue();
+					theNextX = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).X + (float)GetValue();
 				else
-					theNextX = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).X - GetValue();
+					theNextX = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).X - (float)GetValue();
 
 				if (aYPlus)
-					theNextY = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).Y + GetValue();
+					theNextY = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).Y + (float)GetValue();
 				else
-					theNextY = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).Y - GetValue();
+					theNextY = (float) ((De.Selmerex.SMC4D.Mill.Step) aRunStepList.List[(Int32) aRunStepList.List.Count-1]).Y - (float)GetValue();
 
 				// und ab zur Position
 				aRunStepList.AddXY(theNextX, theNextY, GetSpeedXY());

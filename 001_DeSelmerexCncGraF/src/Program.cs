@@ -52,11 +52,15 @@ namespace De.Selmerex.CncGraF {
 
             Entries.I_Entry entry = (Entries.I_Entry)myEntry;
             entry.Show();
+            // Under X11 a window paints only from the message loop, which runs after the start.
+            Application.DoEvents();
         }
 
         public static void CheckSettingDirectories() {
             if (!System.IO.Directory.Exists(new C_cncGraF().ConfigDirectory)) {
                 System.IO.Directory.CreateDirectory(new C_cncGraF().ConfigDirectory);
+                // A first start begins with the default settings.
+                new Creator.File.SettingFile().Save(new C_cncGraF().ConfigDirectory + "\\config.xml", new Settings.GeneralSettings());
             }
             if (!System.IO.Directory.Exists(new C_cncGraF().ConfigDirectory + "\\machine")) {
                 System.IO.Directory.CreateDirectory(new C_cncGraF().ConfigDirectory + "\\machine");

@@ -3,7 +3,6 @@ using De.Selmerex.Editor;
 using De.Selmerex.Editor.Edit;
 using De.Selmerex.Utility.CNC;
 
-using De.Selmerex.Editor.Group;
 using De.Selmerex.Utility;
 
 namespace De.Selmerex.CncGraF.Creator

@@ -310,9 +310,9 @@ namespace De.Selmerex.CncGraF.Document
       if (CncEditor.GetVectors().G41G42Tools.Count == 0)
       {
         if (aRedraw)
-          myParent.CNCEditor.View.Draw(Editor.View.Drawing.RedrawAll);
+          myParent.CNCEditor.View.Draw(Editor.View.Drawing.ZoomAll);
         else
-          myParent.CNCEditor.View.Draw(Editor.View.Drawing.BackBitmap);
+          myParent.CNCEditor.View.Draw(Editor.View.Drawing.Redraw);
       }
 
 			//Load Textfile to Syntax-Editor
@@ -722,7 +722,7 @@ namespace De.Selmerex.CncGraF.Document
 																 MessageBoxIcon.Asterisk);
 					break;
 
-				case FileException.Error:
+				case FileException.READ_ABORT:
 					this.myParent.ShowOK("cncGraF_15", 15,
 						                     new string[]{aFileReader.FileName, aEx.Message},
                                  MessageBoxIcon.Asterisk);
@@ -932,12 +932,12 @@ namespace De.Selmerex.CncGraF.Document
       {
         // The drills are replaced with an empty two-dimensional list, and the editor is
         // reinitialised at the current absolute position so the view drops them.
-        CncEditor.SetDrills(new PolygonList(Dimension.TwoDim));
+        CncEditor.SetDrills(new PolygonList(Dimension.Level2D));
         PointF3D aMaterial = new PointF3D((float)myCoordinateAdmin.GetAbsolutX(),
           (float)myCoordinateAdmin.GetAbsolutY(),
           (float)myCoordinateAdmin.GetAbsolutZ());
         this.CncEditor.Init(aMaterial);
-        this.CncEditor.View.Draw(Editor.View.Drawing.RedrawAll);
+        this.CncEditor.View.Draw(Editor.View.Drawing.ZoomAll);
       }
     }
 

@@ -2,25 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using De.Selmerex.CncGraF.Dialog;
-using De.Selmerex.CncGraF.Dialog.ByteLibrary;
-using De.Selmerex.CncGraF.Dialog.Container.ColorLibrary;
-using De.Selmerex.CncGraF.Dialog.Container.Layers;
 using De.Selmerex.CncGraF.Dialog.File;
-using De.Selmerex.CncGraF.Dialog.Funnel;
-using De.Selmerex.CncGraF.Dialog.Ini;
-using De.Selmerex.CncGraF.Dialog.IO;
-using De.Selmerex.CncGraF.Dialog.LineLibrary;
-using De.Selmerex.CncGraF.Dialog.Mill.Flute;
-using De.Selmerex.CncGraF.Dialog.Mill.Group;
-using De.Selmerex.CncGraF.Dialog.Prog.External;
-using De.Selmerex.CncGraF.Dialog.Protocol;
-using De.Selmerex.CncGraF.Dialog.Radius;
 using De.Selmerex.CncGraF.Dialog.Settings;
-using De.Selmerex.CncGraF.Dialog.Settings.Factor;
-using De.Selmerex.CncGraF.Dialog.Settings.Scan;
-using De.Selmerex.CncGraF.Dialog.Support;
-using De.Selmerex.CncGraF.Dialog.ToolLibrary;
-using De.Selmerex.CncGraF.Dialog.Position.Work;
 using De.Selmerex.CncGraF.Document;
 
 using De.Selmerex.Editor.Settings;
@@ -30,7 +13,6 @@ using De.Selmerex.Utility.CNC;
 using De.Selmerex.CncGraF.SMC4D.Mill;
 
 using De.Selmerex.CncGraF.SMC4D;
-using De.Selmerex.CncGraF.SMC4D.Handler;
 using De.Selmerex.CncGraF.SMC4D.Macros;
 
 
@@ -98,8 +80,8 @@ namespace De.Selmerex.CncGraF.Document {
 		void SetUnitCalculated(PolygonList aPolygonList, float aUnit) {
 			if (aPolygonList != null) {
 				for (int i = 0; i < aPolygonList.List.Count; i++) {
-					aPolygonList.List[i].SetX((float)(aPolygonList.List[i].GetX() / myDocument.CncEditor.Settings.Unit) * aUnit);
-					aPolygonList.List[i].SetY((float)(aPolygonList.List[i].GetY() / myDocument.CncEditor.Settings.Unit) * aUnit);
+					Polygon.SetX(aPolygonList.List[i], (float)(Polygon.GetX(aPolygonList.List[i]) / myDocument.CncEditor.Settings.Unit) * aUnit);
+					Polygon.SetY(aPolygonList.List[i], (float)(Polygon.GetY(aPolygonList.List[i]) / myDocument.CncEditor.Settings.Unit) * aUnit);
 				}
 				aPolygonList.UpdateMinMax();
 			}
@@ -107,7 +89,7 @@ namespace De.Selmerex.CncGraF.Document {
 
 		/// <summary>
 		/// OK places the data at its file position or at the stored insert position. Any other
-		/// result adds it with AddToSet instead. Vectors go in as arrows, drills as points.
+		/// result adds it with AddToSet instead. Vectors go in as DataType.Vectors, drills as DataType.Drills.
 		/// </summary>
 		void Insert(DialogResult aRes, DlgInsertFile aDlgInsertFile, FileReader aFileReader) {
 			if (aFileReader.Vectors != null) {
@@ -118,12 +100,12 @@ namespace De.Selmerex.CncGraF.Document {
 						// offset by the zero position.
 						Selmerex.Utility.Formulary.PointD myPointD = myDocument.CncEditor.Calculation.GetPointFFromFileToMM(myDocument.Settings.Editor.Unit, myDocument.CncEditor.Settings.Factor.GetSelectedFactorXY(), aFileReader.Vectors.Min.X, aFileReader.Vectors.Min.Y);
 
-						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Vectors, myPosNull.X + myPointD.X, myPosNull.Y + myPointD.Y, Selmerex.Editor.DataType.Arrows);
+						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Vectors, myPosNull.X + myPointD.X, myPosNull.Y + myPointD.Y, Selmerex.Editor.DataType.Vectors);
 					} else {
-						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Vectors, myDocument.Settings.Insert.Position.X, myDocument.Settings.Insert.Position.Y, Selmerex.Editor.DataType.Arrows);
+						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Vectors, myDocument.Settings.Insert.Position.X, myDocument.Settings.Insert.Position.Y, Selmerex.Editor.DataType.Vectors);
 					}
 				} else {
-					myDocument.CncEditor.Edit.Insert.AddToSet(aFileReader.Vectors, Selmerex.Editor.DataType.Arrows);
+					myDocument.CncEditor.Edit.Insert.AddToSet(aFileReader.Vectors, Selmerex.Editor.DataType.Vectors);
 				}
 			}
 			if (aFileReader.Drills != null) {
@@ -132,12 +114,12 @@ namespace De.Selmerex.CncGraF.Document {
 						Position myPosNull = myDocument.CncEditor.Edit.Positions.GetZero();
 						Selmerex.Utility.Formulary.PointD myPointD = myDocument.CncEditor.Calculation.GetPointFFromFileToMM(myDocument.Settings.Editor.Unit, myDocument.CncEditor.Settings.Factor.GetSelectedFactorXY(), aFileReader.Drills.Min.X, aFileReader.Drills.Min.Y);
 
-						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Drills, myPosNull.X + myPointD.X, myPosNull.Y + myPointD.Y, Selmerex.Editor.DataType.Points);
+						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Drills, myPosNull.X + myPointD.X, myPosNull.Y + myPointD.Y, Selmerex.Editor.DataType.Drills);
 					} else {
-						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Drills, myDocument.Settings.Insert.Position.X, myDocument.Settings.Insert.Position.Y, Selmerex.Editor.DataType.Points);
+						myDocument.CncEditor.Edit.Insert.Set(aFileReader.Drills, myDocument.Settings.Insert.Position.X, myDocument.Settings.Insert.Position.Y, Selmerex.Editor.DataType.Drills);
 					}
 				} else {
-					myDocument.CncEditor.Edit.Insert.AddToSet(aFileReader.Drills, Selmerex.Editor.DataType.Points);
+					myDocument.CncEditor.Edit.Insert.AddToSet(aFileReader.Drills, Selmerex.Editor.DataType.Drills);
 				}
 			}
 		}
@@ -156,7 +138,7 @@ namespace De.Selmerex.CncGraF.Document {
 				}
 				if (aGrf == true) {
 					// IsExist returns -1 when the stored Z zero matches no known position.
-					if (myDocument.CncEditor.Edit.Positions.IsExist(new Position(Position.Type.ZSetting, aFileReader.Grf4Data.Zero)) == -1) {
+					if (myDocument.CncEditor.Edit.Positions.IsExist(new Position((int)Position.TypeEnum.ZeroPoint, aFileReader.Grf4Data.Zero)) == -1) {
 						myParent.ShowOK("cncGraF_39", 39, "'" + System.IO.Path.GetFileName(aFileReader.FileName) + "'", MessageBoxIcon.Information);
 					}
 				}
@@ -185,7 +167,7 @@ namespace De.Selmerex.CncGraF.Document {
 				if (aFileReader.Vectors != null) {
 					myDocument.CncEditor.SetVectors(aFileReader.Vectors);
 					myDocument.CncEditor.GetVectors().Init(myDocument.Settings.FileType.FileSize);
-					myDocument.Settings.Job.Group = new SMC4D.Mill.Group((int)Settings.Group.Type.ToolPaths);
+					myDocument.Settings.Job.Group = new SMC4D.Mill.Group(SMC4D.Mill.Group.C_Vectors);
 					DXFLayer(aFileReader);
 					
 					if (aFileReader.Drills == null) {
@@ -202,7 +184,7 @@ namespace De.Selmerex.CncGraF.Document {
 					myDocument.CncEditor.GetDrills().Init(myDocument.Settings.FileType.FileSize);
 					// With both lists loaded, Job.Group ends as Drills because this branch runs
 					// second.
-					myDocument.Settings.Job.Group = new SMC4D.Mill.Group((int)Settings.Group.Type.Drills);
+					myDocument.Settings.Job.Group = new SMC4D.Mill.Group(SMC4D.Mill.Group.C_Drills);
 
 					if (aFileReader.Vectors == null) {
 						myDocument.CncEditor.SetVectors(new PolygonList());
@@ -256,7 +238,7 @@ namespace De.Selmerex.CncGraF.Document {
 		/// </summary>
 		public static void SetFormat(CncGraFApp aParent) {
 			if (aParent.Document.FileType == "*.nc;*.ncp") {
-				if( aParent.Document.CncEditor.GetVectors().GetDimension() == Dimension.Dim3D) {
+				if( aParent.Document.CncEditor.GetVectors().GetDimension() == Dimension.Level3D) {
 					aParent.StatusBarFormat = "DIN 66025, 3D";
 					aParent.InitDialogsForDataType(false);
 				} else {
@@ -264,7 +246,7 @@ namespace De.Selmerex.CncGraF.Document {
 					aParent.InitDialogsForDataType(true);
 				}
 			} else if (aParent.Document.FileType != "") {
-				if( aParent.Document.CncEditor.GetVectors().GetDimension() == Dimension.Dim3D) {
+				if( aParent.Document.CncEditor.GetVectors().GetDimension() == Dimension.Level3D) {
 					aParent.StatusBarFormat = System.IO.Path.GetExtension(aParent.Document.FileType).Substring(1).ToUpper() + ", 3D";
 					aParent.InitDialogsForDataType(false);
 				} else {
@@ -287,7 +269,7 @@ namespace De.Selmerex.CncGraF.Document {
 					// old object.
 					myDocument.Settings.Editor.Factor.Type = aFileReader.Grf4Data.FactorType;
 					myDocument.CncEditor.Settings.MaterialOffset = aFileReader.Grf4Data.Offset;
-					myDocument.CncEditor.Edit.Positions.SetToUsed(new Position(Position.Type.ZSetting, aFileReader.Grf4Data.Zero));
+					myDocument.CncEditor.Edit.Positions.SetToUsed(new Position((int)Position.TypeEnum.ZeroPoint, aFileReader.Grf4Data.Zero));
 				} else {
 					if ((aFileReader.Vectors != null && aFileReader.Vectors.IsKnowUnit == true) || (aFileReader.Drills != null && aFileReader.Drills.IsKnowUnit == true)) {
 						myDocument.Settings.Editor.Unit = 1;

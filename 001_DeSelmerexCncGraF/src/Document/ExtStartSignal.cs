@@ -2,8 +2,6 @@ namespace De.Selmerex.CncGraF.Document {
 
     #region using
     using System.Threading;
-    using De.Selmerex.CncGraF.Asistent;
-    using De.Selmerex.CncGraF.Keypad;
     using De.Selmerex.SMC4D.Basics;
     using De.Selmerex.CncGraF.SMC4D.Keypad.Functions;
     using System;

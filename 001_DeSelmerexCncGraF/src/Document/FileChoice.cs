@@ -333,7 +333,7 @@ namespace De.Selmerex.CncGraF.Document
 			
 			PolygonList	t_Polygons							= myParent.Document.CncEditor.Edit.Radius.GetMillPolygonList();
 			// Preselects DIN 66025 when the polygons are not two-dimensional.
-			if( t_Polygons.GetDimension() != Dimension.TwoD )
+			if( t_Polygons.GetDimension() != Dimension.Level2D )
 			{
 				t_SaveFileDlg.FilterIndex	= 2;
 			}

@@ -10,9 +10,9 @@ namespace De.Selmerex.CncGraF.Document
         /// <summary>
         /// Status codes carried in Status; the constructors accept any int, not only these three.
         /// </summary>
-        public const int C_StatusAbort = 1;
-        public const int C_StatusError = 2;
-        public const int C_StatusUnknown = 3;
+        public const int Cancel = 1;
+        public const int READ_ABORT = 2;
+        public const int UNKNOWN_TYPE = 3;
 
         private int myStatus;
         /// <summary>

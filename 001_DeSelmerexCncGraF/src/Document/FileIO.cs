@@ -131,8 +131,8 @@ namespace De.Selmerex.CncGraF.Document
 
         public FileReader(CncGraFDoc aDocument, FileProperties  aTypeSettings, ToolList aToolList, string aTempFile, bool aAddGRF, bool aAddPotoVec, bool aShowImportProperties)
         {
-            // Dimension.Undefined offers every format, with an "All" entry first.
-            InitFormats(aDocument, aTypeSettings, aToolList, aTempFile, Dimension.Undefined, aAddGRF, aAddPotoVec);
+            // Dimension.Unknown offers every format, with an "All" entry first.
+            InitFormats(aDocument, aTypeSettings, aToolList, aTempFile, Dimension.Unknown, aAddGRF, aAddPotoVec);
             myShowImportProperties = aShowImportProperties;
         }
 
@@ -151,7 +151,7 @@ namespace De.Selmerex.CncGraF.Document
         private void InitFormats(CncGraFDoc aDocument, FileProperties aTypeSettings, ToolList aToolList, string aTempFile, Dimension aDimension, bool aAddGRF, bool aAddPotoVec)
         {
             myFilters.Clear();
-            if (aDimension == Dimension.Undefined)
+            if (aDimension == Dimension.Unknown)
             {
                 myOpenFilter = "All (*.*)|*.*";
                 myFilters.Add(C_UnknownType);
@@ -164,18 +164,18 @@ namespace De.Selmerex.CncGraF.Document
             Din66025Reader Din66025 = new Din66025Reader(aTypeSettings.DinProperties, aTempFile);
             switch (aDimension)
             {
-                case Dimension.HeadView:
-                    // In HeadView and RotaryView this is the first pair and has no leading "|". A
+                case Dimension.Level3D:
+                    // In Level3D and Level4D this is the first pair and has no leading "|". A
                     // leading separator would give an odd number of pieces, which the file dialog
                     // rejects as an invalid filter.
                     myOpenFilter += Din66025.Name + " (" + Din66025.FileType + ")|" + Din66025.FileType;
                     myFilters.Add(Din66025.FileType);
                     break;
-                case Dimension.RotaryView:
+                case Dimension.Level4D:
                     myOpenFilter += Din66025.Name + " (" + Din66025.FileType + ")|" + Din66025.FileType;
                     myFilters.Add(Din66025.FileType);
                     break;
-                case Dimension.Undefined:
+                case Dimension.Unknown:
                     myOpenFilter += "|" + Din66025.Name + " (" + Din66025.FileType + ")|" + Din66025.FileType;
                     myFilters.Add(Din66025.FileType);
                     break;
@@ -186,13 +186,13 @@ namespace De.Selmerex.CncGraF.Document
             HpglReader Hpgl = new HpglReader(aTypeSettings.HpglProperties, aTempFile);
             switch (aDimension)
             {
-                case Dimension.FlatView:
-                    // In FlatView DIN is skipped, so HPGL begins the filter string and likewise
+                case Dimension.Level2D:
+                    // In Level2D DIN is skipped, so HPGL begins the filter string and likewise
                     // takes no leading "|".
                     myOpenFilter += Hpgl.Name + " (" + Hpgl.FileType + ")|" + Hpgl.FileType;
                     myFilters.Add(Hpgl.FileType);
                     break;
-                case Dimension.Undefined:
+                case Dimension.Unknown:
                     myOpenFilter += "|" + Hpgl.Name + " (" + Hpgl.FileType + ")|" + Hpgl.FileType;
                     myFilters.Add(Hpgl.FileType);
                     break;
@@ -209,11 +209,11 @@ namespace De.Selmerex.CncGraF.Document
             AIEPSReader AdobeIllustrator = new AIEPSReader(aTypeSettings.AIProperties, aTempFile);
             switch (aDimension)
             {
-                case Dimension.FlatView:
+                case Dimension.Level2D:
                     myOpenFilter += "|" + AdobeIllustrator.Name + " (" + AdobeIllustrator.FileType + ")|" + AdobeIllustrator.FileType;
                     myFilters.Add(AdobeIllustrator.FileType);
                     break;
-                case Dimension.Undefined:
+                case Dimension.Unknown:
                     myOpenFilter += "|" + AdobeIllustrator.Name + " (" + AdobeIllustrator.FileType + ")|" + AdobeIllustrator.FileType;
                     myFilters.Add(AdobeIllustrator.FileType);
                     break;
@@ -226,15 +226,15 @@ namespace De.Selmerex.CncGraF.Document
             DxfReader Dxf = new DxfReader(aTypeSettings.DXFProperties, "0", aTempFile);
             switch (aDimension)
             {
-                case Dimension.FlatView:
+                case Dimension.Level2D:
                     myOpenFilter += "|" + Dxf.Name + ",2D (" + Dxf.FileType + ")|" + Dxf.FileType;
                     myFilters.Add(Dxf.FileType);
                     break;
-                case Dimension.HeadView:
+                case Dimension.Level3D:
                     myOpenFilter += "|" + Dxf.Name + ",3D (" + Dxf.FileType + ")|" + Dxf.FileType;
                     myFilters.Add(Dxf.FileType);
                     break;
-                case Dimension.Undefined:
+                case Dimension.Unknown:
                     myOpenFilter += "|" + Dxf.Name + " (" + Dxf.FileType + ")|" + Dxf.FileType;
                     myFilters.Add(Dxf.FileType);
                     break;
@@ -248,15 +248,15 @@ namespace De.Selmerex.CncGraF.Document
                 Grf4Reader Grf4 = new Grf4Reader();
                 switch (aDimension)
                 {
-                    case Dimension.FlatView:
+                    case Dimension.Level2D:
                         myOpenFilter += "|" + Grf4.Name + ",2D (" + Grf4.FileType + ")|" + Grf4.FileType;
                         myFilters.Add(Grf4.FileType);
                         break;
-                    case Dimension.HeadView:
+                    case Dimension.Level3D:
                         myOpenFilter += "|" + Grf4.Name + ",3D (" + Grf4.FileType + ")|" + Grf4.FileType;
                         myFilters.Add(Grf4.FileType);
                         break;
-                    case Dimension.Undefined:
+                    case Dimension.Unknown:
                         myOpenFilter += "|" + Grf4.Name + " (" + Grf4.FileType + ")|" + Grf4.FileType;
                         myFilters.Add(Grf4.FileType);
                         break;
@@ -326,8 +326,8 @@ namespace De.Selmerex.CncGraF.Document
             {
                 if (myDlgReader.Aborted)
                 {
-                    // An aborted read is reported as FILE_NOT_ACCESSABLE, not READ_ABORT.
-                    throw new FileException(FileException.FILE_NOT_ACCESSABLE);
+                    // An aborted read is reported as Cancel, not READ_ABORT.
+                    throw new FileException(FileException.Cancel);
                 }
             }
             if (myFileException != null)

@@ -3,12 +3,10 @@ using System.Collections;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.PS;
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.Editor;
 using De.Selmerex.CncGraF.SMC4D.Mill;
 using De.Selmerex.CncGraF.Dialog.Move;
-using De.Selmerex.CncGraF.Dialog.Zero;
 
 namespace De.Selmerex.CncGraF.Document {
     public class Pause {

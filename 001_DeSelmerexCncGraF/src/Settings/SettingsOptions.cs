@@ -1,6 +1,5 @@
 using System;
 
-using De.Selmerex.Settings;
 
 namespace De.Selmerex.CncGraF.Settings
 {

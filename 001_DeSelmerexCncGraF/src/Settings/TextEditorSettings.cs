@@ -1,5 +1,4 @@
 using System;
-using De.Selmerex.Basics.Settings;
 using System.Windows.Forms;
 using ActiproSoftware.SyntaxEditor;
 

@@ -13,6 +13,7 @@ namespace De.Selmerex.Utility.CNC {
 	[Serializable]
 	public class Position : ICloneable {
 		public const double C_DefaulInitialValue = 999.999;
+		public enum TypeEnum { ParkPoint = 1, ToolMeasurePoint = 2, ZeroPoint = 3 }	// values of Type, as PositionAdmin tests them
 		private bool myUsed;
 		private int myType;
 		private double myX;

@@ -30,7 +30,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 			if (myParent.Document.CncEditor.Edit.SelectorRectPreparer.Enabled)
 			{
 				if (myParent.Document.CncEditor.Edit.SelectorRectPreparer.SelectedVectorList.List.Count > 0 &&
-					myParent.Document.CncEditor.Edit.SelectorRectPreparer.SelectedVectorList.GetDimension() != Dimension.DIMENSION_2D)
+					myParent.Document.CncEditor.Edit.SelectorRectPreparer.SelectedVectorList.GetDimension() != Dimension.Level2D)
 				{
 					myParent.ShowOK("cncGraF_72", 72, MessageBoxIcon.Asterisk);
 				}

@@ -1,8 +1,6 @@
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.CncGraF.Dialog.Edit;
-using De.Selmerex.Editor.Vector;
 using De.Selmerex.Editor.View;
-using De.Selmerex.CncGraF.Global;
 
 using De.Selmerex.GlView;
 
@@ -65,7 +63,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
                             false);
                     }                  
                     // The views are redrawn once after all copies are made.
-                    myDocument.CncEditor.View.Draw(Drawing.All);
+                    myDocument.CncEditor.View.Draw(Drawing.ZoomAll);
         			myParent.Update3Dlines(GLView.ZommType.only); 
 
                 }

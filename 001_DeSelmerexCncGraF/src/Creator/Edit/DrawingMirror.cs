@@ -114,7 +114,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
                 }
 
                 // Runs for every group once the dialog ended with OK.
-                myDocument.CncEditor.View.Draw(Drawing.All);
+                myDocument.CncEditor.View.Draw(Drawing.ZoomAll);
                 myParent.Update3Dlines(GLView.ZommType.All);
             }
 

@@ -45,7 +45,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
                 }
 
                 // After any move, redraw everything and zoom the 3D view to all lines.
-                myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ALL);
+                myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ZoomAll);
                 myParent.Update3Dlines(De.Selmerex.GlView.GLView.ZommType.All);
             }
         }

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using De.Selmerex.Editor.Vector;
 using De.Selmerex.Editor.View;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.Dialog.Edit;
-using De.Selmerex.CncGraF.Global;
-using De.Selmerex.Editor.Drill;
 
 namespace De.Selmerex.CncGraF.Creator.Edit
 {
@@ -42,7 +39,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
             {
                 myParent.Document.Dialog.UpdateFromDlgStretch(dlg);
 				CentreAll(dlg);
-                myParent.Document.CncEditor.View.Draw(Drawing.All);
+                myParent.Document.CncEditor.View.Draw(Drawing.ZoomAll);
                 myParent.Update3Dlines(GlView.GLView.ZommType.only); 
             }
 

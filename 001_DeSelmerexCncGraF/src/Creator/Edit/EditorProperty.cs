@@ -1,7 +1,5 @@
-using StandAlone = De.Selmerex.Utility.StandAlone;
 using SMC4D = De.Selmerex.SMC4D;
 using CncGraF = De.Selmerex.CncGraF;
-using CncGraFUtilityNamespace = De.Selmerex.CncGraF.Utility;
 
 
 using De.Selmerex.Editor;

@@ -22,7 +22,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 				((Editor.View.BitmapCreator)aParent.Document.CncEditor.View).SetPauseView(Color.LightGray.ToArgb());
 				myDialog.ShowDialog();
 				((Editor.View.BitmapCreator)aParent.Document.CncEditor.View).DelPauseView();
-				aParent.Document.CncEditor.View.Draw(Editor.View.Drawing.ALL);
+				aParent.Document.CncEditor.View.Draw(Editor.View.Drawing.ZoomAll);
 			}
 		}
 		/// <summary>
@@ -32,7 +32,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 		{
 			DlgPause myDialog = new DlgPause(aParent);
 			myDialog.SetPause(aTXTLinieNumber);
-			aParent.Document.CncEditor.View.Draw(Editor.View.Drawing.ALL);
+			aParent.Document.CncEditor.View.Draw(Editor.View.Drawing.ZoomAll);
 		}
 	}
 }

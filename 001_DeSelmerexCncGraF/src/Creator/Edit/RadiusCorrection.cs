@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.CalcMath;
 using De.Selmerex.Editor.Selector;
 using De.Selmerex.Editor.View;
 using De.Selmerex.GlView;
@@ -282,11 +281,11 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 					{
 						if (tmpG4142==1)
 						{
-							aToolProperty.RadiusType = RadiusType.RightSide;
+							aToolProperty.RadiusType = RadiusType.Right;
 						}
 						else
 						{
-							aToolProperty.RadiusType = RadiusType.LeftSide;
+							aToolProperty.RadiusType = RadiusType.Left;
 						}
 
 						Polygon tmpP = new Polygon(myParent.Document.CncEditor.GetVectors().List[myGCodeStartIndex]);
@@ -566,7 +565,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 			if (myStartThread.ThreadState != System.Threading.ThreadState.Running)
 			{
 				StopTimer();
-				myParent.Document.CncEditor.View.Draw(Drawing.DataBase);
+				myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
 				myParent.Update3Dlines(GLView.ZommType.Normal);
 			}
 		}
@@ -587,7 +586,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 			PolygonList tmpVectors = GetPolygonList();
 			if (tmpVectors == null) return;
 			// Non-2D data is refused unless the file already has G41/G42 commands.
-			if (tmpVectors.List.Count > 0 && tmpVectors.GetDimension() != Dimension.D2 && tmpVectors.G41G42Tools.Count == 0)
+			if (tmpVectors.List.Count > 0 && tmpVectors.GetDimension() != Dimension.Level2D && tmpVectors.G41G42Tools.Count == 0)
 			{
 				myParent.ShowOK("cncGraF_166", 166, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				return;
@@ -620,7 +619,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 					{
 						myParent.Document.CncEditor.GetRadius().List.Clear();
 					}
-					myParent.Document.CncEditor.View.Draw(Drawing.DataBase);
+					myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
 					myParent.Update3Dlines(GLView.ZommType.Normal);					
 				}
 			}
@@ -641,7 +640,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 					{
 						myParent.Document.CncEditor.GetRadius().List.Clear();
 					}
-					myParent.Document.CncEditor.View.Draw(Drawing.DataBase);
+					myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
 					myParent.Update3Dlines(GLView.ZommType.Normal);
 				}
 			}
@@ -693,7 +692,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 				myParent.Document.CncEditor.Edit.Undo.Save();
 				myParent.Document.CncEditor.GetRadius().List.Clear();
 				myParent.Document.CncEditor.GetVectors().UpdateActiveToolNumbers();
-				myParent.Document.CncEditor.View.Draw(Drawing.DataBase);
+				myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
 				myParent.Update3Dlines(GLView.ZommType.Normal);
 			}
 		}

@@ -9,7 +9,8 @@ using De.Selmerex.Settings;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Editor.View;
 using De.Selmerex.Editor.Selector;
-using De.Selmerex.GlView.GLView;
+using static De.Selmerex.GlView.GLView;
+using Radius = De.Selmerex.PolygonRoute.Correction.Radius;
 
 namespace De.Selmerex.CncGraF.Creator.Edit
 {

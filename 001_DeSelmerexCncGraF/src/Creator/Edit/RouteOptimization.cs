@@ -1,12 +1,10 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using De.Selmerex.Editor.Base;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.PolygonRoute.Optimization;
 using De.Selmerex.PolygonRoute.Dialogs;
 using De.Selmerex.Help;
-using De.Selmerex.DialogsError;
 
 namespace De.Selmerex.CncGraF.Creator.Edit
 {
@@ -39,7 +37,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
             DlgRoute myDialog = new DlgRoute(myParent.Document.Settings.CultureName, myParent.Document.CncEditor.GetVectors().ActiveTools, myHelpSettings, "NC-EAS(Y)");
             myParent.Document.Settings.Route.UpdateToDialog(myDialog);
 
-            if (myParent.Document.CncEditor.GetVectors().List.Count > 0 && myParent.Document.CncEditor.GetVectors().GetDimension() != Dimension.Two)
+            if (myParent.Document.CncEditor.GetVectors().List.Count > 0 && myParent.Document.CncEditor.GetVectors().GetDimension() != Dimension.Level2D)
             {
                 myParent.ShowOK("cncGraF_71", 71, MessageBoxIcon.Asterisk);
                 myDialog.DisableRoute();
@@ -94,7 +92,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
                 }
                 myParent.Document.CncEditor.SetVectors(myPolygons);
                 myParent.Document.Pause.Reset(myParent.Document.CncEditor);
-                myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.WithReset);
+                myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ZoomAll);
                 myParent.ShowOK("cncGraF_73", 73, MessageBoxIcon.Asterisk);
             }
         }

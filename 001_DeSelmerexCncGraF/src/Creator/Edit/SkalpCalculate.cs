@@ -24,7 +24,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
     {
       // This works only with contours loaded and a 2.5D dimension; otherwise nothing happens.
       if (myParent.Document.CncEditor.GetVectors().List.Count > 0
-        && myParent.Document.CncEditor.GetVectors().GetDimension() == De.Selmerex.Utility.CNC.Dimension.d25D)
+        && myParent.Document.CncEditor.GetVectors().GetDimension() == De.Selmerex.Utility.CNC.Dimension.Level3D)
       {
         Dialog.Edit.DlgSkalp            aDlg            = new Dialog.Edit.DlgSkalp(myParent.Document);
 

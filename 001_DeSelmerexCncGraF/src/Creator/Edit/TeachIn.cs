@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.CncGraF.Exception;
-using De.Selmerex.CncGraF.CncState;
 using De.Selmerex.CncGraF.Dialog.Edit.Teach;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Editor.Model;
 
 namespace De.Selmerex.CncGraF.Creator.Edit
 {

@@ -2,10 +2,9 @@ using De.Selmerex.CncGraF.SMC4D.Mill;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.CncGraF.Dialog.Edit;
 using System.Windows.Forms;
-using De.Selmerex.Dxf.ColorTable;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.GlView.GLView;
+using static De.Selmerex.GlView.GLView;
 
 namespace De.Selmerex.CncGraF.Creator.Edit
 {

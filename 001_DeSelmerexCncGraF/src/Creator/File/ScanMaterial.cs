@@ -9,7 +9,6 @@ using De.Selmerex.Editor.View;
 using De.Selmerex.CncGraF.SMC4D.Scan.Area;
 using De.Selmerex.CncGraF.SMC4D.Scan.Area.Export;
 using De.Selmerex.CncGraF.SMC4D.Positions;
-using De.Selmerex.CncGraF.SMC4D.Mill.Events;
 
 namespace De.Selmerex.CncGraF.Creator.File
 {
@@ -51,12 +50,13 @@ namespace De.Selmerex.CncGraF.Creator.File
 		}
 
 		/// <summary>
-		/// Only Start_MoveScanZero starts the scan, and RunTime gets the scan area before Start.
+		/// Only the end of the move to scan zero (C_READY) starts the scan, and RunTime gets the scan
+		/// area before Start.
 		/// Every other location status turns motor power off and ends the run time.
 		/// </summary>
 		private void OnLocationEventHandler(object source, Events.StatusEventArgs e)
 		{
-			if (e.Status == (int)Location.Status.Start_MoveScanZero)
+			if (e.Status == Events.StatusEventArgs.C_READY)
 			{// Scanen
 				myDocument.RunTime.Set(myScanArea);
 				myScanArea.Start();
@@ -74,7 +74,7 @@ namespace De.Selmerex.CncGraF.Creator.File
 		{
 			switch (e.Status)
 			{
-				case (int)ScanArea.Status.Ok:		
+				case Events.StatusEventArgs.C_READY:		
 					myDocument.ScanData = myScanArea.GetResult();
 					ShowDeviation();
 					// Every successful scan is written as scan.xml in the current directory in the
@@ -119,7 +119,7 @@ namespace De.Selmerex.CncGraF.Creator.File
 			if (dlgResult == DialogResult.OK || dlgResult == DialogResult.Yes)
 			{// OnClick From Btn_Scan
 				myDocument.Dialog.UpdateFromDlgScan(dlgScan);
-				myDocument.CncEditor.View.Draw(Drawing.Settings);
+				myDocument.CncEditor.View.Draw(Drawing.Redraw);
 				InitEvents();
 			}
 			if (dlgResult == DialogResult.Yes)
@@ -208,7 +208,7 @@ namespace De.Selmerex.CncGraF.Creator.File
 				// The editor's scan settings are replaced by those stored in the file before the
 				// redraw.
 				myDocument.CncEditor.Settings.ScanSettings = myDocument.ScanData.ScanSettings;
-				myDocument.CncEditor.View.Draw(Drawing.Settings);
+				myDocument.CncEditor.View.Draw(Drawing.Redraw);
 				myParent.ShowOK("cncGraF_66", 66, Path.GetFileName(aFullPath), MessageBoxIcon.Asterisk);		
 			}
 			catch (Exception ex)

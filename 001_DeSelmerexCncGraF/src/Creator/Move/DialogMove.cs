@@ -1,8 +1,6 @@
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.Devices;
 using De.Selmerex.CncGraF.Dialog.Move;
 
-using De.Selmerex.Utility.Numeric;
 
 namespace De.Selmerex.CncGraF.Creator.Move
 {

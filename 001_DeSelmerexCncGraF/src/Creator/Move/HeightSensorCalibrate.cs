@@ -1,14 +1,7 @@
-using De.Selmerex.Serials.Serial;
-using De.Selmerex.CncGraF.Setup.Tools;
 using De.Selmerex.CncGraF.Settings;
-using De.Selmerex.Drops.Drop;
-using De.Selmerex.Serials.Signals;
 
-using De.Selmerex.Editor.Layer;
-using De.Selmerex.Editor.Vector;
 using De.Selmerex.Editor.View;
 
-using De.Selmerex.CncGraF.Global;
 using De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate;
 
 using De.Selmerex.GlView;

@@ -1,9 +1,6 @@
-using De.Selmerex.PolygonRoute.Input;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.CncGraF.SMC4D.Types;
-using De.Selmerex.Dxf.Import;
 using De.Selmerex.CncGraF.SMC4D;
 using De.Selmerex.CncGraF.Document;
 using System.Windows.Forms;

@@ -26,7 +26,7 @@ namespace De.Selmerex.CncGraF.Creator.Move
 			myParent.ShowOK("cncGraF_87", 87, MessageBoxIcon.Asterisk); else
 			if (myParent.Document.CncEditor.Edit.Positions.IsZeroUsed())
 			{
-				DlgMeasureTool dmt = new DlgMeasureTool(myParent);
+				DlgMeasure dmt = new DlgMeasure(myParent);
 				dmt.ShowDialog(myParent);
 				if (dmt.DialogResIsOK)
 				{

@@ -1,9 +1,7 @@
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.CncGraF.Exception;
 using De.Selmerex.CncGraF.Dialog.Move;
-using De.Selmerex.CncGraF.CncState;
 using De.Selmerex.CncGraF.Dialog;
 using De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate;
 
@@ -64,7 +62,7 @@ namespace De.Selmerex.CncGraF.Creator.Move
 						{
 							SaveZeroPoint(z, zeroPoint, myParent.Document.Settings.HeightSensor.GetMaterialHeight(z, myZHeight), myZHeight);
 							this.myParent.ShowOK("cncGraF_140", 140, System.Windows.Forms.MessageBoxIcon.Asterisk);
-							myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Complete);
+							myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 						}
 						// SetToolLength is false without calibration, so this is the only save
 						// path then; with calibration and a cancelled tool dialog nothing is
@@ -73,7 +71,7 @@ namespace De.Selmerex.CncGraF.Creator.Move
 						{
 							SaveZeroPoint(z);
 							this.myParent.ShowOK("cncGraF_140", 140, System.Windows.Forms.MessageBoxIcon.Asterisk);
-							myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Complete);
+							myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 						}
 					}
 					break;

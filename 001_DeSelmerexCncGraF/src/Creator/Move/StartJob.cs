@@ -228,7 +228,7 @@ namespace De.Selmerex.CncGraF.Creator.Move
 		/// </summary>
 		private bool CheckPhotoLic(Group aGroup)
 		{
-			if (aGroup.Type == 2 || myDocument.CncEditor.GetVectors().DataFrom != DataFrom.FROM_PHOTOVEC)
+			if (aGroup.Type == 2 || myDocument.CncEditor.GetVectors().DataFrom != DataFrom.PhotoVec)
 				return true;
 			else
 				return Lic.CheckPhoto(myParent);
@@ -253,7 +253,7 @@ namespace De.Selmerex.CncGraF.Creator.Move
 		private void BackGround(int aArgb)
 		{
 			((Editor.View.BitmapCreator)myDocument.CncEditor.View).SetColor(aArgb);
-			myDocument.CncEditor.View.Draw(Editor.View.Drawing.ALL);
+			myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
 		}
 
 		public void Pause()

@@ -1,7 +1,6 @@
 using System;
 using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Dialog.Settings;
-using De.Selmerex.Utility.Joystick;
 
 namespace De.Selmerex.CncGraF.Creator.Settings
 {

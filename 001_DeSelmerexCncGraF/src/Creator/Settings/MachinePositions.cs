@@ -96,7 +96,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
                         Move.ZeroMove zero = new Move.ZeroMove(myParent);
                         zero.Move(myParent);
                 }
-                myDocument.CncEditor.View.Draw(Drawing.All);
+                myDocument.CncEditor.View.Draw(Drawing.ZoomAll);
                 myParent.Update3Dlines(GLView.ZommType.All);
                 myParent.Update3DViewAndPositions(false);
             }

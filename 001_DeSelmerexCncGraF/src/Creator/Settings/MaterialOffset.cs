@@ -26,7 +26,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings {
 			DialogResult result = dlg.ShowDialog(aParent);
 			if (result == DialogResult.OK) {
 				myDocument.Dialog.UpdateFromDlgOffset(dlg);
-				myDocument.CncEditor.View.Draw(global::De.Selmerex.Editor.View.Drawing.All);
+				myDocument.CncEditor.View.Draw(global::De.Selmerex.Editor.View.Drawing.ZoomAll);
 			}
 		}
 		#endregion

@@ -5,7 +5,6 @@ using De.Selmerex.CncGraF.Dialog;
 using De.Selmerex.CncGraF.SMC4D.Steps;
 using De.Selmerex.CncGraF.Dialog.Settings.Options;
 using De.Selmerex.CncGraF.Dialog.Settings;
-using De.Selmerex.CncGraF.Dialog.Settings.DlgFiletype;
 using De.Selmerex.CncGraF;
 
 namespace De.Selmerex.CncGraF.Creator.Settings
@@ -70,7 +69,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
             myDocument.Settings.AdjustToolStrip2DSettings.SetAdjustToolStrip(myParent.ToolStrip2DView, "");
             // The editor is redrawn with the control drawing mode after the colors and raster
             // settings above may have changed.
-            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Control);
+            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
             // The 3D lines are redrawn before the view and positions are updated.
             myParent.Update3Dlines(De.Selmerex.GlView.GLView.ZommType.Redraw);
             myParent.Update3DViewAndPositions(false);   //WPL-227 - Drehwinkel nicht uebernehmen !

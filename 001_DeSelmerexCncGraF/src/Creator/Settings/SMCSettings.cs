@@ -56,7 +56,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
                 {
                     myParent.Document.CreateInputDevices();
                     if (myParent.Document.CncEditor != null)
-                        myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.WithReset);
+                        myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ZoomAll);
                     myParent.Update3DViewAndPositions(false);
                     myParent.InitAbsRelBars();
                     myParent.SetSettingsToManualMoveDialog();
@@ -81,7 +81,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
             if (mySwitch == DialogResult.OK)
             {
                 if (myParent.Document.CncEditor != null)
-                    myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.AfterLoadSMCSettings);
+                    myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ZoomMachine);
                 myParent.Update3DViewAndPositions(false);
                 myParent.InitAbsRelBars();
                 myParent.SetSettingsToManualMoveDialog();

@@ -39,7 +39,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
                     // CncEditor can be null. In that case only the 3D view and positions are
                     // updated.
                     if (myParent.Document.CncEditor != null)
-                        myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.SimulatorLimit);
+                        myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.ZoomMachine);
                     myParent.Update3DViewAndPositions(false);
                 }
                 myParent.SetProductName();

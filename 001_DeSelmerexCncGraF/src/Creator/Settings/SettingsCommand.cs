@@ -2,8 +2,6 @@ using System;
 using DevExpress.LookAndFeel;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.Dialog.Settings;
-using De.Selmerex.CncGraF.Global;
-using De.Selmerex.CncGraF.Setup.Tools;
 
 namespace De.Selmerex.CncGraF.Creator.Settings
 {
@@ -43,7 +41,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
                         if (aRedraw == true)
                         {
                             myParent.Document.CncEditor.View.Draw(
-                             Editor.View.Drawing.All);
+                             Editor.View.Drawing.ZoomAll);
                             myParent.Update3Dlines(GlView.GLView.ZommType.only);
                             myParent.Update3DViewAndPositions(false) ;
                         }
@@ -64,7 +62,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
                     if (aRedraw == true)
                     {
                         myParent.Document.CncEditor.View.Draw(
-                         Editor.View.Drawing.All);
+                         Editor.View.Drawing.ZoomAll);
                         myParent.Update3Dlines(GlView.GLView.ZommType.only);
                         // The 3D view is refreshed after the 2D drawing and the 3D lines so it
                         // shows the new scale.

@@ -8,6 +8,8 @@ using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.CncGraF.Creator.Settings
 {
+	// The namespace Dialog.File (Creator.File) would hide System.IO.File here.
+	using File = System.IO.File;
 	/// <summary>
 	/// Zusammenfassung für ToolSettings.
 	/// </summary>
@@ -38,7 +40,7 @@ namespace De.Selmerex.CncGraF.Creator.Settings
 			{
 				myDocument.CncEditor.GetVectors().UpdateMinMax();
 				myDocument.CncEditor.GetDrills().UpdateMinMax();
-				myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Normal);
+				myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 
 				myParent.Update3Dlines(De.Selmerex.GlView.GLView.ZommType.UserState);
 			}		

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using De.Selmerex.Toolbox;
 using De.Selmerex.CncGraF.Document;
 
 namespace De.Selmerex.CncGraF.Dialog.Edit

@@ -7,8 +7,6 @@ using De.Selmerex.TextBox;
 using De.Selmerex.PolygonRoute;
 using De.Selmerex.PolygonRoute.Optimization;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.CncEditor.Nc;
-using De.Selmerex.Editor.Nc;
 using De.Selmerex.Editor.View;
 using De.Selmerex.CncGraF.Dialog;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CncGraF;
 
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.Utility.Formulary;

@@ -10,9 +10,6 @@ using De.Selmerex.Utility.CNC;
 using De.Selmerex.Editor;
 using De.Selmerex.Editor.Settings;
 using De.Selmerex.Editor.View;
-using De.Selmerex.Cnc.DocumentType;
-using De.Selmerex.Toolbox;
-using De.Selmerex.CncGraF.Toolbox;
 
 namespace De.Selmerex.CncGraF.Dialog.File
 {
@@ -43,6 +40,24 @@ namespace De.Selmerex.CncGraF.Dialog.File
         {
             InitializeComponent();
             InitCncEditor();
+        }
+        #endregion
+
+        #region document
+        private CncGraFDoc myDocument;
+
+        /// <summary>
+        /// The document whose settings (file types, transparency) and tools the preview reads
+        /// with; FileChoice sets it before the dialog is shown.
+        /// </summary>
+        public CncGraFDoc Document
+        {
+            get { return myDocument; }
+        }
+
+        public void SetDocument(CncGraFDoc aDocument)
+        {
+            myDocument = aDocument;
         }
         #endregion
 
@@ -165,7 +180,7 @@ namespace De.Selmerex.CncGraF.Dialog.File
                 // The preview follows the document's transparency setting, which the checkbox can
                 // change.
                 cncEditorPreView.Settings.View.TransparenceOn = Document.Settings.Editor.View.TransparenceOn;
-                cncEditorPreView.View.Draw(Drawing.All);
+                cncEditorPreView.View.Draw(Drawing.ZoomAll);
             }
         }
 
@@ -214,7 +229,7 @@ namespace De.Selmerex.CncGraF.Dialog.File
                         labelFormatValue.Text = String.Empty;
                         cncEditorPreView.SetVectors(new PolygonList());
                         cncEditorPreView.SetDrills(new PolygonList());
-                        cncEditorPreView.View.Draw(Drawing.All);
+                        cncEditorPreView.View.Draw(Drawing.ZoomAll);
                     }
                 }
             }

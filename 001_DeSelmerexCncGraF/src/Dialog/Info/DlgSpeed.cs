@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using De.Selmerex.CncGraF;
-using De.Selmerex.Mos.Runtime;
-using De.Selmerex.CncGraF.Runtime;
-using De.Selmerex.mos.Error;
 using De.Selmerex.Utility;
-using De.Selmerex.Utility.Math;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.CncGraF.Dialog.Info

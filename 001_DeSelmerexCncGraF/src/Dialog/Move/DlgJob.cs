@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using De.Selmerex.Toolbox;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.CNC;
 
@@ -14,7 +13,6 @@ using De.Selmerex.Utility.File;
 
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.MouseHandling;
 using De.Selmerex.CncGraF.Settings;
 
 namespace De.Selmerex.CncGraF.Dialog.Move 
@@ -571,7 +569,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             // Reordering is offered only for 2D data without common repetition. Otherwise the
             // buttons are hidden, and the list grows by their width plus 2 pixels.
-            if (aPolygonList.GetDimension() > PolygonType.Type2D || checkBoxRepetition.Checked)
+            if (aPolygonList.GetDimension() > Dimension.Level2D || checkBoxRepetition.Checked)
             {
                 buttonToolTop.Visible  = false;
                 buttonToolDown.Visible = false;

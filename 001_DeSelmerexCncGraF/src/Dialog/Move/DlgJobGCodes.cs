@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using De.Selmerex.Utility.Parser;
 using De.Selmerex.Utility.File;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.Lists;
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.SMC4D.Steps;

@@ -36,7 +36,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move {
             // Created after InitializeComponent. The handlers cannot fire before this because
             // radioButtonClose is checked before its handler is attached, so opening the dialog
             // switches no pin.
-            mySwitch = new SMC4D.Basics.Switch(myParent.Document.Connector);
+            mySwitch = new De.Selmerex.SMC4D.Basics.Switch(myParent.Document.Connector);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using De.Selmerex.CNCPro.Res;
 
 namespace De.Selmerex.CncGraF.Dialog.Move
 {

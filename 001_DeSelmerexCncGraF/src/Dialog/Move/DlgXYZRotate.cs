@@ -4,7 +4,6 @@ namespace De.Selmerex.CncGraF.Dialog.Move
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using De.Selmerex.CncGraF.GraphicUtil;
     using De.Selmerex.SMC4D.Settings;
 
     /// <summary>

@@ -12,6 +12,7 @@ using De.Selmerex.SMC4D.Settings;
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.CncGraF.SMC4D.Macros;
 using De.Selmerex.CncGraF.Settings;
+using Switch = De.Selmerex.CncGraF.SMC4D.Macros.Switch;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings
 {

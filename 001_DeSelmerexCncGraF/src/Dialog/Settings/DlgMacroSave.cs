@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings {
+	// The namespace Dialog.File (Creator.File) would hide System.IO.File here.
+	using File = System.IO.File;
 	/// <summary>
 	/// Summary description for DlgMacroSave.
 	/// </summary>

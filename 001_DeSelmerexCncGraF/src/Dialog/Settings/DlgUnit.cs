@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using De.Selmerex.TextBox;
-using De.Selmerex.CNCPro.Res;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings
 {

@@ -182,7 +182,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings
         /// Erstellt die Liste
         /// </summary>
         private void CreateListView() {
-            foreach (SMC4D.Settings.RestrictedArea myRestrictedArea in this.myParent.Document.Settings.SMC.RestrictedArea.Area ) 
+            foreach (De.Selmerex.SMC4D.Settings.RestrictedArea myRestrictedArea in this.myParent.Document.Settings.SMC.RestrictedArea.Area ) 
             {
                 this.listViewExExtRestrictedAreayList.Items.Add(this.CreateItem(myRestrictedArea));
             }

@@ -7,14 +7,6 @@ using De.Selmerex.SMC4D.Mill;
 
 using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Events;
-using De.Selmerex.CncGraF.View;
-using De.Selmerex.CncGraF.Program;
-using De.Selmerex.CncGraF.Positions;
-using De.Selmerex.CncGraF.Dialog.Materials;
-using De.Selmerex.CncGraF.Dialog.Simulation;
-using De.Selmerex.CncGraF.Dialog.Manually;
-using De.Selmerex.CncGraF.Movement;
-using De.Selmerex.CncGraF.SMC3D.Settings;
 using DevExpress.XtraEditors;
 
 namespace De.Selmerex.CncGraF.Dialog.Video

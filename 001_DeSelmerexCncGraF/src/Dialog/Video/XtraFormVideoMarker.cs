@@ -12,7 +12,6 @@ using De.Selmerex.CncGraF.Events;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.CncGraF.SMC4D.Positions;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.CncEditor.Data.Converter;
 
 namespace De.Selmerex.CncGraF.Dialog.Video
 {

@@ -237,7 +237,7 @@ namespace De.Selmerex.CncGraF.SMC4D.AutoTool
 			}
 			myStatus = e.Status;
 			SendEvent(e.Status);
-			myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Replace);
+			myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 			if (myMotorPowerOff)
 			{
 				myParent.PauseButton.Enabled = true;

@@ -256,7 +256,7 @@ namespace De.Selmerex.CncGraF.SMC4D.AutoTool
 
 			myStatus = e.Status;
 			SendEvent(e.Status);
-			myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.NewOrAnotherLayout);
+			myParent.Document.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 			if (myMotorPowerOff) 
 			{
 				myParent.PauseButton.Enabled = true;

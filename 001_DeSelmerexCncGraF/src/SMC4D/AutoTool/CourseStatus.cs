@@ -17,6 +17,11 @@ namespace De.Selmerex.CncGraF.SMC4D.AutoTool
 		public const int RelaisOn=6;
 		public const int RelaisOff=7;
 
+		// The steps of fetching a tool (AutoToolFetch) by name.
+		public const int MOVE_TO_TOOL=MoveToAutoTool;
+		public const int MOVE_UP=MoveZDownAutoTool;
+		public const int WAIT_SPINDEL_ON=Wait;
+
 		private int myStatus;
 
 		public CourseStatus()

@@ -94,7 +94,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 					case 1 :
 						// Only flat drawings that are not NC files use a 2D generator; everything
 						// else uses the 3D/4D one.
-						if(myParent.Document.CncEditor.Edit.Radius.GetMillPolygonList().GetDimension() == Dimension.Flat && myParent.Document.FileType != "*.nc;*.ncp")
+						if(myParent.Document.CncEditor.Edit.Radius.GetMillPolygonList().GetDimension() == Dimension.Level2D && myParent.Document.FileType != "*.nc;*.ncp")
 						{
 							if(myParent.Document.Settings.SMC.AxisZ.Double && myParent.Document.Settings.SMC.Z2.OnZ2toZ)
 							{
@@ -276,14 +276,14 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 			{
 				if(myDrawing)
 				{
-					if(myParent.Document.CncEditor.GetVectors().GetDimension() != Dimension.Polydron)
+					if(myParent.Document.CncEditor.GetVectors().GetDimension() != Dimension.Level4D)
 					{
 						myUseDeflectorA = true;
 					}
 				}
 				else
 				{
-					if(myParent.Document.CncEditor.GetDrills().GetDimension() != Dimension.Polydron)
+					if(myParent.Document.CncEditor.GetDrills().GetDimension() != Dimension.Level4D)
 					{
 						myUseDeflectorA = true;
 					}

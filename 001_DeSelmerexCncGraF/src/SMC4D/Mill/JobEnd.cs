@@ -8,15 +8,11 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
     using De.Selmerex.CncGraF.SMC4D.AutoTool;
     using De.Selmerex.CncGraF.SMC4D.Positions;
     using De.Selmerex.Editor.View;
-    using De.Selmerex.Input;
     using De.Selmerex.SMC4D;
     using De.Selmerex.SMC4D.Basics;
     using De.Selmerex.CncGraF.Creator.Edit;
-    using De.Selmerex.CncGraF.Keypad;
     using De.Selmerex.CncGraF.Creator.Move;
     using De.Selmerex.SMC4D.Mill;
-    using De.Selmerex.CncGraF.SMC4D.Mill.Files;
-    using Files.Project.Editor;
 
     /// <summary>
     /// Behandlung Ende Durchlauf
@@ -40,7 +36,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
             myParent.Document.CncEditor.View.ClearDrillTxxColorTypical();
             myParent.Document.CncEditor.View.Progress.Clear();
             myParent.Document.CncEditor.View.SetToolColor();
-            myParent.Document.CncEditor.View.Draw(Drawing.Area);
+            myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
             myParent.SelectEntityinSyntaxEditor(-1);
             myParent.UpdatePinStatusInManualMove();
             // Lets callers see through IsFinalize that the display was reset.
@@ -114,7 +110,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
                 // When message boxes are disabled for external signals ShowYesNo gets that flag
                 // too, and the pause dialog is also not shown.
                 if (!myParent.Document.Settings.ExternStartSignals.DisableMessageBoxes) {
-                    Pause.ShowDlg(myParent);
+                    De.Selmerex.CncGraF.Creator.Edit.Pause.ShowDlg(myParent);
                 }
             }
         }

@@ -616,7 +616,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 
 		private void RunAutoToolPutOff()
 		{
-			if (this.myParent.Document.Settings.Editor.AutoTool.On && this.myParent.Document.Settings.Job.ChangeTools && this.myParent.Document.Settings.AutoToolChange.IsUsed((De.Selmerex.CncGraF.Settings.SettingsAutoTool) this.myParent.Document.Settings.Editor.AutoTool, ((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T))
+			if (this.myParent.Document.Settings.Editor.AutoTool.On && this.myParent.Document.Settings.Job.ChangeTools && this.myParent.Document.Settings.AutoToolChange.IsUsed((De.Selmerex.Editor.Settings.AutoToolSettings) this.myParent.Document.Settings.Editor.AutoTool, ((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T))
 			{
 				if (this.myParent.Document.Settings.Editor.AutoTool.SelectedToolNumber == ((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T)
 				{
@@ -642,7 +642,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 
 		private void RunAutoToolFetch()
 		{
-			if (this.myParent.Document.Settings.Editor.AutoTool.On && this.myParent.Document.Settings.Job.ChangeTools && this.myParent.Document.Settings.AutoToolChange.IsUsed((De.Selmerex.CncGraF.Settings.SettingsAutoTool) this.myParent.Document.Settings.Editor.AutoTool, ((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T))
+			if (this.myParent.Document.Settings.Editor.AutoTool.On && this.myParent.Document.Settings.Job.ChangeTools && this.myParent.Document.Settings.AutoToolChange.IsUsed((De.Selmerex.Editor.Settings.AutoToolSettings) this.myParent.Document.Settings.Editor.AutoTool, ((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T))
 			{
 				this.myRunType.Type = RunType.MOVE_AUTOTOOLFETCH;
 				if (!this.myAutoToolFetch.Fetch(((Utility.CNC.Txx) this.myTxxList[this.myTxxIndex]).T))

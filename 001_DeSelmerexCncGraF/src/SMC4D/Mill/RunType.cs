@@ -2,20 +2,12 @@ using System;
 using System.Windows.Forms;
 using De.Selmerex.Editor;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Utility.PS;
-using De.Selmerex.PlotBase;
 using De.Selmerex.Utility;
-using De.Selmerex.TracerControl;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.SMC4D.Basics;
 using De.Selmerex.CncGraF.SMC4D.Mill;
 using De.Selmerex.CncGraF.SMC4D.Steps;
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.SMC4D.Move;
-using De.Selmerex.CncGraF.SMC4D.Zero;
-using De.Selmerex.CncGraF.SMC4D.Zero.Procedures;
-using De.Selmerex.CncGraF.SMC4D.Measure;
-using De.Selmerex.CncGraF.Dialog.Printing;
 
 namespace De.Selmerex.CncGraF.SMC4D.Mill {
     /// <summary>
@@ -44,6 +36,19 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
         public const int C_TypeMacroAfterRepetition = 16;
         public const int C_TypeMacro = 17;
         public const int C_TypeJobAfterZero = 18;
+
+        // The steps of a job run (JobExe) by name.
+        public const int JOB = C_TypeJob;
+        public const int MOVE_ZERO_END = C_TypeZero;
+        public const int MOVE_PARK_TOOL_BEFORE_START = C_TypePark;
+        public const int MEASURE = C_TypeMeasure;
+        public const int MOVE_MEASURE_TOOL_BEFORE_START = C_TypeScanZ;
+        public const int MOVE_ZERO_XY_BEFORE_MEASURE_TOOL_BEFORE_START = C_TypeMove;
+        public const int MOVE_AUTOTOOLFETCH = C_TypeAutoToolFetch;
+        public const int MOVE_AUTOTOOLPUTOFF = C_TypeAutoToolPutOff;
+        public const int MOVE_MACRO_BEFORE_PROCESSING = C_TypeMacroFirst;
+        public const int MOVE_MACRO_END = C_TypeMacroEnd;
+        public const int MOVE_MACRO_AFTER_PROCESSING = C_TypeMacroAfterRepetition;
 
         int myRunType;
         public RunType(int aRunType) {

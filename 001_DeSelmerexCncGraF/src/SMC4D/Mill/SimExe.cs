@@ -5,14 +5,11 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
     using De.Selmerex.CncGraF.Document;
     using De.Selmerex.CncGraF.Entries;
     using De.Selmerex.CncGraF.Events;
-    using De.Selmerex.CncGraF.SMC4D.Mill.Files;
     using De.Selmerex.CncGraF.SMC4D.Positions;
     using De.Selmerex.CncGraF.Settings;
     using De.Selmerex.Editor.View;
     using De.Selmerex.SMC4D.Basics;
     using De.Selmerex.SMC4D.Mill;
-    using De.Selmerex.SMC4D.Mill.Files.Project.Editor;
-    using De.Selmerex.SMC4D.S4Doom;
     #endregion
 
     #region public class SimExe : Creator, I_Simulation
@@ -142,7 +139,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
                 myParent.Document.CoordinateAdmin.RelativGlobPosition.Set(mySaveRelGlobPosition);
             }
             myParent.Document.CoordinateAdmin.DrawCross();
-            myParent.Document.CncEditor.View.Draw(Drawing.Area);
+            myParent.Document.CncEditor.View.Draw(Drawing.Redraw);
             myParent.Document.RunTime.Kill();
         }
         #endregion

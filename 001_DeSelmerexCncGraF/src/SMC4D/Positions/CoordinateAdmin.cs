@@ -1,10 +1,7 @@
 using System;
 
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.SMC4D.Run;
 using De.Selmerex.SMC4D.Basics;
-using De.Selmerex.BasicsForm;
-using De.Selmerex.Base64;
 
 namespace De.Selmerex.CncGraF.SMC4D.Positions
 {
@@ -614,8 +611,8 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions
 		{
 			myZ2EmbossingPenBothEnum=aZ2EmbossingPenBoth;
 
-			if(aZ2EmbossingPenBoth==ToolProperty.Z2EmbossingPenBothEnum.none || 
-				aZ2EmbossingPenBoth==ToolProperty.Z2EmbossingPenBothEnum.both)	
+			if(aZ2EmbossingPenBoth==ToolProperty.Z2EmbossingPenBothEnum.Z2 || 
+				aZ2EmbossingPenBoth==ToolProperty.Z2EmbossingPenBothEnum.Both)	
 			{
 				myZ2=true;
 			}
@@ -810,7 +807,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions
 			if(myParent.Document.Settings.SMC.Tangential.On==false)
 			{
 				// In mode both, both crosses are drawn as active.
-				if(myZ2EmbossingPenBothEnum==ToolProperty.Z2EmbossingPenBothEnum.both)
+				if(myZ2EmbossingPenBothEnum==ToolProperty.Z2EmbossingPenBothEnum.Both)
 				{
 					myParent.Document.CncEditor.View.DrawCross1(aPoint,true);
 				}
@@ -842,7 +839,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions
 							(double)yabs+myParent.Document.Settings.SMC.Z2.OffsetY,
 							(double)zabs);
 
-						if(myZ2EmbossingPenBothEnum==ToolProperty.Z2EmbossingPenBothEnum.both)
+						if(myZ2EmbossingPenBothEnum==ToolProperty.Z2EmbossingPenBothEnum.Both)
 						{
 							myParent.Document.CncEditor.View.DrawCross2(aZ2Point,true);
 						}

@@ -55,7 +55,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions
         {
             ((Editor.View.BitmapCreator)myDocument.CncEditor.View).Progress.Clear();
             ((Editor.View.BitmapCreator)myDocument.CncEditor.View).SetToolColor();
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.All);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
             myDocument.RunTime.Kill();
             myParent.UpdatePinStatusInManualMove();
         }

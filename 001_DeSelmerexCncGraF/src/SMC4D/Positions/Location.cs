@@ -15,6 +15,7 @@ using De.Selmerex.CncGraF.SMC4D.Scan.Area;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.Creator.File;
 using De.Selmerex.CncGraF.Creator.Move;
+using Basics = De.Selmerex.SMC4D.Basics;
 
 namespace De.Selmerex.CncGraF.SMC4D.Positions {
 
@@ -679,7 +680,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions {
 				// motion.
 				if (SetMacroZero(aSettings)) {
 
-					myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.BITMAP_CREATE);
+					myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
 					SendEvent(1001);
 
 				} else {
@@ -1159,7 +1160,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions {
 
 			// End signal pins 1–4 use the first output byte and pins 5–8 the second; other pin
 			// numbers add nothing.
-			OutputSignal aOutputSignals = mySettings.OutputSignals.Get(OutputSignal.OutputType.OT_END);
+			OutputSignal aOutputSignals = mySettings.OutputSignals.Get(OutputSignal.OutputType.Park);
 
 			if (aOutputSignals != null && aOutputSignals.ON) {
 

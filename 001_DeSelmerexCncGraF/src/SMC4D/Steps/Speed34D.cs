@@ -4,7 +4,6 @@ using System.Collections;
 
 using De.Selmerex.Utility.CNC;
 
-using De.Selmerex.CncGraF.SMC4D.Types;
 
 namespace De.Selmerex.CncGraF.SMC4D.Steps
 {

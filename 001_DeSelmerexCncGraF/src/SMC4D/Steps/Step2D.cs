@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.Formulary;
-using De.Selmerex.CncGraF.Poly;
-using De.Selmerex.Rex;
 using De.Selmerex.SMC4D.Basics;
-using De.Selmerex.SMC4D.CNCEditor;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.CncGraF.SMC4D.Steps.General;
 using De.Selmerex.Utility.CNC;
@@ -362,7 +359,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                     myStepWriter.Write(myStep);
                     myLastZ2 = -1;
                 }
-                else if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No)
+                else if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2)
                 {
                     // For the "No" setting, Z goes to the top at Z speed when the last state was
                     // not 2; with state 2 and no embossing pen, A goes up at A speed; a step is
@@ -436,7 +433,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
             // The Z2 and pen offsets are subtracted only for the "No" setting, and both are
             // subtracted when both are on; with offset X = 5 and a target of X = 100, the step is
             // written at X = 95.
-            if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No)
+            if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2)
             {
                 if (myDocument.Settings.SMC.Z2.On)
                 {
@@ -785,12 +782,12 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                 {
                     // The axis Z is set on follows the ToolProperty setting: A for "No", Z for
                     // "Z", both for "Both".
-                    if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No ||
+                    if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2 ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         myStep.A = myPosition.A + mySettings.SMC.HeightSensor.Hill;
                     }
-                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z ||
+                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         myStep.Z = myPosition.Z + mySettings.SMC.HeightSensor.Hill;
@@ -941,7 +938,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
         private void SetRelayFromToolboxEmbossingPen(bool aOn)
         {
             // relay on for new tool
-            if (aOn && myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No)
+            if (aOn && myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2)
             {
                 // The pen relay is switched on only for the "No" setting; any other setting leads
                 // to the else branch below, which switches it off.
@@ -1197,12 +1194,12 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                     // Is length for slowing distance area is enabled and less as distance area
                     if (myDocument.Settings.SMC.Z2.On)
                     {
-                        if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No ||
+                        if(myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2 ||
                             myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                         {
                             myStep.A = myPosition.A + mySettings.SMC.HeightSensor.HillDistanceLength;
                         }
-                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z ||
+                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen ||
                             myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                         {
                             myStep.Z = myPosition.Z + mySettings.SMC.HeightSensor.HillDistanceLength;
@@ -1215,12 +1212,12 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                 }
                 else if (myDocument.Settings.SMC.Z2.On)
                 {
-                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No ||
+                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2 ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         myStep.A = myPosition.A;
                     }
-                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z ||
+                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         myStep.Z = myPosition.Z;
@@ -1238,12 +1235,12 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                 {   // Hill distance in Z bytes
                     if (myDocument.Settings.SMC.Z2.On)
                     {
-                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No ||
+                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2 ||
                             myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                         {
                             myStep.A = myPosition.A;
                         }
-                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z ||
+                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen ||
                             myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                         {
                             myStep.Z = myPosition.Z;
@@ -1269,14 +1266,14 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                 }
                 if (myDocument.Settings.SMC.Z2.On)
                 {
-                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No ||
+                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2 ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         // Cutting depth is the zero position minus the tool depth minus Depth;
                         // with Z0 = 10, a tool depth of 2 and Depth = 0.5, Z = 7.5.
                         myStep.A = myPosition.A - myInitialize.ToolProperty.Depth - myDepth;
                     }
-                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z ||
+                    if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen ||
                         myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both)
                     {
                         myStep.Z = myPosition.Z - myInitialize.ToolProperty.Depth - myDepth;

@@ -124,7 +124,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps {
                         myStep.ID = myPolygon.ID;
                         myFindJob = true;
                         // MOT7 9 or 0 selects which lifting axis the following steps drive.
-                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No)
+                        if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2)
                             myStep.MOT7 = (byte)9;
                         else
                             myStep.MOT7 = (byte)0;
@@ -183,7 +183,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps {
         /// segment.
         /// </summary>
         private void SetUpForZ2Embossing() {
-            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No) {
+            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2) {
                 if (myLastZ2 != 2) {
                     myStep.Z = myDocument.Settings.SMC.AxisZ.AxisLength;
                     myStep.MOT7 = (byte)0;
@@ -215,7 +215,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps {
         /// selected.
         /// </summary>
         private void SetUpAllZZ2() {
-            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No) {
+            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2) {
                 myStep.Z = myDocument.Settings.SMC.AxisZ.AxisLength;
                 myStep.MOT7 = (byte)9;
                 myStepWriter.Write(myStep);
@@ -419,7 +419,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps {
         /// the drawing point.
         /// </summary>
         void SetZ2EmbossingPenOffset() {
-            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.No) {
+            if (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2) {
                 myStep.X = myStep.X - myDocument.Settings.SMC.Z2.OffsetX;
                 myStep.Y = myStep.Y - myDocument.Settings.SMC.Z2.OffsetY;
             }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.Toolbox;
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.CncGraF.SMC4D.Steps.General;
 using De.Selmerex.SMC4D.Basics;
@@ -496,7 +495,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
         }
       }
 
-      if ((myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z) ||
+      if ((myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen) ||
           (myInitialize.ToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both))
       {
         if (aPolygon.IsDown())

@@ -1,4 +1,3 @@
-using De.Selmerex.Device.SMC.SMC4D;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.Document;

@@ -27,9 +27,9 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
                 // For z2Embossing the spindle pin is turned off and the relay on. For both, pin
                 // and relay are both on. Any other value only turns the relay off and leaves the
                 // spindle pin as it is.
-                if ((myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.z2Embossing) || (myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.both))
+                if ((myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2) || (myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Both))
                 {
-                    if (myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.z2Embossing)
+                    if (myToolProperty.Z2EmbossingPenBoth == ToolProperty.Z2EmbossingPenBothEnum.Z2)
                     {
                         myDocument.Settings.Pins.SetSpindle(false, aStep);
                     }

@@ -1,6 +1,5 @@
 using System;
 
-using De.Selmerex.CncGraF.Settings.SMC4D.Base;
 
 namespace De.Selmerex.CncGraF.Settings.SMC4D
 {

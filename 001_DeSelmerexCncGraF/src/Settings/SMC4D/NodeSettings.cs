@@ -36,5 +36,13 @@ namespace De.Selmerex.CncGraF.Settings.SMC4D
       mySelectedNode = aNode;
       mySelectedSubNode = aSubNode;
      }
+
+    /// <summary>
+    /// The same for the page enums of a dialog's tree (e.g. NodeOptions), by their values.
+    /// </summary>
+    public void Select (Enum aNode, Enum aSubNode)
+     {
+      Select(Convert.ToInt32(aNode), Convert.ToInt32(aSubNode));
+     }
    }
  }

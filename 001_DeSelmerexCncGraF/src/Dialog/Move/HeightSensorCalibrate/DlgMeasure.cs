@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CncGraF;
 
 using De.Selmerex.CncGraF.SMC4D;
 using De.Selmerex.CncGraF.SMC4D.Positions;

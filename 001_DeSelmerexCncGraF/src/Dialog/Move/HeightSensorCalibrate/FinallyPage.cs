@@ -96,7 +96,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FinallyPage));
-			this.header = new De.Selmerex.CncGraF.Gui.Wizard.Header();
+			this.header = new Gui.Wizard.Header();
 			this.labelInfo = new System.Windows.Forms.Label();
 			this.labelTableInfo = new System.Windows.Forms.Label();
 			this.labelTableInfo2 = new System.Windows.Forms.Label();

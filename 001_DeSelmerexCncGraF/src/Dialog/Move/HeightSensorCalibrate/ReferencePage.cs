@@ -1,16 +1,12 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CncGraF;
 
 using De.Selmerex.CncGraF.Creator.Move;
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.CncGraF.Events;
 using De.Selmerex.CncGraF.SMC4D;
-using De.Selmerex.CncGraF.SMC4D.Errors;
 using De.Selmerex.CncGraF.SMC4D.Positions;
-using De.Selmerex.Gui.Wizard;
-using De.Selmerex.Interpreter.BasisDialog;
 using De.Selmerex.Utility.CNC;
 
 namespace De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate {
@@ -28,7 +24,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate {
         private System.Windows.Forms.LinkLabel linkLabelReference;
         private System.Windows.Forms.Label label1;
         CncGraFApp myParent;
-        private De.Selmerex.Gui.Wizard.Header header;
+        private Gui.Wizard.Header header;
         DlgHeightSensorCalibrate myDlgHeightSensorCalibrate;
 
         /// <summary>
@@ -76,7 +72,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move.HeightSensorCalibrate {
         /// </summary>
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReferencePage));
-            this.header = new De.Selmerex.Gui.Wizard.Header();
+            this.header = new Gui.Wizard.Header();
             this.labelInfo = new System.Windows.Forms.Label();
             this.linkLabelReference = new System.Windows.Forms.LinkLabel();
             this.label1 = new System.Windows.Forms.Label();

@@ -10,6 +10,8 @@ using De.Selmerex.CncGraF.Settings.SMC4D;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D
 {
+    // The namespace Dialog.File (Creator.File) would hide System.IO.File here.
+    using File = System.IO.File;
     /// <summary>
     /// Summary description for DlgSMCAssist.
     /// </summary>

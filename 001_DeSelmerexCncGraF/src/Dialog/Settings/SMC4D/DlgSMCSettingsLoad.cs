@@ -5,16 +5,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using De.Selmerex.Utility.OS;
 using De.Selmerex.Utility.File;
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.Machine;
-using De.Selmerex.CncGraF.Error;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.Creator.Settings;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D
 {
+    // The namespace Dialog.File (Creator.File) would hide System.IO.File here.
+    using File = System.IO.File;
 	/// <summary>
 	/// Lists the machine files in the "machine" folder under the document's current directory and
 	/// runs load, delete, import, export and the wizard on them. The selected row index doubles as

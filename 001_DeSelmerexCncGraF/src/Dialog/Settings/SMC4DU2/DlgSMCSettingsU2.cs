@@ -6,9 +6,7 @@ using System.Data;
 using System.Collections;
 
 using De.Selmerex.CncGraF.Document;
-using De.Selmerex.CncGraF.Global.Enums;
 using De.Selmerex.CncGraF.Dialog.Settings;
-using De.Selmerex.Toolbox.Helper;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2 {
 	/// <summary>

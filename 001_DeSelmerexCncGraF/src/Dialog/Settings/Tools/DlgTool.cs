@@ -214,7 +214,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
 				}
 			}
 
-			SMC4D.Steps.Speed34D mySpeed = new De.Selmerex.CncGraF.SMC4D.Steps.Speed34D(myDocument);
+			CncGraF.SMC4D.Steps.Speed34D mySpeed = new De.Selmerex.CncGraF.SMC4D.Steps.Speed34D(myDocument);
 			ArrayList myList = mySpeed.CreateList();
 
 			if (myDocument.Settings.FileType.DinProperties.UseVectorTool == false && myList.Count > 0)
@@ -497,10 +497,10 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
 				case ToolProperty.Z2EmbossingPenBothEnum.Z2:
 					myLVI.SubItems.Add((string)this.comboBoxZ2.Items[0]);
                     break;
-				case ToolProperty.Z2EmbossingPenBothEnum.Embossing:
+				case ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen:
 					myLVI.SubItems.Add((string)this.comboBoxZ2.Items[1]);
 					break;
-				case ToolProperty.Z2EmbossingPenBothEnum.Pen:
+				case ToolProperty.Z2EmbossingPenBothEnum.Both:
 					myLVI.SubItems.Add((string)this.comboBoxZ2.Items[2]);
 					break;
 			}
@@ -1403,10 +1403,10 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
 							case ToolProperty.Z2EmbossingPenBothEnum.Z2:
 								this.comboBoxZ2.SelectedIndex = 0;
 								break;
-							case ToolProperty.Z2EmbossingPenBothEnum.Embossing:
+							case ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen:
 								this.comboBoxZ2.SelectedIndex = 1;
 								break;
-							case ToolProperty.Z2EmbossingPenBothEnum.Pen:
+							case ToolProperty.Z2EmbossingPenBothEnum.Both:
 								this.comboBoxZ2.SelectedIndex = 2;
 								break;
 					
@@ -1547,10 +1547,10 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
 					myTool.Z2EmbossingPenBoth = ToolProperty.Z2EmbossingPenBothEnum.Z2;
 					break;
 				case 1:
-					myTool.Z2EmbossingPenBoth = ToolProperty.Z2EmbossingPenBothEnum.Embossing;
+					myTool.Z2EmbossingPenBoth = ToolProperty.Z2EmbossingPenBothEnum.EmbossingPen;
 					break;
 				case 2:
-					myTool.Z2EmbossingPenBoth = ToolProperty.Z2EmbossingPenBothEnum.Pen;
+					myTool.Z2EmbossingPenBoth = ToolProperty.Z2EmbossingPenBothEnum.Both;
 					break;
 			}
 

@@ -10,6 +10,8 @@ using De.Selmerex.CncGraF.Creator.Settings;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
 {
+    // The namespace Dialog.File (Creator.File) would hide System.IO.File here.
+    using File = System.IO.File;
   public partial class DlgToolsLoad : Form
   {
     private CncGraFApp myParent;

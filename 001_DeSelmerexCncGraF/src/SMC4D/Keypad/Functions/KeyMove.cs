@@ -2,7 +2,6 @@ using System;
 
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.SMC4D.Move;
-using De.Selmerex.SMC4D.Validate;
 using De.Selmerex.SMC4D.Settings;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.SMC4D.Basics;

@@ -1,5 +1,4 @@
 using System;
-using De.Selmerex.BasicsForm;
 
 namespace De.Selmerex.CncGraF.SMC4D.Keypad.Functions
 {

@@ -1,6 +1,5 @@
 using De.Selmerex.SMC4D.Move;
 using De.Selmerex.CncGraF.Dialog.Move;
-using De.Selmerex.CncGraF.Data;
 
 namespace De.Selmerex.CncGraF.SMC4D.Keypad.Functions
 {

@@ -1,8 +1,6 @@
 using De.Selmerex.SMC4D.Basics;
-using De.Selmerex.SMC4D.SMC;
 using De.Selmerex.SMC4D.Move;
 using De.Selmerex.SMC4D.Mill;
-using De.Selmerex.Utility.PS;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.CncGraF.Document;
 using De.Selmerex.CncGraF.SMC4D.Mill;

@@ -1,5 +1,4 @@
 using System;
-using De.Selmerex.SMC4D.Scan;
 using De.Selmerex.SMC4D.Mill;
 using System.Collections;
 

@@ -1,6 +1,5 @@
 using De.Selmerex.Utility.Formulary;
 using De.Selmerex.Utility.CNC;
-using De.Selmerex.SMC4D.Communication;
 using De.Selmerex.SMC4D.Mill;
 using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Settings.SMC4D;

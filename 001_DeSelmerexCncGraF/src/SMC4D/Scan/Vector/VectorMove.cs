@@ -174,7 +174,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Scan.Vector
         {
             ((De.Selmerex.Editor.View.BitmapCreator)myDocument.CncEditor.View).Progress.Clear();
             ((De.Selmerex.Editor.View.BitmapCreator)myDocument.CncEditor.View).SetToolColor();
-            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.PERFECT);
+            myDocument.CncEditor.View.Draw(De.Selmerex.Editor.View.Drawing.Redraw);
             myDocument.RunTime.Kill();
             myParent.UpdatePinStatusInManualMove();
         }

@@ -9,7 +9,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D.Controls
 	/// </summary>
 	public class Backlash : System.Windows.Forms.UserControl
 	{
-		private De.Selmerex.CncGraF.Dialog.Settings.SMC4D.Controls.DlgSMCSettings myParent;
+		private De.Selmerex.CncGraF.Dialog.Settings.SMC4D.DlgSMCSettings myParent;
 		private LabelGradient.LabelGradient labelGradientBacklash;
 		private System.Windows.Forms.RichTextBox richTextBoxBacklash;
 		private System.Windows.Forms.CheckBox checkBoxBacklash;

@@ -1,4 +1,3 @@
-using de.normenix.CncGrafEditor.Formulary;
 using System;
 using System.Windows.Forms;
 

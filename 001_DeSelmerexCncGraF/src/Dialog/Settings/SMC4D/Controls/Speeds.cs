@@ -7,18 +7,13 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Text;
 
-using De.Selmerex.CncGraF.InOut;
-using De.Selmerex.Toolbox;
-using De.Selmerex.Toolbox.Exception;
 
 using De.Selmerex.SMC4D.Basics;
 
 using FloatingUpDown;
 
-using CncGraF.Languages;
 
 using LabelGradient;
-using De.Selmerex.COM.WinIni;
 
 #endregion
 

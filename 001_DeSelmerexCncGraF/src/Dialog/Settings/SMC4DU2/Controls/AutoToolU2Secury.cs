@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using De.Selmerex.Cnc4D;
-using De.Selmerex.Toolbox;
-using De.Selmerex.CncGraf.Dialog.Settings.SMC4DU2;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
 {
@@ -46,6 +43,14 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
         public AutoToolU2Secury( DlgSMCSettingsU2 aParent )
         {
             myParent = aParent;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The SMC4D (UL) settings dialog hosts the same auto tool security page.
+        /// </summary>
+        public AutoToolU2Secury( De.Selmerex.CncGraF.Dialog.Settings.SMC4D.DlgSMCSettings aParent )
+        {
             InitializeComponent();
         }
 

@@ -5,6 +5,9 @@ using System.Windows.Forms;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
 {
+	// SMC4D.Basics below is the controller's De.Selmerex.SMC4D.Basics, not Dialog.Settings.SMC4D.
+	using SMC4D = De.Selmerex.SMC4D;
+
 	public class MeasureSpeedsU2 : UserControl
 	{
         private DlgSMCSettingsU2 myParent = null;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using smc4d;
 
 namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
 {

@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using De.Selmerex.ExtensionMethods;
-using De.Selmerex.Cnc.Controllers;
 
 #endregion Using
 

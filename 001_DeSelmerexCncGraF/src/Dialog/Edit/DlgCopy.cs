@@ -1,0 +1,210 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using De.Selmerex.CncGraF.Document;
+
+namespace De.Selmerex.CncGraF.Dialog.Edit
+{
+	/// <summary>
+	/// Dialog "Bearbeiten | Zeichnung kopieren": distance between the copies in X and Y, the
+	/// number of copies in each direction, and what to copy. DialogUpdater fills and reads it.
+	/// </summary>
+	public class DlgCopy : System.Windows.Forms.Form
+	{
+		private CncGraFDoc myDocument;
+
+		private System.Windows.Forms.GroupBox groupBoxDistance;
+		private System.Windows.Forms.Label labelDistanceX;
+		private System.Windows.Forms.Label labelDistanceY;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExDistanceX;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExDistanceY;
+		private System.Windows.Forms.Label labelNumberX;
+		private System.Windows.Forms.Label labelNumberY;
+		private System.Windows.Forms.NumericUpDown numericUpDownNumberX;
+		private System.Windows.Forms.NumericUpDown numericUpDownNumberY;
+		private System.Windows.Forms.GroupBox groupBoxGroup;
+		private System.Windows.Forms.RadioButton radioButtonVektors;
+		private System.Windows.Forms.RadioButton radioButtonDrills;
+		private System.Windows.Forms.RadioButton radioButtonAll;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonCancel;
+		private System.Windows.Forms.Button buttonHelp;
+
+		public DlgCopy(CncGraFDoc aDocument)
+		{
+			myDocument = aDocument;
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// With no group left to copy, OK stays disabled.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			if (!radioButtonAll.Enabled && !radioButtonDrills.Enabled && !radioButtonVektors.Enabled)
+			{
+				buttonOK.Enabled = false;
+			}
+			base.OnCreateControl();
+		}
+
+		public RadioButton All { get { return radioButtonAll; } }
+		public RadioButton Drills { get { return radioButtonDrills; } }
+		public RadioButton Vektors { get { return radioButtonVektors; } }
+
+		/// <summary>
+		/// Distances in mm as text; DialogUpdater parses them.
+		/// </summary>
+		public string DistanceX { get { return TextBoxExDistanceX.Text; } set { TextBoxExDistanceX.Text = value; } }
+		public string DistanceY { get { return TextBoxExDistanceY.Text; } set { TextBoxExDistanceY.Text = value; } }
+
+		/// <summary>
+		/// Number of pieces in X and Y (1 = the drawing alone in that direction).
+		/// </summary>
+		public decimal NumberX { get { return numericUpDownNumberX.Value; } set { numericUpDownNumberX.Value = Math.Max(numericUpDownNumberX.Minimum, Math.Min(numericUpDownNumberX.Maximum, value)); } }
+		public decimal NumberY { get { return numericUpDownNumberY.Value; } set { numericUpDownNumberY.Value = Math.Max(numericUpDownNumberY.Minimum, Math.Min(numericUpDownNumberY.Maximum, value)); } }
+
+		private void InitializeComponent()
+		{
+			this.groupBoxDistance = new System.Windows.Forms.GroupBox();
+			this.labelDistanceX = new System.Windows.Forms.Label();
+			this.labelDistanceY = new System.Windows.Forms.Label();
+			this.TextBoxExDistanceX = new De.Selmerex.TextBox.TextBoxEx();
+			this.TextBoxExDistanceY = new De.Selmerex.TextBox.TextBoxEx();
+			this.labelNumberX = new System.Windows.Forms.Label();
+			this.labelNumberY = new System.Windows.Forms.Label();
+			this.numericUpDownNumberX = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDownNumberY = new System.Windows.Forms.NumericUpDown();
+			this.groupBoxGroup = new System.Windows.Forms.GroupBox();
+			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
+			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
+			this.radioButtonAll = new System.Windows.Forms.RadioButton();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.buttonHelp = new System.Windows.Forms.Button();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).BeginInit();
+			this.groupBoxDistance.SuspendLayout();
+			this.groupBoxGroup.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// groupBoxDistance
+			// 
+			this.groupBoxDistance.Controls.AddRange(new Control[] { this.labelDistanceX, this.TextBoxExDistanceX, this.labelNumberX, this.numericUpDownNumberX,
+				this.labelDistanceY, this.TextBoxExDistanceY, this.labelNumberY, this.numericUpDownNumberY });
+			this.groupBoxDistance.Location = new System.Drawing.Point(8, 8);
+			this.groupBoxDistance.Size = new System.Drawing.Size(300, 92);
+			this.groupBoxDistance.TabStop = false;
+			this.groupBoxDistance.Text = "Copies";
+			this.labelDistanceX.Location = new System.Drawing.Point(10, 24);
+			this.labelDistanceX.Size = new System.Drawing.Size(90, 18);
+			this.labelDistanceX.Text = "Distance X [mm]:";
+			this.TextBoxExDistanceX.DecimalOnly = true;
+			this.TextBoxExDistanceX.DefaultText = true;
+			this.TextBoxExDistanceX.Location = new System.Drawing.Point(104, 21);
+			this.TextBoxExDistanceX.Name = "TextBoxExDistanceX";
+			this.TextBoxExDistanceX.Size = new System.Drawing.Size(60, 20);
+			this.TextBoxExDistanceX.TabIndex = 0;
+			this.labelNumberX.Location = new System.Drawing.Point(172, 24);
+			this.labelNumberX.Size = new System.Drawing.Size(62, 18);
+			this.labelNumberX.Text = "Number X:";
+			this.numericUpDownNumberX.Location = new System.Drawing.Point(236, 21);
+			this.numericUpDownNumberX.Minimum = new decimal(1);
+			this.numericUpDownNumberX.Maximum = new decimal(1000);
+			this.numericUpDownNumberX.Name = "numericUpDownNumberX";
+			this.numericUpDownNumberX.Size = new System.Drawing.Size(54, 20);
+			this.numericUpDownNumberX.TabIndex = 1;
+			this.labelDistanceY.Location = new System.Drawing.Point(10, 58);
+			this.labelDistanceY.Size = new System.Drawing.Size(90, 18);
+			this.labelDistanceY.Text = "Distance Y [mm]:";
+			this.TextBoxExDistanceY.DecimalOnly = true;
+			this.TextBoxExDistanceY.DefaultText = true;
+			this.TextBoxExDistanceY.Location = new System.Drawing.Point(104, 55);
+			this.TextBoxExDistanceY.Name = "TextBoxExDistanceY";
+			this.TextBoxExDistanceY.Size = new System.Drawing.Size(60, 20);
+			this.TextBoxExDistanceY.TabIndex = 2;
+			this.labelNumberY.Location = new System.Drawing.Point(172, 58);
+			this.labelNumberY.Size = new System.Drawing.Size(62, 18);
+			this.labelNumberY.Text = "Number Y:";
+			this.numericUpDownNumberY.Location = new System.Drawing.Point(236, 55);
+			this.numericUpDownNumberY.Minimum = new decimal(1);
+			this.numericUpDownNumberY.Maximum = new decimal(1000);
+			this.numericUpDownNumberY.Name = "numericUpDownNumberY";
+			this.numericUpDownNumberY.Size = new System.Drawing.Size(54, 20);
+			this.numericUpDownNumberY.TabIndex = 3;
+			// 
+			// groupBoxGroup
+			// 
+			this.groupBoxGroup.Controls.AddRange(new Control[] { this.radioButtonVektors, this.radioButtonDrills, this.radioButtonAll });
+			this.groupBoxGroup.Location = new System.Drawing.Point(316, 8);
+			this.groupBoxGroup.Size = new System.Drawing.Size(130, 104);
+			this.groupBoxGroup.TabStop = false;
+			this.groupBoxGroup.Text = "Copy";
+			this.radioButtonVektors.Location = new System.Drawing.Point(10, 24);
+			this.radioButtonVektors.Name = "radioButtonVektors";
+			this.radioButtonVektors.Size = new System.Drawing.Size(110, 20);
+			this.radioButtonVektors.Text = "Vectors";
+			this.radioButtonDrills.Location = new System.Drawing.Point(10, 48);
+			this.radioButtonDrills.Name = "radioButtonDrills";
+			this.radioButtonDrills.Size = new System.Drawing.Size(110, 20);
+			this.radioButtonDrills.Text = "Drills";
+			this.radioButtonAll.Location = new System.Drawing.Point(10, 72);
+			this.radioButtonAll.Name = "radioButtonAll";
+			this.radioButtonAll.Size = new System.Drawing.Size(110, 20);
+			this.radioButtonAll.Text = "All";
+			// 
+			// buttons
+			// 
+			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.buttonOK.Location = new System.Drawing.Point(454, 12);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(80, 24);
+			this.buttonOK.Text = "OK";
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(454, 42);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
+			this.buttonCancel.Text = "Cancel";
+			this.buttonHelp.Location = new System.Drawing.Point(454, 86);
+			this.buttonHelp.Name = "buttonHelp";
+			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
+			this.buttonHelp.Text = "Help";
+			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			// 
+			// DlgCopy
+			// 
+			this.AcceptButton = this.buttonOK;
+			this.CancelButton = this.buttonCancel;
+			this.ClientSize = new System.Drawing.Size(542, 120);
+			this.Controls.AddRange(new Control[] { this.groupBoxDistance, this.groupBoxGroup, this.buttonOK, this.buttonCancel, this.buttonHelp });
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DlgCopy";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Copy drawing";
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).EndInit();
+			this.groupBoxDistance.ResumeLayout(false);
+			this.groupBoxDistance.PerformLayout();
+			this.groupBoxGroup.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+
+		private void buttonHelp_Click(object sender, System.EventArgs e)
+		{
+			myDocument.ShowHelp("DrawEditing.htm", this);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.F1)
+			{
+				myDocument.ShowHelp("DrawEditing.htm", this);
+			}
+			base.OnKeyDown(e);
+		}
+	}
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using De.Selmerex.CncGraF.Document;
+
+namespace De.Selmerex.CncGraF.Dialog.Edit
+{
+	/// <summary>
+	/// Dialog "Bearbeiten | Zeichnung drehen": angle, direction and what to turn (vectors, drills or
+	/// all). DialogUpdater fills and reads it; DrawingRotate turns the drawing after OK.
+	/// </summary>
+	public class DlgRotate : System.Windows.Forms.Form
+	{
+		private CncGraFDoc myDocument;
+
+		private System.Windows.Forms.GroupBox groupBoxAngle;
+		private System.Windows.Forms.Label labelAngle;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExWinkel;
+		private System.Windows.Forms.Label labelDegree;
+		private System.Windows.Forms.RadioButton radioButtonUhrZeigerSinn;
+		private System.Windows.Forms.RadioButton radioButtonGegenUhrZeigerSinn;
+		private System.Windows.Forms.GroupBox groupBoxGroup;
+		private System.Windows.Forms.RadioButton radioButtonVektors;
+		private System.Windows.Forms.RadioButton radioButtonDrills;
+		private System.Windows.Forms.RadioButton radioButtonAll;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonCancel;
+		private System.Windows.Forms.Button buttonHelp;
+
+		public DlgRotate(CncGraFDoc aDocument)
+		{
+			myDocument = aDocument;
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// DialogUpdater disables the groups without data before the window is created; with none
+		/// left there is nothing to turn.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			if (!radioButtonAll.Enabled && !radioButtonDrills.Enabled && !radioButtonVektors.Enabled)
+			{
+				buttonOK.Enabled = false;
+			}
+			base.OnCreateControl();
+		}
+
+		public RadioButton All { get { return radioButtonAll; } }
+		public RadioButton Drills { get { return radioButtonDrills; } }
+		public RadioButton Vektors { get { return radioButtonVektors; } }
+
+		/// <summary>
+		/// The angle in degrees as text; DialogUpdater parses it.
+		/// </summary>
+		public string Winkel { get { return TextBoxExWinkel.Text; } set { TextBoxExWinkel.Text = value; } }
+		public bool UhrZeigerSinn { get { return radioButtonUhrZeigerSinn.Checked; } set { radioButtonUhrZeigerSinn.Checked = value; } }
+		public bool GegenUhrZeigerSinn { get { return radioButtonGegenUhrZeigerSinn.Checked; } set { radioButtonGegenUhrZeigerSinn.Checked = value; } }
+
+		private void InitializeComponent()
+		{
+			this.groupBoxAngle = new System.Windows.Forms.GroupBox();
+			this.labelAngle = new System.Windows.Forms.Label();
+			this.TextBoxExWinkel = new De.Selmerex.TextBox.TextBoxEx();
+			this.labelDegree = new System.Windows.Forms.Label();
+			this.radioButtonUhrZeigerSinn = new System.Windows.Forms.RadioButton();
+			this.radioButtonGegenUhrZeigerSinn = new System.Windows.Forms.RadioButton();
+			this.groupBoxGroup = new System.Windows.Forms.GroupBox();
+			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
+			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
+			this.radioButtonAll = new System.Windows.Forms.RadioButton();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.buttonHelp = new System.Windows.Forms.Button();
+			this.groupBoxAngle.SuspendLayout();
+			this.groupBoxGroup.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// groupBoxAngle
+			// 
+			this.groupBoxAngle.Controls.Add(this.labelAngle);
+			this.groupBoxAngle.Controls.Add(this.TextBoxExWinkel);
+			this.groupBoxAngle.Controls.Add(this.labelDegree);
+			this.groupBoxAngle.Controls.Add(this.radioButtonUhrZeigerSinn);
+			this.groupBoxAngle.Controls.Add(this.radioButtonGegenUhrZeigerSinn);
+			this.groupBoxAngle.Location = new System.Drawing.Point(8, 8);
+			this.groupBoxAngle.Name = "groupBoxAngle";
+			this.groupBoxAngle.Size = new System.Drawing.Size(200, 104);
+			this.groupBoxAngle.TabStop = false;
+			this.groupBoxAngle.Text = "Rotation";
+			this.labelAngle.Location = new System.Drawing.Point(10, 24);
+			this.labelAngle.Size = new System.Drawing.Size(60, 18);
+			this.labelAngle.Text = "Angle:";
+			this.TextBoxExWinkel.DecimalOnly = true;
+			this.TextBoxExWinkel.DefaultText = true;
+			this.TextBoxExWinkel.Location = new System.Drawing.Point(74, 21);
+			this.TextBoxExWinkel.Name = "TextBoxExWinkel";
+			this.TextBoxExWinkel.Size = new System.Drawing.Size(80, 20);
+			this.TextBoxExWinkel.TabIndex = 0;
+			this.labelDegree.Location = new System.Drawing.Point(158, 24);
+			this.labelDegree.Size = new System.Drawing.Size(30, 18);
+			this.labelDegree.Text = "°";
+			this.radioButtonUhrZeigerSinn.Location = new System.Drawing.Point(10, 50);
+			this.radioButtonUhrZeigerSinn.Name = "radioButtonUhrZeigerSinn";
+			this.radioButtonUhrZeigerSinn.Size = new System.Drawing.Size(180, 20);
+			this.radioButtonUhrZeigerSinn.TabIndex = 1;
+			this.radioButtonUhrZeigerSinn.Text = "Clockwise";
+			this.radioButtonGegenUhrZeigerSinn.Location = new System.Drawing.Point(10, 74);
+			this.radioButtonGegenUhrZeigerSinn.Name = "radioButtonGegenUhrZeigerSinn";
+			this.radioButtonGegenUhrZeigerSinn.Size = new System.Drawing.Size(180, 20);
+			this.radioButtonGegenUhrZeigerSinn.TabIndex = 2;
+			this.radioButtonGegenUhrZeigerSinn.Text = "Counterclockwise";
+			// 
+			// groupBoxGroup
+			// 
+			this.groupBoxGroup.Controls.Add(this.radioButtonVektors);
+			this.groupBoxGroup.Controls.Add(this.radioButtonDrills);
+			this.groupBoxGroup.Controls.Add(this.radioButtonAll);
+			this.groupBoxGroup.Location = new System.Drawing.Point(216, 8);
+			this.groupBoxGroup.Name = "groupBoxGroup";
+			this.groupBoxGroup.Size = new System.Drawing.Size(150, 104);
+			this.groupBoxGroup.TabStop = false;
+			this.groupBoxGroup.Text = "Rotate";
+			this.radioButtonVektors.Location = new System.Drawing.Point(10, 24);
+			this.radioButtonVektors.Name = "radioButtonVektors";
+			this.radioButtonVektors.Size = new System.Drawing.Size(130, 20);
+			this.radioButtonVektors.TabIndex = 3;
+			this.radioButtonVektors.Text = "Vectors";
+			this.radioButtonDrills.Location = new System.Drawing.Point(10, 48);
+			this.radioButtonDrills.Name = "radioButtonDrills";
+			this.radioButtonDrills.Size = new System.Drawing.Size(130, 20);
+			this.radioButtonDrills.TabIndex = 4;
+			this.radioButtonDrills.Text = "Drills";
+			this.radioButtonAll.Location = new System.Drawing.Point(10, 72);
+			this.radioButtonAll.Name = "radioButtonAll";
+			this.radioButtonAll.Size = new System.Drawing.Size(130, 20);
+			this.radioButtonAll.TabIndex = 5;
+			this.radioButtonAll.Text = "All";
+			// 
+			// buttons
+			// 
+			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.buttonOK.Location = new System.Drawing.Point(374, 12);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(80, 24);
+			this.buttonOK.TabIndex = 6;
+			this.buttonOK.Text = "OK";
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(374, 42);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
+			this.buttonCancel.TabIndex = 7;
+			this.buttonCancel.Text = "Cancel";
+			this.buttonHelp.Location = new System.Drawing.Point(374, 86);
+			this.buttonHelp.Name = "buttonHelp";
+			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
+			this.buttonHelp.TabIndex = 8;
+			this.buttonHelp.Text = "Help";
+			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			// 
+			// DlgRotate
+			// 
+			this.AcceptButton = this.buttonOK;
+			this.CancelButton = this.buttonCancel;
+			this.ClientSize = new System.Drawing.Size(462, 120);
+			this.Controls.Add(this.groupBoxAngle);
+			this.Controls.Add(this.groupBoxGroup);
+			this.Controls.Add(this.buttonOK);
+			this.Controls.Add(this.buttonCancel);
+			this.Controls.Add(this.buttonHelp);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DlgRotate";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Rotate drawing";
+			this.groupBoxAngle.ResumeLayout(false);
+			this.groupBoxAngle.PerformLayout();
+			this.groupBoxGroup.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+
+		private void buttonHelp_Click(object sender, System.EventArgs e)
+		{
+			myDocument.ShowHelp("DrawEditing.htm", this);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.F1)
+			{
+				myDocument.ShowHelp("DrawEditing.htm", this);
+			}
+			base.OnKeyDown(e);
+		}
+	}
+}

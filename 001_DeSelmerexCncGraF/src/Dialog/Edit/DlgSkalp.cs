@@ -1,0 +1,168 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using De.Selmerex.CncGraF.Document;
+
+namespace De.Selmerex.CncGraF.Dialog.Edit
+{
+	/// <summary>
+	/// Dialog "Bearbeiten | Skalpberechnung": offset, start angle and scale of the engraving
+	/// correction (SkalpCorrection), and optionally the alignment of the writing direction upward
+	/// with its distance and length. DialogUpdater fills and reads it.
+	/// </summary>
+	public class DlgSkalp : System.Windows.Forms.Form
+	{
+		private CncGraFDoc myDocument;
+
+		private System.Windows.Forms.GroupBox groupBoxCorrection;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExOffset;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExAngle;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExScal;
+		private System.Windows.Forms.GroupBox groupBoxAlign;
+		private System.Windows.Forms.CheckBox checkBoxAlign;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExDistance;
+		private De.Selmerex.TextBox.TextBoxEx TextBoxExLength;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonCancel;
+		private System.Windows.Forms.Button buttonHelp;
+
+		public DlgSkalp(CncGraFDoc aDocument)
+		{
+			myDocument = aDocument;
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// All values as text; DialogUpdater parses them.
+		/// </summary>
+		public string Offset { get { return TextBoxExOffset.Text; } set { TextBoxExOffset.Text = value; } }
+		public string Angle { get { return TextBoxExAngle.Text; } set { TextBoxExAngle.Text = value; } }
+		public string Scal { get { return TextBoxExScal.Text; } set { TextBoxExScal.Text = value; } }
+		public string Distance { get { return TextBoxExDistance.Text; } set { TextBoxExDistance.Text = value; } }
+		public string Length { get { return TextBoxExLength.Text; } set { TextBoxExLength.Text = value; } }
+
+		/// <summary>
+		/// Distance and length only count with the alignment on, so they are editable only then.
+		/// </summary>
+		public bool Align { get { return checkBoxAlign.Checked; } set { checkBoxAlign.Checked = value; } }
+
+		private De.Selmerex.TextBox.TextBoxEx AddRow(GroupBox aGroup, string aText, int aY, bool aSigned)
+		{
+			Label label = new Label();
+			label.Location = new Point(10, aY + 3);
+			label.Size = new Size(120, 18);
+			label.Text = aText;
+			De.Selmerex.TextBox.TextBoxEx box = new De.Selmerex.TextBox.TextBoxEx();
+			if (aSigned)
+				box.SignDecimalOnly = true;
+			else
+				box.DecimalOnly = true;
+			box.DefaultText = true;
+			box.Location = new Point(134, aY);
+			box.Size = new Size(80, 20);
+			aGroup.Controls.Add(label);
+			aGroup.Controls.Add(box);
+			return box;
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBoxCorrection = new System.Windows.Forms.GroupBox();
+			this.groupBoxAlign = new System.Windows.Forms.GroupBox();
+			this.checkBoxAlign = new System.Windows.Forms.CheckBox();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.buttonHelp = new System.Windows.Forms.Button();
+			this.groupBoxCorrection.SuspendLayout();
+			this.groupBoxAlign.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// groupBoxCorrection
+			// 
+			this.groupBoxCorrection.Location = new System.Drawing.Point(8, 8);
+			this.groupBoxCorrection.Size = new System.Drawing.Size(226, 100);
+			this.groupBoxCorrection.TabStop = false;
+			this.groupBoxCorrection.Text = "Correction";
+			this.TextBoxExOffset = AddRow(this.groupBoxCorrection, "Offset [mm]:", 20, true);
+			this.TextBoxExOffset.Name = "TextBoxExOffset";
+			this.TextBoxExAngle = AddRow(this.groupBoxCorrection, "Start angle [°]:", 46, true);
+			this.TextBoxExAngle.Name = "TextBoxExAngle";
+			this.TextBoxExScal = AddRow(this.groupBoxCorrection, "Scale:", 72, false);
+			this.TextBoxExScal.Name = "TextBoxExScal";
+			// 
+			// groupBoxAlign
+			// 
+			this.groupBoxAlign.Location = new System.Drawing.Point(8, 114);
+			this.groupBoxAlign.Size = new System.Drawing.Size(226, 100);
+			this.groupBoxAlign.TabStop = false;
+			this.groupBoxAlign.Text = "Writing direction";
+			this.checkBoxAlign.Location = new System.Drawing.Point(10, 20);
+			this.checkBoxAlign.Name = "checkBoxAlign";
+			this.checkBoxAlign.Size = new System.Drawing.Size(200, 20);
+			this.checkBoxAlign.Text = "Align upward";
+			this.checkBoxAlign.CheckedChanged += new System.EventHandler(this.checkBoxAlign_CheckedChanged);
+			this.groupBoxAlign.Controls.Add(this.checkBoxAlign);
+			this.TextBoxExDistance = AddRow(this.groupBoxAlign, "Distance [mm]:", 46, false);
+			this.TextBoxExDistance.Name = "TextBoxExDistance";
+			this.TextBoxExLength = AddRow(this.groupBoxAlign, "Length [mm]:", 72, false);
+			this.TextBoxExLength.Name = "TextBoxExLength";
+			// 
+			// buttons
+			// 
+			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.buttonOK.Location = new System.Drawing.Point(242, 12);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(80, 24);
+			this.buttonOK.Text = "OK";
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(242, 42);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
+			this.buttonCancel.Text = "Cancel";
+			this.buttonHelp.Location = new System.Drawing.Point(242, 86);
+			this.buttonHelp.Name = "buttonHelp";
+			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
+			this.buttonHelp.Text = "Help";
+			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			// 
+			// DlgSkalp
+			// 
+			this.AcceptButton = this.buttonOK;
+			this.CancelButton = this.buttonCancel;
+			this.ClientSize = new System.Drawing.Size(330, 222);
+			this.Controls.AddRange(new Control[] { this.groupBoxCorrection, this.groupBoxAlign, this.buttonOK, this.buttonCancel, this.buttonHelp });
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DlgSkalp";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Skalp calculation";
+			this.groupBoxCorrection.ResumeLayout(false);
+			this.groupBoxAlign.ResumeLayout(false);
+			this.ResumeLayout(false);
+			checkBoxAlign_CheckedChanged(this, EventArgs.Empty);
+		}
+
+		private void checkBoxAlign_CheckedChanged(object sender, EventArgs e)
+		{
+			TextBoxExDistance.Enabled = checkBoxAlign.Checked;
+			TextBoxExLength.Enabled = checkBoxAlign.Checked;
+		}
+
+		private void buttonHelp_Click(object sender, System.EventArgs e)
+		{
+			myDocument.ShowHelp("Skalp.htm", this);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.F1)
+			{
+				myDocument.ShowHelp("Skalp.htm", this);
+			}
+			base.OnKeyDown(e);
+		}
+	}
+}
