@@ -500,6 +500,7 @@ namespace De.Selmerex.CncGraF
         private void InitPhotoVecAndTracer()
         {
             C_cncGraF Dir = new C_cncGraF();
+            photoVecControl.WorkDirectory = Dir.ConfigDirectory;
             photoVecControl.Init();
             dockableWindowPhotoVec.Text = photoVecControl.Version;
 

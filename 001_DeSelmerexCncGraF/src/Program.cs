@@ -59,11 +59,13 @@ namespace De.Selmerex.CncGraF {
         public static void CheckSettingDirectories() {
             if (!System.IO.Directory.Exists(new C_cncGraF().ConfigDirectory)) {
                 System.IO.Directory.CreateDirectory(new C_cncGraF().ConfigDirectory);
-                // A first start begins with the default settings.
-                new Creator.File.SettingFile().Save(new C_cncGraF().ConfigDirectory + "\\config.xml", new Settings.GeneralSettings());
             }
             if (!System.IO.Directory.Exists(new C_cncGraF().ConfigDirectory + "\\machine")) {
                 System.IO.Directory.CreateDirectory(new C_cncGraF().ConfigDirectory + "\\machine");
+            }
+            // A first start begins with the default settings.
+            if (!System.IO.File.Exists(new C_cncGraF().ConfigDirectory + "\\config.xml")) {
+                new Creator.File.SettingFile().Save(new C_cncGraF().ConfigDirectory + "\\config.xml", new Settings.GeneralSettings());
             }
         }
 

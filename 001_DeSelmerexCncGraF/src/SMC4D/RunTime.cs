@@ -149,7 +149,8 @@ namespace De.Selmerex.CncGraF.SMC4D
 							if(((I_Runtime)myObject).Status == 1002)
 							{
 								((I_Runtime)myObject).Check();
-								myParent.RunDialogStatus(((I_Runtime)myObject).LockDialog);
+								// Check may end the run (Kill), which clears myObject.
+								myParent.RunDialogStatus(myObject != null && ((I_Runtime)myObject).LockDialog);
 								return true;
 							}
 						}

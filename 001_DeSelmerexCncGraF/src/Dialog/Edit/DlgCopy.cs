@@ -93,40 +93,40 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.groupBoxDistance.Controls.AddRange(new Control[] { this.labelDistanceX, this.TextBoxExDistanceX, this.labelNumberX, this.numericUpDownNumberX,
 				this.labelDistanceY, this.TextBoxExDistanceY, this.labelNumberY, this.numericUpDownNumberY });
 			this.groupBoxDistance.Location = new System.Drawing.Point(8, 8);
-			this.groupBoxDistance.Size = new System.Drawing.Size(300, 92);
+			this.groupBoxDistance.Size = new System.Drawing.Size(318, 92);
 			this.groupBoxDistance.TabStop = false;
 			this.groupBoxDistance.Text = "Copies";
 			this.labelDistanceX.Location = new System.Drawing.Point(10, 24);
-			this.labelDistanceX.Size = new System.Drawing.Size(90, 18);
+			this.labelDistanceX.Size = new System.Drawing.Size(110, 18);
 			this.labelDistanceX.Text = "Distance X [mm]:";
 			this.TextBoxExDistanceX.DecimalOnly = true;
 			this.TextBoxExDistanceX.DefaultText = true;
-			this.TextBoxExDistanceX.Location = new System.Drawing.Point(104, 21);
+			this.TextBoxExDistanceX.Location = new System.Drawing.Point(122, 21);
 			this.TextBoxExDistanceX.Name = "TextBoxExDistanceX";
 			this.TextBoxExDistanceX.Size = new System.Drawing.Size(60, 20);
 			this.TextBoxExDistanceX.TabIndex = 0;
-			this.labelNumberX.Location = new System.Drawing.Point(172, 24);
+			this.labelNumberX.Location = new System.Drawing.Point(190, 24);
 			this.labelNumberX.Size = new System.Drawing.Size(62, 18);
 			this.labelNumberX.Text = "Number X:";
-			this.numericUpDownNumberX.Location = new System.Drawing.Point(236, 21);
+			this.numericUpDownNumberX.Location = new System.Drawing.Point(254, 21);
 			this.numericUpDownNumberX.Minimum = new decimal(1);
 			this.numericUpDownNumberX.Maximum = new decimal(1000);
 			this.numericUpDownNumberX.Name = "numericUpDownNumberX";
 			this.numericUpDownNumberX.Size = new System.Drawing.Size(54, 20);
 			this.numericUpDownNumberX.TabIndex = 1;
 			this.labelDistanceY.Location = new System.Drawing.Point(10, 58);
-			this.labelDistanceY.Size = new System.Drawing.Size(90, 18);
+			this.labelDistanceY.Size = new System.Drawing.Size(110, 18);
 			this.labelDistanceY.Text = "Distance Y [mm]:";
 			this.TextBoxExDistanceY.DecimalOnly = true;
 			this.TextBoxExDistanceY.DefaultText = true;
-			this.TextBoxExDistanceY.Location = new System.Drawing.Point(104, 55);
+			this.TextBoxExDistanceY.Location = new System.Drawing.Point(122, 55);
 			this.TextBoxExDistanceY.Name = "TextBoxExDistanceY";
 			this.TextBoxExDistanceY.Size = new System.Drawing.Size(60, 20);
 			this.TextBoxExDistanceY.TabIndex = 2;
-			this.labelNumberY.Location = new System.Drawing.Point(172, 58);
+			this.labelNumberY.Location = new System.Drawing.Point(190, 58);
 			this.labelNumberY.Size = new System.Drawing.Size(62, 18);
 			this.labelNumberY.Text = "Number Y:";
-			this.numericUpDownNumberY.Location = new System.Drawing.Point(236, 55);
+			this.numericUpDownNumberY.Location = new System.Drawing.Point(254, 55);
 			this.numericUpDownNumberY.Minimum = new decimal(1);
 			this.numericUpDownNumberY.Maximum = new decimal(1000);
 			this.numericUpDownNumberY.Name = "numericUpDownNumberY";
@@ -136,7 +136,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			// groupBoxGroup
 			// 
 			this.groupBoxGroup.Controls.AddRange(new Control[] { this.radioButtonVektors, this.radioButtonDrills, this.radioButtonAll });
-			this.groupBoxGroup.Location = new System.Drawing.Point(316, 8);
+			this.groupBoxGroup.Location = new System.Drawing.Point(334, 8);
 			this.groupBoxGroup.Size = new System.Drawing.Size(130, 104);
 			this.groupBoxGroup.TabStop = false;
 			this.groupBoxGroup.Text = "Copy";
@@ -156,16 +156,16 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			// buttons
 			// 
 			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(454, 12);
+			this.buttonOK.Location = new System.Drawing.Point(472, 12);
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Size = new System.Drawing.Size(80, 24);
 			this.buttonOK.Text = "OK";
 			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(454, 42);
+			this.buttonCancel.Location = new System.Drawing.Point(472, 42);
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
 			this.buttonCancel.Text = "Cancel";
-			this.buttonHelp.Location = new System.Drawing.Point(454, 86);
+			this.buttonHelp.Location = new System.Drawing.Point(472, 86);
 			this.buttonHelp.Name = "buttonHelp";
 			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
 			this.buttonHelp.Text = "Help";
@@ -175,7 +175,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			// 
 			this.AcceptButton = this.buttonOK;
 			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(542, 120);
+			this.ClientSize = new System.Drawing.Size(560, 120);
 			this.Controls.AddRange(new Control[] { this.groupBoxDistance, this.groupBoxGroup, this.buttonOK, this.buttonCancel, this.buttonHelp });
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.KeyPreview = true;

@@ -37,9 +37,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		}
 
 		/// <summary>
-		/// Marks the first element read from text line aTXTLineNumber (0-based, Polygon.ID) or
-		/// after it as the pause, searching the mill list first and then the drills. An earlier
-		/// pause is deleted first. Returns false when no element belongs to that line or later.
+		/// Marks the first element read from text line aTXTLineNumber (1-based, as the editor's caret
+		/// line counts; Polygon.ID is the 0-based line) or after it as the pause, searching the mill
+		/// list first and then the drills. An earlier pause is deleted first. Returns false when no
+		/// element belongs to that line or later.
 		/// </summary>
 		public bool SetPause(int aTXTLineNumber)
 		{
@@ -47,11 +48,11 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			myParent.Document.CncEditor.Settings.Pause.Position = null;
 
 			PolygonList aList = myParent.Document.CncEditor.Edit.Radius.GetMillPolygonList();
-			int aIndex = FindLine(aList, aTXTLineNumber);
+			int aIndex = FindLine(aList, aTXTLineNumber - 1);
 			if (aIndex < 0)
 			{
 				aList = myParent.Document.CncEditor.GetDrills();
-				aIndex = FindLine(aList, aTXTLineNumber);
+				aIndex = FindLine(aList, aTXTLineNumber - 1);
 			}
 			if (aIndex < 0)
 			{
@@ -129,7 +130,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 
 		private void buttonSet_Click(object sender, EventArgs e)
 		{
-			if (!SetPause((int)numericUpDownLine.Value - 1))
+			if (!SetPause((int)numericUpDownLine.Value))
 			{
 				labelState.Text = "Line " + numericUpDownLine.Value.ToString() + " has no movement.";
 				myParent.Document.CncEditor.View.Draw(Editor.View.Drawing.Redraw);

@@ -17,7 +17,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
     /// Runs a job as a simulation without moving the machine, writing the step list to cnc.$$$ in
     /// the document directory and restoring the saved positions when the run ends.
     /// </summary>
-    public class SimExe : Creator, I_Simulation {
+    public class SimExe : Creator, I_Simulation, I_Runtime, I_Info {
 
         #region private member
         private De.Selmerex.SMC4D.Mill.Simulation mySimulation;
