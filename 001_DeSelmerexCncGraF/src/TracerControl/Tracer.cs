@@ -176,14 +176,20 @@ namespace De.Selmerex.TracerControl
 				}
 				while (vAt != vStart);
 
+				// The outline starts at a corner, so that no point on a straight run is kept.
+				int vCorner = 0;
+				while (IsStraight(vLoop, vCorner))
+				{
+					vCorner++;
+				}
+				vLoop.AddRange(vLoop.GetRange(0, vCorner));
+				vLoop.RemoveRange(0, vCorner);
+
 				bool vFirst = true;
 				for (int i = 0; i <= vLoop.Count; i++)
 				{
 					Point p = vLoop[i % vLoop.Count];
-					Point vBefore = vLoop[(i + vLoop.Count - 1) % vLoop.Count];
-					Point vAfter = vLoop[(i + 1) % vLoop.Count];
-					bool vStraight = (vBefore.X == p.X && p.X == vAfter.X) || (vBefore.Y == p.Y && p.Y == vAfter.Y);
-					if (vStraight && i > 0 && i < vLoop.Count)
+					if (i > 0 && i < vLoop.Count && IsStraight(vLoop, i))
 					{
 						continue;
 					}
@@ -199,6 +205,17 @@ namespace De.Selmerex.TracerControl
 				}
 			}
 			return vList;
+		}
+
+		/// <summary>
+		/// True: point aIndex of the closed outline lies on a straight run between its neighbours.
+		/// </summary>
+		private static bool IsStraight(List<Point> aLoop, int aIndex)
+		{
+			Point p = aLoop[aIndex];
+			Point vBefore = aLoop[(aIndex + aLoop.Count - 1) % aLoop.Count];
+			Point vAfter = aLoop[(aIndex + 1) % aLoop.Count];
+			return (vBefore.X == p.X && p.X == vAfter.X) || (vBefore.Y == p.Y && p.Y == vAfter.Y);
 		}
 
 		private static void AddEdge(Dictionary<Point, List<Point>> aEdges, Point aFrom, Point aTo)

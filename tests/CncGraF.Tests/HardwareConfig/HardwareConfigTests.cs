@@ -50,8 +50,8 @@ namespace CncGraF.Tests.HardwareConfig
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms)
-                        if (f != aDlg) { boxes++; f.Close(); break; }
+                    Form f = Application.OpenForms[Application.OpenForms.Count - 1];   // the box opened last
+                    if (f != aDlg) { boxes++; f.Close(); }
                 };
                 aDlg.Show();
                 timer.Start();

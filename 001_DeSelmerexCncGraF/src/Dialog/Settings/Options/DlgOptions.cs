@@ -87,6 +87,13 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Options
       myFilePostscript = new AIEPS.FilePostscriptControl();
       myNodes.Add(myFilePostscript);
 
+      // The file-type pages come from the importer parts without a place in this dialog; they
+      // are put right of the tree like the other pages.
+      foreach (Control tPage in new Control[] { myFileDin66025, myFileHpgl, myFileSiebMaier, myFileDxf, myFilePostscript })
+      {
+        tPage.Location = new System.Drawing.Point(treeViewFileTypes.Right + 8, 0);
+      }
+
       SelectNode();
     }
     #endregion private void InitNodes()

@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Forms;
+using ActiproSoftware.SyntaxEditor;
+using De.Selmerex.CncGraF.Dialog.Edit;
+using De.Selmerex.CncGraF.Dialog.TXTEditor;
+using Xunit;
+
+namespace CncGraF.Tests.CncFileEdit
+{
+    /// <summary>
+    /// An Edit menu command with undo, and the text editor's find/replace and go to line, from the
+    /// main window.
+    /// </summary>
+    public class EditTextTests : IDisposable
+    {
+        readonly FileEditApp myTest = new FileEditApp();
+
+        public void Dispose()
+        {
+            myTest.Dispose();
+        }
+
+        [Fact]
+        public void RotateTurnsTheVectorsAndUndoTurnsThemBack()
+        {
+            myTest.App.Document.Load(FileEditApp.Data("square_circle.plt"), false);
+            float[] before = { myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).X, myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).Y };
+            myTest.Answer = delegate(Form form)
+            {
+                ((DlgRotate)form).Winkel = "90";
+                ((DlgRotate)form).UhrZeigerSinn = true;
+                ((DlgRotate)form).Vektors.Checked = true;
+                form.AcceptButton.PerformClick();
+            };
+            myTest.Click("drawRotateToolStripMenuItem");
+
+            // Corner (400,400) of the square turns 90° clockwise about the centre (1200,600) of the
+            // drawing's extent (0,0)-(2400,1200): to (1200+(400-600), 600-(400-1200)) = (1000,1400),
+            // to a plotter unit (the circle's line pieces make the extent a little smaller).
+            Assert.Equal(new[] { 400f, 400f }, before);
+            Assert.Equal(1000f, myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).X, 0);
+            Assert.Equal(1400f, myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).Y, 0);
+            Assert.Equal(90f, myTest.App.Document.Settings.Drawing.DrehWinkel);
+
+            myTest.Click("undoToolStripMenuItem");
+            Assert.Equal(before, new[] { myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).X, myTest.App.Document.CncEditor.GetVectors().GetPolygon(2).Y });
+        }
+
+        [Fact]
+        public void EditorFindReplaceAndGoToLineActOnTheProgramText()
+        {
+            myTest.Click("toolStripButtonSyntaxBox");
+            myTest.App.Document.Load(FileEditApp.Data("job.nc"), false);
+            SyntaxEditor editor = myTest.App.SyntaxEditor;
+            editor.Focus();
+            FileEditApp.Pump(() => !editor.Document.ReadOnly, 2);
+            Assert.StartsWith("%\r\n(Testprogramm)", editor.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
+
+            myTest.Click("findReplaceTextToolStripMenuItem");
+            FindReplaceForm find = null;
+            foreach (Form form in Application.OpenForms) if (form is FindReplaceForm) find = (FindReplaceForm)form;
+            FileEditApp.Control<TextBox>(find, "findTextBox").Text = "G01";
+            FileEditApp.Control<TextBox>(find, "replaceTextBox").Text = "G1";
+            FileEditApp.Control<Button>(find, "replaceAllButton").PerformClick();
+            Assert.DoesNotContain("G01", editor.Text);
+            Assert.Contains("N50 G1 X20 Y0", editor.Text);
+            Assert.Equal("3 replaced.", FileEditApp.Control<Label>(find, "statusLabel").Text);
+            find.Close();
+
+            myTest.Answer = delegate(Form form)
+            {
+                FileEditApp.Control<TextBox>(form, "lineNumberTextBox").Text = "7";
+                FileEditApp.Control<Button>(form, "okButton").PerformClick();
+            };
+            myTest.Click("gotoTextLineToolStripMenuItem");
+            Assert.Contains(myTest.Dialogs, d => d.StartsWith("DlgGoToLineForm"));
+            Assert.Equal(7, editor.Caret.DisplayDocumentPosition.Line);
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using De.Selmerex.Utility.CNC;
+using Xunit;
+
+namespace CncGraF.Tests.CncFileEdit
+{
+    /// <summary>
+    /// The File menu as its handlers run it from the main window, the file dialogs answered.
+    /// </summary>
+    public class FileMenuTests : IDisposable
+    {
+        readonly FileEditApp myTest = new FileEditApp();
+
+        public void Dispose()
+        {
+            myTest.Dispose();
+        }
+
+        /// <summary>Loads aFile the way Open does after its dialog (and the recent-file entries do).</summary>
+        void Load(string aFile)
+        {
+            myTest.App.Document.Load(aFile, false);
+            FileEditApp.Pump(() => false, 0.3);
+        }
+
+        [Fact]
+        public void OpenOfEachFileTypeGivesTheDrawingOfTheFile()
+        {
+            // file, type the reader took, vectors, drills (arcs, circles and curves come as lines)
+            object[][] files = {
+                new object[] { "triangle.grf4", "*.grf4", 4, 3 },
+                new object[] { "job.nc", "*.nc;*.ncp", 39, 0 },
+                new object[] { "square_circle.plt", "*.plt", 71, 0 },
+                new object[] { "layers.dxf", "*.dxf", 83, 0 },
+                new object[] { "curve.eps", "*.ai;*.eps", 18, 0 },
+                new object[] { "drills.drl", "*.drl", 0, 11 } };
+            foreach (object[] file in files)
+            {
+                myTest.Answer = FileEditApp.Files(FileEditApp.Data((string)file[0]));
+                myTest.Click("openToolStripMenuItem");
+                Assert.Equal(FileEditApp.Data((string)file[0]), myTest.App.Document.FullPath);
+                Assert.Equal(file[1], myTest.App.Document.FileType);
+                Assert.Equal(file[2], myTest.Vectors);
+                Assert.Equal(file[3], myTest.Drills);
+            }
+            // The DXF reader's layer dialog was shown and taken with OK.
+            Assert.Contains(myTest.Dialogs, d => d.StartsWith("LayerDlg"));
+        }
+
+        [Fact]
+        public void SaveAsGrf4AndReopenGivesTheSameDrawing()
+        {
+            Load(FileEditApp.Data("square_circle.plt"));
+            PolygonList before = myTest.App.Document.CncEditor.GetVectors();
+            float[] first = { before.GetPolygon(5).X, before.GetPolygon(5).Y }, last = { before.GetPolygon(70).X, before.GetPolygon(70).Y };
+            string file = FileEditApp.Temp("saved.grf4");
+
+            myTest.Answer = FileEditApp.Files(file);
+            myTest.Click("saveAsToolStripMenuItem");
+            Assert.True(File.Exists(file));
+            Assert.Equal("*.grf4", myTest.App.Document.FileType);
+
+            myTest.Answer = null;
+            Load(FileEditApp.Data("drills.drl"));
+            Load(file);
+            PolygonList after = myTest.App.Document.CncEditor.GetVectors();
+            Assert.Equal(71, after.GetCount());
+            Assert.Equal(0, myTest.Drills);
+            Assert.Equal(first, new[] { after.GetPolygon(5).X, after.GetPolygon(5).Y });
+            Assert.Equal(last, new[] { after.GetPolygon(70).X, after.GetPolygon(70).Y });
+        }
+
+        [Fact]
+        public void RecentFilesListTheLoadedFilesNewestFirstAndReopenThem()
+        {
+            ToolStripMenuItem item1 = myTest.App.ItemLastFile1, item2 = myTest.App.ItemLastFile2;
+            Assert.False(item1.Visible);
+            string plt = FileEditApp.Copy("square_circle.plt"), drl = FileEditApp.Copy("drills.drl");
+            Load(plt);
+            Load(drl);
+            Load(plt);
+            Load(drl);
+
+            Assert.Equal(2, myTest.App.Document.Settings.LastFile.Count);
+            Assert.Equal("&1 drills.drl", item1.Text);
+            Assert.Equal("&2 square_circle.plt", item2.Text);
+            Assert.False(myTest.App.ItemLastFile3.Visible);
+
+            myTest.Click("file2toolStripMenuItem");
+            Assert.Equal(plt, myTest.App.Document.FullPath);
+            Assert.Equal(71, myTest.Vectors);
+            Assert.Equal("&1 square_circle.plt", item1.Text);
+
+            // A listed file that is gone is reported and dropped from the list.
+            File.Delete(drl);
+            myTest.Click("file2toolStripMenuItem");
+            Assert.Contains("(6)", myTest.Messages);
+            Assert.Single(myTest.App.Document.Settings.LastFile);
+            Assert.False(item2.Visible);
+        }
+
+        [Fact]
+        public void InsertFileAddsItsVectorsToTheDrawing()
+        {
+            Load(FileEditApp.Data("triangle.grf4"));
+            myTest.Answer = FileEditApp.Files(FileEditApp.Data("square_circle.plt"));
+            myTest.Click("insertFileToolStripMenuItem");
+
+            Assert.Contains(myTest.Dialogs, d => d.StartsWith("DlgInsertUnit"));
+            Assert.Contains(myTest.Dialogs, d => d.StartsWith("DlgInsertFile"));
+            Assert.Equal(4 + 71, myTest.Vectors);
+            Assert.Equal(3, myTest.Drills);
+            Assert.Equal(FileEditApp.Data("triangle.grf4"), myTest.App.Document.FullPath);
+        }
+
+        [Fact]
+        public void UnreadableFileShowsTheReadErrorAndKeepsTheDrawing()
+        {
+            Load(FileEditApp.Data("drills.drl"));
+            Load(FileEditApp.Data("broken.grf4"));
+
+            Assert.Contains("(15)- The file " + FileEditApp.Data("broken.grf4") + " could not be read", myTest.Messages);
+            Assert.Equal(FileEditApp.Data("drills.drl"), myTest.App.Document.FullPath);
+            Assert.Equal(11, myTest.Drills);
+            Assert.Single(myTest.App.Document.Settings.LastFile);
+        }
+    }
+}
