@@ -481,6 +481,16 @@ namespace ActiproSoftware.SyntaxEditor
             myView.OnTextBoxChanged();
         }
 
+        /// <summary>
+        /// Mono sets a multiline text box back to the height it had when Multiline was switched on
+        /// (one line) when its handle is made; the view lays it out again to fill it.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            myView.PerformLayout();
+        }
+
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == WM_PASTE)
