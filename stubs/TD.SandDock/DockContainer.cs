@@ -390,9 +390,15 @@ namespace TD.SandDock
             f.Content = content;
             if (!f.TabStrip.IsEmpty)
                 ArrangeTabs(f);
+            // A window is shown only where it has room for its scroll bars. A container that has just
+            // been shown is laid out once before the form gives it its size; a scrolling control sized
+            // below its scroll bar there throws (under Mono) when it is enlarged again. The windows
+            // stay hidden until the layout that follows the form's.
+            bool room = content.Width >= 2 * SystemInformation.VerticalScrollBarWidth
+                && content.Height >= 2 * SystemInformation.HorizontalScrollBarHeight;
             foreach (DockControl w in aGroup.myControls)
             {
-                if (w == aGroup.mySelected)
+                if (w == aGroup.mySelected && room)
                 {
                     if (w.Bounds != content)
                         w.Bounds = content;
