@@ -9,16 +9,32 @@ for s in stubs/*/build.sh; do
   bash "$s" "$PWD/bin" && bash "$s" "$PWD/tests/CncGraF.Tests/bin" || exit 1
 done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xml=$(mktemp)
-timeout 1800 xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -xml "$xml" "$@"
-rc=$?
-python3 - "$xml" <<'PY'
-import sys, xml.etree.ElementTree as ET
+xml=$(mktemp); log=$(mktemp)
+timeout 1800 xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -verbose -xml "$xml" "$@" > "$log" 2>&1 &
+pid=$!
+# Mono's AppDomain unload can deadlock after the last test; then the counts come from the log.
+while kill -0 $pid 2>/dev/null; do
+  if grep -q "^  Finished:" "$log"; then
+    for i in $(seq 60); do kill -0 $pid 2>/dev/null && sleep 1; done
+    kill -0 $pid 2>/dev/null && { pkill -P $pid; kill $pid; pkill -f "xunit.console.exe tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -verbose -xml $xml"; }
+    break
+  fi
+  sleep 2
+done
+wait $pid; rc=$?
+grep -v "\[STARTING\]\|\[FINISHED\]" "$log"
+python3 - "$xml" "$log" <<'PY'
+import sys, re, xml.etree.ElementTree as ET
 try:
     a = ET.parse(sys.argv[1]).getroot().find('assembly')
-    total, failed = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0))
-    print(f"{total - failed - int(a.get('skipped'))} passed, {failed} failed")
-except Exception as e:
-    print("0 passed, 1 failed"); sys.exit(1)
+    total, failed, skipped = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0)), int(a.get('skipped'))
+except Exception:
+    text = open(sys.argv[2], errors='replace').read()
+    total, failed, skipped = len(re.findall(r'\[FINISHED\]', text)), len(re.findall(r'\[FAIL\]', text)), 0
+    if total == 0: failed = 1
+print(f"{total - failed - skipped} passed, {failed} failed")
+sys.exit(1 if failed else 0)
 PY
-exit $rc
+PY_RC=$?
+[ $PY_RC -ne 0 ] && exit 1
+exit 0

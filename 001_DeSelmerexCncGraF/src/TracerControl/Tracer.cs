@@ -91,7 +91,9 @@ namespace De.Selmerex.TracerControl
 			using (Image vImage = Image.FromFile(aFile))
 			{
 				myBitmap = new Bitmap(vImage);
-				myBitmap.SetResolution(vImage.HorizontalResolution, vImage.VerticalResolution);
+				// A picture without density (Mono reads it as 0 dpi) keeps the bitmap's default.
+				if (vImage.HorizontalResolution > 0 && vImage.VerticalResolution > 0)
+					myBitmap.SetResolution(vImage.HorizontalResolution, vImage.VerticalResolution);
 			}
 			pictureBox.Image = myBitmap;
 			buttonTrace.Enabled = true;
