@@ -32,18 +32,8 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D
 		public static void SetSwitchInvert(De.Selmerex.SMC4D.Basics.Connector aConnector,
 			De.Selmerex.SMC4D.Settings.SMCSettings aSMCSettings)
 		{
-			// Read failures are not caught here and propagate to the caller.
-			Switch aSwitch = new Switch(aConnector);
-			aSwitch.ReadSignalIn(true);
-			if(aSMCSettings.Rotate.On && aSMCSettings.Rotate.XAxis)
-				aSMCSettings.Rotate.ReferenceSwitchInvert = aSwitch.Switches[0];
-			else
-				aSMCSettings.AxisX.ReferenceSwitchInvert = aSwitch.Switches[0];
-			if(aSMCSettings.Rotate.On && aSMCSettings.Rotate.YAxis)
-				aSMCSettings.Rotate.ReferenceSwitchInvert = aSwitch.Switches[1];
-			else
-				aSMCSettings.AxisY.ReferenceSwitchInvert = aSwitch.Switches[1];
-			aSMCSettings.AxisZ.ReferenceSwitchInvert = aSwitch.Switches[2];
+			// The same mapping of inputs 1 to 3 as the U2 assistant; read failures propagate.
+			SMC4DU2.SwitchAssistU2.SetSwitchInvert(aConnector, aSMCSettings);
 		}
 
 		/// <summary>
