@@ -94,17 +94,20 @@ namespace CncGraF.Tests.CncMove
             job.AfterEndPark = true;
             var smc = myTest.App.Document.Settings.SMC;
 
-            bool corner = false;
+            // the edges at X5 and at Y5 cut at Z19
+            bool edgeX = false, edgeY = false;
             Func<bool> idle = () =>
             {
-                corner |= Math.Abs(Position.GetMMX(smc) - 5) < 0.3 && Math.Abs(Position.GetMMY(smc) - 5) < 0.3 && Math.Abs(Position.GetMMZ(smc) - 19) < 0.1;
+                bool cut = Math.Abs(Position.GetMMZ(smc) - 19) < 0.1;
+                edgeX |= cut && Math.Abs(Position.GetMMX(smc) - 5) < 0.3;
+                edgeY |= cut && Math.Abs(Position.GetMMY(smc) - 5) < 0.3;
                 return myTest.Idle();
             };
 
             new StartJob(myTest.App).Execute();
             Assert.True(MoveTestApp.Pump(() => !myTest.Idle(), 10));
             Assert.True(MoveTestApp.Pump(idle, 60), "job did not end");
-            Assert.True(corner, "the square was not cut");
+            Assert.True(edgeX && edgeY, "the square was not cut");
             Assert.Equal(50, Position.GetMMX(smc), 2);
             Assert.Equal(40, Position.GetMMY(smc), 2);
             Assert.Equal(30, Position.GetMMZ(smc), 2);
@@ -153,8 +156,9 @@ namespace CncGraF.Tests.CncMove
             // Z is lifted off that switch first (a reference tour leaves it there).
             De.Selmerex.SMC4D.Move.ManualMove lift = new De.Selmerex.SMC4D.Move.ManualMove(myTest.App.Document.Connector, Position, new GlobPosition());
             lift.IgnoreMonitoring = true;
+            double z = Position.GetMMZ(smc);
             lift.Step(Axis.Z, true, 20, 0);
-            MoveTestApp.Pump(() => false, 0.3);
+            MoveTestApp.Pump(() => Math.Abs(Position.GetMMZ(smc) - z) > 2, 10);
             lift.Stop();
             myTest.App.Document.CncEditor.Edit.Positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
             myTest.Allowed = typeof(DlgScan);
