@@ -25,6 +25,13 @@ namespace De.Selmerex.CncGraF {
             // Must run before the first window is created, which is why it comes before the splash
             // screen.
             Application.SetCompatibleTextRenderingDefault(false);
+            // .NET shows an exception left by an event handler in this dialog and goes on; Mono
+            // would end the program.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort) {
+                    Application.Exit();
+                }
+            };
             ShowSplashScreen();
 
             Creator.File.SettingFile myFile = new Creator.File.SettingFile();
