@@ -623,7 +623,7 @@ namespace De.Selmerex.CncGraF
             }
             else
             {
-                myDocument.CncEditor.View.Draw(Drawing.Draw);
+                myDocument.CncEditor.View.Draw(Drawing.ZoomAll);
             }
         }
 

@@ -152,12 +152,12 @@ namespace De.Selmerex.CncGraF
         #region-------------------2DView-------------------
         private void toolStripButtonZoomPlus_Click(object sender, EventArgs e)
         {
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.ZoomAll);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.ZoomPlus);
         }
 
         private void toolStripButtonZoomMinus_Click(object sender, EventArgs e)
         {
-            myDocument.CncEditor.View.Draw(Editor.View.Drawing.ZoomWindow);
+            myDocument.CncEditor.View.Draw(Editor.View.Drawing.ZoomMinus);
         }
 
         private void jobPauseToolStripButton_Click(object sender, EventArgs e)

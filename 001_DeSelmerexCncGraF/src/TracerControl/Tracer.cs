@@ -206,6 +206,9 @@ namespace De.Selmerex.TracerControl
 					vList.List.Add(vPoint.ToByteArray());
 				}
 			}
+			// As the PhotoVec control does before it hands its list over: the editor places and
+			// zooms the drawing by its extent.
+			vList.UpdateMinMax();
 			return vList;
 		}
 

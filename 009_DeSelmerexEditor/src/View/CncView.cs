@@ -287,13 +287,15 @@ namespace De.Selmerex.Editor.View {
         //------------------------------
         public void Draw(Drawing aDrawing) {
 
-            // Drawing values without a case here, such as ZoomPan, ZoomPanX and ZoomPanY, do
-            // nothing through this overload; they are drawn via Draw(Drawing, PointF).
+            // Draw redraws like Redraw. Drawing values without a case here, such as ZoomPan,
+            // ZoomPanX and ZoomPanY, do nothing through this overload; they are drawn via
+            // Draw(Drawing, PointF).
             switch (aDrawing) {
             case Drawing.ZoomWindow :                   
                 myCncEditor.Calculation.Type = Calculation.ZoomType.ZoomWindow;                
                 ThreadRedraw();                  
                 break;
+            case Drawing.Draw :
             case Drawing.Redraw :                   
                 ThreadRedraw();                  
                 break;

@@ -58,12 +58,16 @@ namespace De.Selmerex.Utility.CNC
 		}
 
 		/// <summary>
-		/// Schließt die Datei; der nächste Write beginnt eine neue Datei.
+		/// Schließt die Datei; der nächste Write beginnt eine neue Datei. Wurde seit dem letzten
+		/// Close nichts geschrieben, wird die Datei leer angelegt, damit PolygonList.Init nicht liest,
+		/// was ein früherer Nutzer der Temp-Datei (z. B. die Schrittdatei cnc.$$$) dort ließ.
 		/// </summary>
 		public void Close()
 		{
 			if (myStream != null)
 				myStream.Close();
+			else
+				new FileStream(myFile, FileMode.Create, FileAccess.Write, FileShare.Read).Close();
 			myStream = null;
 			myIsWrited = false;
 			myLastPolygon = null;

@@ -269,11 +269,13 @@ namespace De.Selmerex.SMC4D.Mill
 		}
 
 		/// <summary>
-		/// The machine position with the line index, repeat and ID of the last line done.
+		/// The machine position with the line index, repeat and ID of the last line done: the
+		/// position object the job was given (the caller shows it as the absolute position and
+		/// keeps that object, which the manual moves go on counting in).
 		/// </summary>
 		public GlobPosition GetPosition()
 		{
-			return (GlobPosition)myGlobPosition.Clone();
+			return myGlobPosition;
 		}
 
 		public void SetMotorPowerOff()

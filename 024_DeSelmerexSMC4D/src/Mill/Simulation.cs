@@ -64,9 +64,12 @@ namespace De.Selmerex.SMC4D.Mill
 			get { return myLastLineIndex; }
 		}
 
+		/// <summary>
+		/// The position object the simulation was given and moves (see Job.GetPosition).
+		/// </summary>
 		public GlobPosition GetPosition()
 		{
-			return (GlobPosition)myGlobPosition.Clone();
+			return myGlobPosition;
 		}
 
 		public void Start()

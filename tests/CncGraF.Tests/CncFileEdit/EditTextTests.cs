@@ -1,6 +1,8 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using ActiproSoftware.SyntaxEditor;
+using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Dialog.Edit;
 using De.Selmerex.CncGraF.Dialog.TXTEditor;
 using Xunit;
@@ -75,6 +77,29 @@ namespace CncGraF.Tests.CncFileEdit
             myTest.Click("gotoTextLineToolStripMenuItem");
             Assert.Contains(myTest.Dialogs, d => d.StartsWith("DlgGoToLineForm"));
             Assert.Equal(7, editor.Caret.DisplayDocumentPosition.Line);
+        }
+
+        [Fact]
+        public void EditorLanguageItemsLoadTheirLanguageAndCheckOnlyTheirItem()
+        {
+            myTest.Click("toolStripButtonSyntaxBox");
+            myTest.App.Document.Load(FileEditApp.Data("square_circle.plt"), false);
+            SyntaxEditor editor = myTest.App.SyntaxEditor;
+            editor.Focus();
+            FileEditApp.Pump(() => !editor.Document.ReadOnly, 2);
+            string[] items = { "syntaxDin66025ToolStripMenuItem", "syntaxHpglToolStripMenuItem", "syntaxNoneToolStripMenuItem" };
+            Assert.Equal("HPGL", editor.Document.Language.Key);      // the plot file brought its language
+
+            // Called as their clicks do: the items work only while the editor has the focus.
+            string[] keys = { "DIN66025", "HPGL", null };
+            foreach (int i in new[] { 0, 2, 1 })
+            {
+                typeof(CncGraFApp).GetMethod(items[i] + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(myTest.App, new object[] { null, EventArgs.Empty });
+                for (int k = 0; k < items.Length; k++)
+                    Assert.Equal(k == i, ((ToolStripMenuItem)myTest.Field(items[k])).Checked);
+                if (keys[i] != null) Assert.Equal(keys[i], editor.Document.Language.Key);
+                else Assert.DoesNotContain(editor.Document.Language.Key, keys);
+            }
         }
     }
 }

@@ -22,7 +22,8 @@ namespace CncGraF.Tests.CncFileEdit
         public Action<Form> Answer;
         readonly System.Windows.Forms.Timer myWatch = new System.Windows.Forms.Timer { Interval = 150 };
 
-        public FileEditApp()
+        /// <param name="aSettings">changes to the settings before the window is made, as a settings file would bring them</param>
+        public FileEditApp(Action<GeneralSettings> aSettings = null)
         {
             // As Program.CheckSettingDirectories does at the start: the work files go there.
             Directory.CreateDirectory(new De.Selmerex.CncGraF.ApplicationConfiguration.C_cncGraF().ConfigDirectory);
@@ -30,6 +31,7 @@ namespace CncGraF.Tests.CncFileEdit
             settings.CultureName = "en-GB";
             settings.Check.StartReference = false;
             settings.Reference.ReferenceAfterStart = false;
+            if (aSettings != null) aSettings(settings);
             myWatch.Tick += delegate
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))

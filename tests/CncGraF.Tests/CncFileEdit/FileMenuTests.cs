@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using De.Selmerex.Utility.CNC;
@@ -125,6 +126,87 @@ namespace CncGraF.Tests.CncFileEdit
             Assert.Equal(FileEditApp.Data("drills.drl"), myTest.App.Document.FullPath);
             Assert.Equal(11, myTest.Drills);
             Assert.Single(myTest.App.Document.Settings.LastFile);
+        }
+
+        [Fact]
+        public void InsertOfAFileTheChosenReaderFindsNothingInLeavesTheDrawing()
+        {
+            // The readers write to the temp file cnc.$$$ that jobs, simulations and time
+            // calculations fill with step records (81 bytes each); a reader that writes nothing
+            // must not hand those on as vectors.
+            Load(FileEditApp.Data("triangle.grf4"));
+            File.WriteAllBytes(Path.Combine(myTest.App.Document.CurrentDirectory, "cnc.$$$"), new byte[5 * 81]);
+            myTest.App.Document.Settings.FileType.SetLastFileType = true;
+            myTest.App.Document.Settings.FileType.LastFileType = "*.plt";   // the HPGL filter, a GRF4 file picked
+            myTest.Answer = FileEditApp.Files(FileEditApp.Data("triangle.grf4"));
+            myTest.Click("insertFileToolStripMenuItem");
+
+            Assert.Contains(myTest.Dialogs, d => d.StartsWith("DlgInsertFile"));
+            Assert.Equal(4, myTest.Vectors);
+            Assert.Equal(3, myTest.Drills);
+        }
+
+        [Fact]
+        public void TracerTurnsTheDarkAreaOfAPictureIntoTheDrawingAtMaterialZero()
+        {
+            Load(FileEditApp.Data("square_circle.plt"));
+            string file = FileEditApp.Temp("square.png");
+            using (Bitmap picture = new Bitmap(100, 80))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Black, 20, 10, 40, 30);
+                }
+                picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            myTest.Click("tracerToolStripMenuItem");
+            Control tracer = (Control)myTest.Field("tracer");
+            myTest.Answer = FileEditApp.Files(file);
+            FileEditApp.Find<Button>(tracer, b => b.Text == "Picture...").PerformClick();
+            FileEditApp.Find<Button>(tracer, b => b.Text == "Trace").PerformClick();
+            FileEditApp.Pump(() => false, 0.3);
+
+            // A new drawing: pen up to the start, the four corners, back to the start; 40 x 30
+            // pixels at 96 dpi, its lower left corner moved to the material's zero.
+            PolygonList vectors = myTest.App.Document.CncEditor.GetVectors();
+            Assert.Equal("", myTest.App.Document.FullPath);
+            Assert.Equal(6, vectors.GetCount());
+            Assert.Equal(new[] { 0f, 0f }, new[] { vectors.Min.X, vectors.Min.Y });
+            Assert.Equal(40 * 25.4f / 96, vectors.Max.X, 2);
+            Assert.Equal(30 * 25.4f / 96, vectors.Max.Y, 2);
+        }
+    }
+
+    /// <summary>
+    /// Auto file load: with the setting on (a settings file brings it), a path written into the
+    /// watched text file is loaded, and the watch goes on.
+    /// </summary>
+    public class AutoFileLoadTests : IDisposable
+    {
+        readonly string myControlFile = FileEditApp.Temp("autofile.txt");
+        readonly FileEditApp myTest;
+
+        public AutoFileLoadTests()
+        {
+            myTest = new FileEditApp(s => { s.AutoFileLoadSettings.On = true; s.AutoFileLoadSettings.AutoTextFile = myControlFile; });
+        }
+
+        public void Dispose()
+        {
+            myTest.Dispose();
+        }
+
+        [Fact]
+        public void AFileNamedInTheWatchedTextFileIsLoadedEachTimeItIsWritten()
+        {
+            foreach (string plt in new[] { FileEditApp.Copy("square_circle.plt"), FileEditApp.Copy("square_circle.plt") })
+            {
+                File.WriteAllText(myControlFile, plt + "\r\n");
+                Assert.True(FileEditApp.Pump(() => myTest.App.Document.FullPath == plt, 10), "not loaded: " + plt);
+                Assert.Equal(71, myTest.Vectors);
+                Assert.Contains("(207)", myTest.Messages);
+            }
         }
     }
 }

@@ -9,10 +9,8 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// Dialog "Bearbeiten | Zeichnung kopieren": distance between the copies in X and Y, the
 	/// number of copies in each direction, and what to copy. DialogUpdater fills and reads it.
 	/// </summary>
-	public class DlgCopy : System.Windows.Forms.Form
+	public class DlgCopy : DlgEditBase
 	{
-		private CncGraFDoc myDocument;
-
 		private System.Windows.Forms.GroupBox groupBoxDistance;
 		private System.Windows.Forms.Label labelDistanceX;
 		private System.Windows.Forms.Label labelDistanceY;
@@ -26,13 +24,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.RadioButton radioButtonVektors;
 		private System.Windows.Forms.RadioButton radioButtonDrills;
 		private System.Windows.Forms.RadioButton radioButtonAll;
-		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Button buttonCancel;
-		private System.Windows.Forms.Button buttonHelp;
 
 		public DlgCopy(CncGraFDoc aDocument)
+			: base(aDocument, "DrawEditing.htm")
 		{
-			myDocument = aDocument;
 			InitializeComponent();
 		}
 
@@ -79,9 +74,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
 			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
 			this.radioButtonAll = new System.Windows.Forms.RadioButton();
-			this.buttonOK = new System.Windows.Forms.Button();
-			this.buttonCancel = new System.Windows.Forms.Button();
-			this.buttonHelp = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).BeginInit();
 			this.groupBoxDistance.SuspendLayout();
@@ -152,59 +144,13 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.radioButtonAll.Name = "radioButtonAll";
 			this.radioButtonAll.Size = new System.Drawing.Size(110, 20);
 			this.radioButtonAll.Text = "All";
-			// 
-			// buttons
-			// 
-			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(472, 12);
-			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(80, 24);
-			this.buttonOK.Text = "OK";
-			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(472, 42);
-			this.buttonCancel.Name = "buttonCancel";
-			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
-			this.buttonCancel.Text = "Cancel";
-			this.buttonHelp.Location = new System.Drawing.Point(472, 86);
-			this.buttonHelp.Name = "buttonHelp";
-			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
-			this.buttonHelp.Text = "Help";
-			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
-			// 
-			// DlgCopy
-			// 
-			this.AcceptButton = this.buttonOK;
-			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(560, 120);
-			this.Controls.AddRange(new Control[] { this.groupBoxDistance, this.groupBoxGroup, this.buttonOK, this.buttonCancel, this.buttonHelp });
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.KeyPreview = true;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "DlgCopy";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Copy drawing";
+			InitDialog("DlgCopy", "Copy drawing", new System.Drawing.Size(560, 120), 472, 86, this.groupBoxDistance, this.groupBoxGroup);
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).EndInit();
 			this.groupBoxDistance.ResumeLayout(false);
 			this.groupBoxDistance.PerformLayout();
 			this.groupBoxGroup.ResumeLayout(false);
 			this.ResumeLayout(false);
-		}
-
-		private void buttonHelp_Click(object sender, System.EventArgs e)
-		{
-			myDocument.ShowHelp("DrawEditing.htm", this);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.F1)
-			{
-				myDocument.ShowHelp("DrawEditing.htm", this);
-			}
-			base.OnKeyDown(e);
 		}
 	}
 }

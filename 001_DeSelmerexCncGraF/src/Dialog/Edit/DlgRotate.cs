@@ -9,10 +9,8 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// Dialog "Bearbeiten | Zeichnung drehen": angle, direction and what to turn (vectors, drills or
 	/// all). DialogUpdater fills and reads it; DrawingRotate turns the drawing after OK.
 	/// </summary>
-	public class DlgRotate : System.Windows.Forms.Form
+	public class DlgRotate : DlgEditBase
 	{
-		private CncGraFDoc myDocument;
-
 		private System.Windows.Forms.GroupBox groupBoxAngle;
 		private System.Windows.Forms.Label labelAngle;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExWinkel;
@@ -23,13 +21,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.RadioButton radioButtonVektors;
 		private System.Windows.Forms.RadioButton radioButtonDrills;
 		private System.Windows.Forms.RadioButton radioButtonAll;
-		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Button buttonCancel;
-		private System.Windows.Forms.Button buttonHelp;
 
 		public DlgRotate(CncGraFDoc aDocument)
+			: base(aDocument, "DrawEditing.htm")
 		{
-			myDocument = aDocument;
 			InitializeComponent();
 		}
 
@@ -69,9 +64,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
 			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
 			this.radioButtonAll = new System.Windows.Forms.RadioButton();
-			this.buttonOK = new System.Windows.Forms.Button();
-			this.buttonCancel = new System.Windows.Forms.Button();
-			this.buttonHelp = new System.Windows.Forms.Button();
 			this.groupBoxAngle.SuspendLayout();
 			this.groupBoxGroup.SuspendLayout();
 			this.SuspendLayout();
@@ -136,64 +128,11 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.radioButtonAll.Size = new System.Drawing.Size(130, 20);
 			this.radioButtonAll.TabIndex = 5;
 			this.radioButtonAll.Text = "All";
-			// 
-			// buttons
-			// 
-			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(374, 12);
-			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(80, 24);
-			this.buttonOK.TabIndex = 6;
-			this.buttonOK.Text = "OK";
-			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(374, 42);
-			this.buttonCancel.Name = "buttonCancel";
-			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
-			this.buttonCancel.TabIndex = 7;
-			this.buttonCancel.Text = "Cancel";
-			this.buttonHelp.Location = new System.Drawing.Point(374, 86);
-			this.buttonHelp.Name = "buttonHelp";
-			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
-			this.buttonHelp.TabIndex = 8;
-			this.buttonHelp.Text = "Help";
-			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
-			// 
-			// DlgRotate
-			// 
-			this.AcceptButton = this.buttonOK;
-			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(462, 120);
-			this.Controls.Add(this.groupBoxAngle);
-			this.Controls.Add(this.groupBoxGroup);
-			this.Controls.Add(this.buttonOK);
-			this.Controls.Add(this.buttonCancel);
-			this.Controls.Add(this.buttonHelp);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.KeyPreview = true;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "DlgRotate";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Rotate drawing";
+			InitDialog("DlgRotate", "Rotate drawing", new System.Drawing.Size(462, 120), 374, 86, this.groupBoxAngle, this.groupBoxGroup);
 			this.groupBoxAngle.ResumeLayout(false);
 			this.groupBoxAngle.PerformLayout();
 			this.groupBoxGroup.ResumeLayout(false);
 			this.ResumeLayout(false);
-		}
-
-		private void buttonHelp_Click(object sender, System.EventArgs e)
-		{
-			myDocument.ShowHelp("DrawEditing.htm", this);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.F1)
-			{
-				myDocument.ShowHelp("DrawEditing.htm", this);
-			}
-			base.OnKeyDown(e);
 		}
 	}
 }

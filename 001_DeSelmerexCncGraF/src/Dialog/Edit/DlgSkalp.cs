@@ -10,10 +10,8 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// correction (SkalpCorrection), and optionally the alignment of the writing direction upward
 	/// with its distance and length. DialogUpdater fills and reads it.
 	/// </summary>
-	public class DlgSkalp : System.Windows.Forms.Form
+	public class DlgSkalp : DlgEditBase
 	{
-		private CncGraFDoc myDocument;
-
 		private System.Windows.Forms.GroupBox groupBoxCorrection;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExOffset;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExAngle;
@@ -22,13 +20,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.CheckBox checkBoxAlign;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExDistance;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExLength;
-		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Button buttonCancel;
-		private System.Windows.Forms.Button buttonHelp;
 
 		public DlgSkalp(CncGraFDoc aDocument)
+			: base(aDocument, "Skalp.htm")
 		{
-			myDocument = aDocument;
 			InitializeComponent();
 		}
 
@@ -70,9 +65,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.groupBoxCorrection = new System.Windows.Forms.GroupBox();
 			this.groupBoxAlign = new System.Windows.Forms.GroupBox();
 			this.checkBoxAlign = new System.Windows.Forms.CheckBox();
-			this.buttonOK = new System.Windows.Forms.Button();
-			this.buttonCancel = new System.Windows.Forms.Button();
-			this.buttonHelp = new System.Windows.Forms.Button();
 			this.groupBoxCorrection.SuspendLayout();
 			this.groupBoxAlign.SuspendLayout();
 			this.SuspendLayout();
@@ -106,39 +98,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.TextBoxExDistance.Name = "TextBoxExDistance";
 			this.TextBoxExLength = AddRow(this.groupBoxAlign, "Length [mm]:", 72, false);
 			this.TextBoxExLength.Name = "TextBoxExLength";
-			// 
-			// buttons
-			// 
-			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(242, 12);
-			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(80, 24);
-			this.buttonOK.Text = "OK";
-			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(242, 42);
-			this.buttonCancel.Name = "buttonCancel";
-			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
-			this.buttonCancel.Text = "Cancel";
-			this.buttonHelp.Location = new System.Drawing.Point(242, 86);
-			this.buttonHelp.Name = "buttonHelp";
-			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
-			this.buttonHelp.Text = "Help";
-			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
-			// 
-			// DlgSkalp
-			// 
-			this.AcceptButton = this.buttonOK;
-			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(330, 222);
-			this.Controls.AddRange(new Control[] { this.groupBoxCorrection, this.groupBoxAlign, this.buttonOK, this.buttonCancel, this.buttonHelp });
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.KeyPreview = true;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "DlgSkalp";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Skalp calculation";
+			InitDialog("DlgSkalp", "Skalp calculation", new System.Drawing.Size(330, 222), 242, 86, this.groupBoxCorrection, this.groupBoxAlign);
 			this.groupBoxCorrection.ResumeLayout(false);
 			this.groupBoxAlign.ResumeLayout(false);
 			this.ResumeLayout(false);
@@ -149,20 +109,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		{
 			TextBoxExDistance.Enabled = checkBoxAlign.Checked;
 			TextBoxExLength.Enabled = checkBoxAlign.Checked;
-		}
-
-		private void buttonHelp_Click(object sender, System.EventArgs e)
-		{
-			myDocument.ShowHelp("Skalp.htm", this);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.F1)
-			{
-				myDocument.ShowHelp("Skalp.htm", this);
-			}
-			base.OnKeyDown(e);
 		}
 	}
 }

@@ -9,10 +9,8 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// Dialog "Bearbeiten | Zeichnung strecken": the drawing is scaled to fill the machine area or
 	/// the material, less the border X and Y on each side. DialogUpdater fills and reads it.
 	/// </summary>
-	public class DlgStretch : System.Windows.Forms.Form
+	public class DlgStretch : DlgEditBase
 	{
-		private CncGraFDoc myDocument;
-
 		private System.Windows.Forms.GroupBox groupBoxTarget;
 		private System.Windows.Forms.RadioButton radioButtonArea;
 		private System.Windows.Forms.RadioButton radioButtonMaterial;
@@ -21,13 +19,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.Label labelY;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExX;
 		private De.Selmerex.TextBox.TextBoxEx TextBoxExY;
-		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Button buttonCancel;
-		private System.Windows.Forms.Button buttonHelp;
 
 		public DlgStretch(CncGraFDoc aDocument)
+			: base(aDocument, "DrawEditing.htm")
 		{
-			myDocument = aDocument;
 			InitializeComponent();
 		}
 
@@ -58,9 +53,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.labelY = new System.Windows.Forms.Label();
 			this.TextBoxExX = new De.Selmerex.TextBox.TextBoxEx();
 			this.TextBoxExY = new De.Selmerex.TextBox.TextBoxEx();
-			this.buttonOK = new System.Windows.Forms.Button();
-			this.buttonCancel = new System.Windows.Forms.Button();
-			this.buttonHelp = new System.Windows.Forms.Button();
 			this.groupBoxTarget.SuspendLayout();
 			this.groupBoxBorder.SuspendLayout();
 			this.SuspendLayout();
@@ -106,57 +98,11 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.TextBoxExY.Location = new System.Drawing.Point(38, 47);
 			this.TextBoxExY.Name = "TextBoxExY";
 			this.TextBoxExY.Size = new System.Drawing.Size(120, 20);
-			// 
-			// buttons
-			// 
-			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonOK.Location = new System.Drawing.Point(344, 12);
-			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(80, 24);
-			this.buttonOK.Text = "OK";
-			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.buttonCancel.Location = new System.Drawing.Point(344, 42);
-			this.buttonCancel.Name = "buttonCancel";
-			this.buttonCancel.Size = new System.Drawing.Size(80, 24);
-			this.buttonCancel.Text = "Cancel";
-			this.buttonHelp.Location = new System.Drawing.Point(344, 72);
-			this.buttonHelp.Name = "buttonHelp";
-			this.buttonHelp.Size = new System.Drawing.Size(80, 24);
-			this.buttonHelp.Text = "Help";
-			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
-			// 
-			// DlgStretch
-			// 
-			this.AcceptButton = this.buttonOK;
-			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(432, 104);
-			this.Controls.AddRange(new Control[] { this.groupBoxTarget, this.groupBoxBorder, this.buttonOK, this.buttonCancel, this.buttonHelp });
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.KeyPreview = true;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "DlgStretch";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Stretch drawing";
+			InitDialog("DlgStretch", "Stretch drawing", new System.Drawing.Size(432, 104), 344, 72, this.groupBoxTarget, this.groupBoxBorder);
 			this.groupBoxTarget.ResumeLayout(false);
 			this.groupBoxBorder.ResumeLayout(false);
 			this.groupBoxBorder.PerformLayout();
 			this.ResumeLayout(false);
-		}
-
-		private void buttonHelp_Click(object sender, System.EventArgs e)
-		{
-			myDocument.ShowHelp("DrawEditing.htm", this);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.F1)
-			{
-				myDocument.ShowHelp("DrawEditing.htm", this);
-			}
-			base.OnKeyDown(e);
 		}
 	}
 }
