@@ -97,10 +97,6 @@ namespace De.Selmerex.CncGraF
 			floatingUpDownSpeedA2.Value = myDocument.Settings.ManualMove.Speed2.A;
 			floatingUpDownSpeedA3.Value = myDocument.Settings.ManualMove.Speed3.A;
 
-			radioButtonSpeed1.Checked = myDocument.Settings.ManualMove.Speeds[0];
-			radioButtonSpeed2.Checked = myDocument.Settings.ManualMove.Speeds[1];
-			radioButtonSpeed3.Checked = myDocument.Settings.ManualMove.Speeds[2];
-
 			radioButtonPendeln.Checked = myDocument.Settings.ManualMove.Commute;
 			textBoxExX.Text = myDocument.Settings.ManualMove.Move.X.ToString();
 			textBoxExY.Text = myDocument.Settings.ManualMove.Move.Y.ToString();
@@ -122,6 +118,11 @@ namespace De.Selmerex.CncGraF
 			floatingUpDownMove1.Value = myDocument.Settings.ManualMove.MoveValue1;
 			floatingUpDownMove2.Value = myDocument.Settings.ManualMove.MoveValue2;
 			floatingUpDownMove3.Value = myDocument.Settings.ManualMove.MoveValue3;
+
+			// Last: a changed speed button copies the whole window back into the settings.
+			radioButtonSpeed1.Checked = myDocument.Settings.ManualMove.Speeds[0];
+			radioButtonSpeed2.Checked = myDocument.Settings.ManualMove.Speeds[1];
+			radioButtonSpeed3.Checked = myDocument.Settings.ManualMove.Speeds[2];
 			
 			SetManualMoveArea();
 			SetMove();

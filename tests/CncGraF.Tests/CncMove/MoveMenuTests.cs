@@ -46,6 +46,68 @@ namespace CncGraF.Tests.CncMove
             Assert.Equal("X= " + Math.Round(mm + 10, 3), ((ToolStripStatusLabel)myTest.Field("toolStripStatusLabelAbsXCoordinates")).Text);
         }
 
+        static readonly MouseEventArgs Press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+        /// <summary>
+        /// Sets the manual move window's distance (0 = continuous while pressed).
+        /// </summary>
+        void MoveBy(double aMM)
+        {
+            ((RadioButton)myTest.Field("radioButtonSpeed1")).Checked = true;
+            ((RadioButton)myTest.Field(aMM == 0 ? "radioButtonMoveOff" : "radioButtonMove1")).Checked = true;
+            ((FloatingUpDown.FloatingUpDown)myTest.Field("floatingUpDownMove1")).Value = Math.Max(aMM, 1);
+        }
+
+        [Fact]
+        public void AJogAfterADistanceMoveIsCountedInTheShownPosition()
+        {
+            MoveBy(1);
+            myTest.Call("buttonYPlus_MouseDown", null, Press);
+            Assert.True(MoveTestApp.Pump(myTest.Idle, 20));
+            MoveBy(0);
+            int y = Position.Y;
+            try
+            {
+                myTest.Call("buttonYPlus_MouseDown", null, Press);
+                Assert.True(MoveTestApp.Pump(() => Position.Y > y + 100, 10), "the jog is not counted");
+            }
+            finally
+            {
+                myTest.Call("buttonMouseUp", null, Press);
+                MoveBy(1);
+            }
+            Assert.True(MoveTestApp.Pump(myTest.Idle, 10));
+        }
+
+        [Fact]
+        public void ZeroPointSetXYFromTheToolStripIsWhereMoveToZeroPointGoes()
+        {
+            var smc = myTest.App.Document.Settings.SMC;
+            var positions = myTest.App.Document.CncEditor.Edit.Positions;
+            positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
+            double x = Math.Round(Position.GetMMX(smc), 3), y = Math.Round(Position.GetMMY(smc), 3);
+            // its question answered with Yes
+            myTest.Allowed = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+            myTest.Deadline = DateTime.Now.AddSeconds(10);
+            myTest.OnDialog = form => form.DialogResult = DialogResult.Yes;
+            myTest.Call("toolStripButtonXYToolStripButton_Click", null, EventArgs.Empty);
+            Assert.Equal(x, positions.GetZero().X, 3);
+            Assert.Equal(y, positions.GetZero().Y, 3);
+            Assert.Equal(20, positions.GetZero().Z, 3);
+
+            MoveBy(10);
+            myTest.Call("buttonXPlus_MouseDown", null, Press);
+            Assert.True(MoveTestApp.Pump(myTest.Idle, 20));
+            Assert.Equal(x + 10, Position.GetMMX(smc), 2);
+            myTest.Allowed = typeof(DlgXYZA);
+            myTest.OnDialog = form => MoveTestApp.Click(form, "buttonOK");
+            myTest.Call("zeroPointToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(MoveTestApp.Pump(myTest.Idle, 20));
+
+            Assert.Equal(x, Position.GetMMX(smc), 2);
+            Assert.Equal(y, Position.GetMMY(smc), 2);
+        }
+
         /// <summary>
         /// The reference tour of the Move menu; its dialog starts the run and closes at its end.
         /// </summary>
@@ -123,6 +185,49 @@ namespace CncGraF.Tests.CncMove
         }
 
         [Fact]
+        public void JobWithTwoToolsUnderAutoToolChangeFetchesCutsAndPutsOffEachTool()
+        {
+            var doc = myTest.App.Document;
+            var at = doc.Settings.Editor.AutoTool;
+            var smc = doc.Settings.SMC;
+            doc.CncEditor.Edit.Positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
+            doc.Settings.Editor.Unit = 1.0;
+            doc.Load(Path.GetFullPath("Data/CncMove/tools.nc"), "*.*", false, true, false);
+            // the magazine: T1 at X30 Y10 Z30, T2 10 mm further in X; the last tool put off at the end
+            at.Position = new De.Selmerex.Utility.Formulary.PointF3D(30, 10, 30);
+            while (at.AutoToolOffset.Count < 2)
+                at.AutoToolOffset.Add(new De.Selmerex.Editor.Settings.AutoToolOffset { Offset = new System.Drawing.PointF(at.AutoToolOffset.Count * 10, 0) });
+            doc.Settings.AutoToolChange.Speed = 10;
+            doc.Settings.AutoToolChange.SetAfterEndPutOff(true);
+            at.SelectedToolNumber = -1;
+            at.On = doc.Settings.Job.ChangeTools = true;
+            // the tool in the spindle at each change with its X, and the tools that cut at Z19
+            string tools = "";
+            int last = -1, cut = 0;
+            try
+            {
+                new StartJob(myTest.App).Execute();
+                // between the steps of a tool change (its wait) no run is shown: the end is the last put off, back at Z30
+                Assert.True(MoveTestApp.Pump(() =>
+                {
+                    int tool = at.SelectedToolNumber;
+                    if (tool != last)
+                        tools += (last = tool) + "@" + Math.Round(Position.GetMMX(smc)) + ";";
+                    if (tool > 0 && Position.GetMMZ(smc) < 19.5)
+                        cut |= tool;
+                    return tools.EndsWith("-1@40;") && Math.Abs(Position.GetMMZ(smc) - 30) < 0.01 && myTest.Idle();
+                }, 120), "the job stopped after " + tools);
+            }
+            finally
+            {
+                at.On = doc.Settings.Job.ChangeTools = false;
+                doc.Settings.AutoToolChange.SetAfterEndPutOff(false);
+            }
+            Assert.Equal("1@30;-1@30;2@40;-1@40;", tools);
+            Assert.Equal(3, cut);
+        }
+
+        [Fact]
         public void SimulationOfTheDrawingRunsToItsLastLineAndLeavesThePositionAsItWas()
         {
             LoadSquare();
@@ -153,13 +258,32 @@ namespace CncGraF.Tests.CncMove
             smc.HeightSensor.ScanAreaPin = 3;
             smc.HeightSensor.ScanAreaPinInvert = true;
             smc.MeasureScanSpeed = 20;
-            // Z is lifted off that switch first (a reference tour leaves it there).
+            // Earlier tests leave Z anywhere, below the bottom or past the top end too (the switch
+            // is on there as well): Z goes fast onto the switch, lifted first until it is off (from
+            // below the bottom), then down until it has been off and is on.
+            Switch probe = new Switch(myTest.App.Document.Connector);
             De.Selmerex.SMC4D.Move.ManualMove lift = new De.Selmerex.SMC4D.Move.ManualMove(myTest.App.Document.Connector, Position, new GlobPosition());
             lift.IgnoreMonitoring = true;
             double z = Position.GetMMZ(smc);
-            lift.Step(Axis.Z, true, 20, 0);
-            MoveTestApp.Pump(() => Math.Abs(Position.GetMMZ(smc) - z) > 2, 10);
+            lift.Step(Axis.Z, true, 200, 0);
+            MoveTestApp.Pump(() => !probe.IsOn(3, true) || Math.Abs(Position.GetMMZ(smc) - z) > 200, 15);
             lift.Stop();
+            lift.Step(Axis.Z, false, 200, 0);
+            bool off = false;
+            bool done = MoveTestApp.Pump(() => (off |= !probe.IsOn(3, true)) && probe.IsOn(3, true), 60);
+            lift.Stop();
+            Assert.True(done, "Z did not reach its switch");
+            // then lifted 2 mm off it
+            z = Position.GetMMZ(smc);
+            lift.Step(Axis.Z, true, 20, 0);
+            done = MoveTestApp.Pump(() => !probe.IsOn(3, true) && Math.Abs(Position.GetMMZ(smc) - z) > 2, 10);
+            lift.Stop();
+            Assert.True(done);
+            // A start sets Z to the top of the working area wherever the stand-in stands, so the
+            // switch may lie above that area: its top is raised to 5 mm above Z for the scan.
+            var area = myTest.App.Document.Settings.Editor.AxisLength;
+            int top = area.Z, length = smc.AxisZ.AxisLength;
+            area.Z = smc.AxisZ.AxisLength = Math.Max(top, (int)Position.GetMMZ(smc) + 5);
             myTest.App.Document.CncEditor.Edit.Positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
             myTest.Allowed = typeof(DlgScan);
             myTest.Deadline = DateTime.Now.AddSeconds(5);
@@ -173,9 +297,22 @@ namespace CncGraF.Tests.CncMove
                 MoveTestApp.Click(scan, "buttonScan");
             };
 
-            myTest.Call("materialScanToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.True(MoveTestApp.Pump(myTest.Idle, 60), "scan did not end");
+            try
+            {
+                myTest.Call("materialScanToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(MoveTestApp.Pump(myTest.Idle, 60), "scan did not end");
+            }
+            finally
+            {
+                area.Z = top;
+                smc.AxisZ.AxisLength = length;
+            }
+            // Z back into the working area (the scan ends at its top)
+            lift.Step(Axis.Z, false, 200, 0);
+            MoveTestApp.Pump(() => Position.GetMMZ(smc) < top - 5, 10);
+            lift.Stop();
 
+            Assert.True(myTest.App.Document.ScanData != null, myTest.Messages);
             Assert.Equal(4, myTest.App.Document.ScanData.ScanList.Count);
             Assert.Equal("", myTest.Closed);
         }

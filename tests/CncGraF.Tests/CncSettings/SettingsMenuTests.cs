@@ -35,6 +35,13 @@ namespace CncGraF.Tests.CncSettings
         }
 
         [Fact]
+        public void TheStoredManualMoveDistancesSurviveTheStartOfTheManualMoveWindow()
+        {
+            var move = myTest.Settings.ManualMove;
+            Assert.Equal(new[] { 1.0, 5, 10 }, new[] { move.MoveValue1, move.MoveValue2, move.MoveValue3 });
+        }
+
+        [Fact]
         public void MachineParameterOkdIsInTheDocumentInTheSavedMachineFileAndALoadedFileRestoresIt()
         {
             int steps = myTest.Settings.SMC.AxisX.StepsTurn == 800 ? 1600 : 800;
