@@ -9,7 +9,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// Dialog "Bearbeiten | Zeichnung kopieren": distance between the copies in X and Y, the
 	/// number of copies in each direction, and what to copy. DialogUpdater fills and reads it.
 	/// </summary>
-	public class DlgCopy : DlgEditBase
+	public class DlgCopy : DlgEditGroupBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxDistance;
 		private System.Windows.Forms.Label labelDistanceX;
@@ -20,32 +20,12 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.Label labelNumberY;
 		private System.Windows.Forms.NumericUpDown numericUpDownNumberX;
 		private System.Windows.Forms.NumericUpDown numericUpDownNumberY;
-		private System.Windows.Forms.GroupBox groupBoxGroup;
-		private System.Windows.Forms.RadioButton radioButtonVektors;
-		private System.Windows.Forms.RadioButton radioButtonDrills;
-		private System.Windows.Forms.RadioButton radioButtonAll;
 
 		public DlgCopy(CncGraFDoc aDocument)
 			: base(aDocument, "DrawEditing.htm")
 		{
 			InitializeComponent();
 		}
-
-		/// <summary>
-		/// With no group left to copy, OK stays disabled.
-		/// </summary>
-		protected override void OnCreateControl()
-		{
-			if (!radioButtonAll.Enabled && !radioButtonDrills.Enabled && !radioButtonVektors.Enabled)
-			{
-				buttonOK.Enabled = false;
-			}
-			base.OnCreateControl();
-		}
-
-		public RadioButton All { get { return radioButtonAll; } }
-		public RadioButton Drills { get { return radioButtonDrills; } }
-		public RadioButton Vektors { get { return radioButtonVektors; } }
 
 		/// <summary>
 		/// Distances in mm as text; DialogUpdater parses them.
@@ -70,14 +50,9 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.labelNumberY = new System.Windows.Forms.Label();
 			this.numericUpDownNumberX = new System.Windows.Forms.NumericUpDown();
 			this.numericUpDownNumberY = new System.Windows.Forms.NumericUpDown();
-			this.groupBoxGroup = new System.Windows.Forms.GroupBox();
-			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
-			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
-			this.radioButtonAll = new System.Windows.Forms.RadioButton();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).BeginInit();
 			this.groupBoxDistance.SuspendLayout();
-			this.groupBoxGroup.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// groupBoxDistance
@@ -124,32 +99,11 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.numericUpDownNumberY.Name = "numericUpDownNumberY";
 			this.numericUpDownNumberY.Size = new System.Drawing.Size(54, 20);
 			this.numericUpDownNumberY.TabIndex = 3;
-			// 
-			// groupBoxGroup
-			// 
-			this.groupBoxGroup.Controls.AddRange(new Control[] { this.radioButtonVektors, this.radioButtonDrills, this.radioButtonAll });
-			this.groupBoxGroup.Location = new System.Drawing.Point(334, 8);
-			this.groupBoxGroup.Size = new System.Drawing.Size(130, 104);
-			this.groupBoxGroup.TabStop = false;
-			this.groupBoxGroup.Text = "Copy";
-			this.radioButtonVektors.Location = new System.Drawing.Point(10, 24);
-			this.radioButtonVektors.Name = "radioButtonVektors";
-			this.radioButtonVektors.Size = new System.Drawing.Size(110, 20);
-			this.radioButtonVektors.Text = "Vectors";
-			this.radioButtonDrills.Location = new System.Drawing.Point(10, 48);
-			this.radioButtonDrills.Name = "radioButtonDrills";
-			this.radioButtonDrills.Size = new System.Drawing.Size(110, 20);
-			this.radioButtonDrills.Text = "Drills";
-			this.radioButtonAll.Location = new System.Drawing.Point(10, 72);
-			this.radioButtonAll.Name = "radioButtonAll";
-			this.radioButtonAll.Size = new System.Drawing.Size(110, 20);
-			this.radioButtonAll.Text = "All";
-			InitDialog("DlgCopy", "Copy drawing", new System.Drawing.Size(560, 120), 472, 86, this.groupBoxDistance, this.groupBoxGroup);
+			InitDialog("DlgCopy", "Copy drawing", new System.Drawing.Size(560, 120), 472, 86, this.groupBoxDistance, InitGroup("Copy", 334, 130));
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberX)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownNumberY)).EndInit();
 			this.groupBoxDistance.ResumeLayout(false);
 			this.groupBoxDistance.PerformLayout();
-			this.groupBoxGroup.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

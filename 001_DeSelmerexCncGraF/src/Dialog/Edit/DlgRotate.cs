@@ -9,7 +9,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 	/// Dialog "Bearbeiten | Zeichnung drehen": angle, direction and what to turn (vectors, drills or
 	/// all). DialogUpdater fills and reads it; DrawingRotate turns the drawing after OK.
 	/// </summary>
-	public class DlgRotate : DlgEditBase
+	public class DlgRotate : DlgEditGroupBase
 	{
 		private System.Windows.Forms.GroupBox groupBoxAngle;
 		private System.Windows.Forms.Label labelAngle;
@@ -17,33 +17,12 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 		private System.Windows.Forms.Label labelDegree;
 		private System.Windows.Forms.RadioButton radioButtonUhrZeigerSinn;
 		private System.Windows.Forms.RadioButton radioButtonGegenUhrZeigerSinn;
-		private System.Windows.Forms.GroupBox groupBoxGroup;
-		private System.Windows.Forms.RadioButton radioButtonVektors;
-		private System.Windows.Forms.RadioButton radioButtonDrills;
-		private System.Windows.Forms.RadioButton radioButtonAll;
 
 		public DlgRotate(CncGraFDoc aDocument)
 			: base(aDocument, "DrawEditing.htm")
 		{
 			InitializeComponent();
 		}
-
-		/// <summary>
-		/// DialogUpdater disables the groups without data before the window is created; with none
-		/// left there is nothing to turn.
-		/// </summary>
-		protected override void OnCreateControl()
-		{
-			if (!radioButtonAll.Enabled && !radioButtonDrills.Enabled && !radioButtonVektors.Enabled)
-			{
-				buttonOK.Enabled = false;
-			}
-			base.OnCreateControl();
-		}
-
-		public RadioButton All { get { return radioButtonAll; } }
-		public RadioButton Drills { get { return radioButtonDrills; } }
-		public RadioButton Vektors { get { return radioButtonVektors; } }
 
 		/// <summary>
 		/// The angle in degrees as text; DialogUpdater parses it.
@@ -60,12 +39,7 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.labelDegree = new System.Windows.Forms.Label();
 			this.radioButtonUhrZeigerSinn = new System.Windows.Forms.RadioButton();
 			this.radioButtonGegenUhrZeigerSinn = new System.Windows.Forms.RadioButton();
-			this.groupBoxGroup = new System.Windows.Forms.GroupBox();
-			this.radioButtonVektors = new System.Windows.Forms.RadioButton();
-			this.radioButtonDrills = new System.Windows.Forms.RadioButton();
-			this.radioButtonAll = new System.Windows.Forms.RadioButton();
 			this.groupBoxAngle.SuspendLayout();
-			this.groupBoxGroup.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// groupBoxAngle
@@ -102,36 +76,9 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
 			this.radioButtonGegenUhrZeigerSinn.Size = new System.Drawing.Size(180, 20);
 			this.radioButtonGegenUhrZeigerSinn.TabIndex = 2;
 			this.radioButtonGegenUhrZeigerSinn.Text = "Counterclockwise";
-			// 
-			// groupBoxGroup
-			// 
-			this.groupBoxGroup.Controls.Add(this.radioButtonVektors);
-			this.groupBoxGroup.Controls.Add(this.radioButtonDrills);
-			this.groupBoxGroup.Controls.Add(this.radioButtonAll);
-			this.groupBoxGroup.Location = new System.Drawing.Point(216, 8);
-			this.groupBoxGroup.Name = "groupBoxGroup";
-			this.groupBoxGroup.Size = new System.Drawing.Size(150, 104);
-			this.groupBoxGroup.TabStop = false;
-			this.groupBoxGroup.Text = "Rotate";
-			this.radioButtonVektors.Location = new System.Drawing.Point(10, 24);
-			this.radioButtonVektors.Name = "radioButtonVektors";
-			this.radioButtonVektors.Size = new System.Drawing.Size(130, 20);
-			this.radioButtonVektors.TabIndex = 3;
-			this.radioButtonVektors.Text = "Vectors";
-			this.radioButtonDrills.Location = new System.Drawing.Point(10, 48);
-			this.radioButtonDrills.Name = "radioButtonDrills";
-			this.radioButtonDrills.Size = new System.Drawing.Size(130, 20);
-			this.radioButtonDrills.TabIndex = 4;
-			this.radioButtonDrills.Text = "Drills";
-			this.radioButtonAll.Location = new System.Drawing.Point(10, 72);
-			this.radioButtonAll.Name = "radioButtonAll";
-			this.radioButtonAll.Size = new System.Drawing.Size(130, 20);
-			this.radioButtonAll.TabIndex = 5;
-			this.radioButtonAll.Text = "All";
-			InitDialog("DlgRotate", "Rotate drawing", new System.Drawing.Size(462, 120), 374, 86, this.groupBoxAngle, this.groupBoxGroup);
+			InitDialog("DlgRotate", "Rotate drawing", new System.Drawing.Size(462, 120), 374, 86, this.groupBoxAngle, InitGroup("Rotate", 216, 150));
 			this.groupBoxAngle.ResumeLayout(false);
 			this.groupBoxAngle.PerformLayout();
-			this.groupBoxGroup.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

@@ -1,112 +1,31 @@
 using System;
-using System.Drawing;
 using System.Threading;
-using System.Windows.Forms;
 using De.Selmerex.CncGraF.Creator.Edit;
 
 namespace De.Selmerex.CncGraF.Dialog.Info
 {
 	/// <summary>
-	/// Modal window of the tool diameter correction: starts the calculation thread when shown,
-	/// shows the tool being worked on (RadiusCorrection.Label) and Current of Maximum tools, and
-	/// closes when the thread ends. Abort stops the thread; RadiusCorrection then drops the partly
-	/// built paths.
+	/// Modal window of the tool diameter correction: runs the calculation thread, shows the tool
+	/// being worked on (RadiusCorrection.Label) and Current of Maximum tools. After Abort
+	/// RadiusCorrection drops the partly built paths.
 	/// </summary>
-	public class DlgProgressRadius : System.Windows.Forms.Form
+	public class DlgProgressRadius : DlgProgressThread
 	{
-		private Thread myThread;
 		private RadiusCorrection myRadiusCorrection;
-		private bool myAborted = false;
-
-		private System.Windows.Forms.Label labelText;
-		private System.Windows.Forms.ProgressBar progressBar;
-		private System.Windows.Forms.Button buttonAbort;
-		private System.Windows.Forms.Timer timer;
 
 		public DlgProgressRadius(string aCaption, Thread aThread, RadiusCorrection aRadiusCorrection)
+			: base(aCaption, aThread, "DlgProgressRadius")
 		{
-			myThread = aThread;
 			myRadiusCorrection = aRadiusCorrection;
-			InitializeComponent();
-			Text = aCaption;
 		}
 
-		/// <summary>
-		/// True: the user stopped the calculation.
-		/// </summary>
-		public bool Aborted
-		{
-			get { return myAborted; }
-		}
-
-		protected override void OnShown(EventArgs e)
-		{
-			base.OnShown(e);
-			myThread.IsBackground = true;
-			myThread.Start();
-			timer.Start();
-		}
-
-		private void timer_Tick(object sender, EventArgs e)
+		protected override void UpdateProgress()
 		{
 			labelText.Text = myRadiusCorrection.Label;
 			if (myRadiusCorrection.Maximum > 0)
 			{
 				progressBar.Value = Math.Max(0, Math.Min(100, myRadiusCorrection.Current * 100 / myRadiusCorrection.Maximum));
 			}
-			if (!myThread.IsAlive)
-			{
-				timer.Stop();
-				Close();
-			}
-		}
-
-		private void buttonAbort_Click(object sender, EventArgs e)
-		{
-			myAborted = true;
-			timer.Stop();
-			if (myThread.IsAlive)
-			{
-				myThread.Abort();
-			}
-			Close();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing)
-			{
-				timer.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.labelText = new System.Windows.Forms.Label();
-			this.progressBar = new System.Windows.Forms.ProgressBar();
-			this.buttonAbort = new System.Windows.Forms.Button();
-			this.timer = new System.Windows.Forms.Timer();
-			this.SuspendLayout();
-			this.labelText.Location = new System.Drawing.Point(12, 12);
-			this.labelText.Size = new System.Drawing.Size(316, 18);
-			this.progressBar.Location = new System.Drawing.Point(12, 36);
-			this.progressBar.Size = new System.Drawing.Size(316, 20);
-			this.buttonAbort.Location = new System.Drawing.Point(253, 66);
-			this.buttonAbort.Name = "buttonAbort";
-			this.buttonAbort.Size = new System.Drawing.Size(75, 24);
-			this.buttonAbort.Text = "Abort";
-			this.buttonAbort.Click += new System.EventHandler(this.buttonAbort_Click);
-			this.timer.Interval = 100;
-			this.timer.Tick += new System.EventHandler(this.timer_Tick);
-			this.ClientSize = new System.Drawing.Size(340, 100);
-			this.Controls.AddRange(new Control[] { this.labelText, this.progressBar, this.buttonAbort });
-			this.ControlBox = false;
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.Name = "DlgProgressRadius";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
 		}
 	}
 }
