@@ -337,7 +337,7 @@ namespace De.Selmerex.CncGraF
 				{
 					// If the tool cannot be started the exception is swallowed and the main window
 					// stays open, because Close is only reached after Start returns.
-					System.Diagnostics.Process.Start(Application.StartupPath + "\\hc.exe");
+					System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "hc.exe"));
 					this.Close();
 				}
 				catch {}
