@@ -19,24 +19,18 @@ namespace CncGraF.Tests.CncCore
     {
         readonly string myData = Path.Combine(Path.GetTempPath(), "cnc-" + Guid.NewGuid().ToString("N"));
         readonly string myOldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-        readonly string myEditor = Path.Combine(Application.StartupPath, "editor");
-        readonly bool myEditorExisted;
+        readonly Action myRemoveLanguages = CncFileEdit.FileEditApp.Languages();
 
         public CncGraFAppStartTests()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", myData);
-            myEditorExisted = Directory.Exists(myEditor);
-            string languages = Path.Combine(Path.GetDirectoryName(typeof(CncGraFApp).Assembly.Location), "editor", "languages");
-            Directory.CreateDirectory(Path.Combine(myEditor, "languages"));
-            foreach (string file in Directory.GetFiles(languages))
-                File.Copy(file, Path.Combine(myEditor, "languages", Path.GetFileName(file)), true);
         }
 
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", myOldData);
             if (Directory.Exists(myData)) Directory.Delete(myData, true);
-            if (!myEditorExisted && Directory.Exists(myEditor)) Directory.Delete(myEditor, true);
+            myRemoveLanguages();
         }
 
         [Fact]

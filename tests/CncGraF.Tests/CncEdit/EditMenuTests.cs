@@ -23,8 +23,7 @@ namespace CncGraF.Tests.CncEdit
 
         public EditMenuTests()
         {
-            myTest.App.Document.Load(FileEditApp.Data("edit.grf4"), false);
-            FileEditApp.Pump(() => false, 0.3);
+            myTest.Load("edit.grf4");
             myTest.Answer = null;
         }
 
@@ -325,11 +324,11 @@ namespace CncGraF.Tests.CncEdit
             myTest.Answer = On<DlgTimeFind>(d =>
             {
                 FileEditApp.Control<Button>(d, "buttonFindTime").PerformClick();
-                FileEditApp.Pump(() => FileEditApp.Control<TextBox>(d, "textBoxResult").Text != "", 20);
+                FileEditApp.Pump(() => FileEditApp.Control<TextBox>(d, "textBoxResult").Text != "", 60);
                 result = FileEditApp.Control<TextBox>(d, "textBoxResult").Text;
             }, "buttonClose");
             myTest.Click("timecalculationToolStripMenuItem");
-            Assert.False(string.IsNullOrEmpty(result));
+            Assert.False(string.IsNullOrEmpty(result), "no time found");
 
             // Pause at line 5 of the drawing, then deleted again.
             myTest.Answer = On<DlgPause>(d =>

@@ -15,11 +15,14 @@ namespace CncGraF.Tests.CncFileEdit
     /// </summary>
     public class EditTextTests : IDisposable
     {
+        // before the window: its start loads the editor's language
+        readonly Action myRemoveLanguages = FileEditApp.Languages();
         readonly FileEditApp myTest = new FileEditApp();
 
         public void Dispose()
         {
             myTest.Dispose();
+            myRemoveLanguages();
         }
 
         [Fact]
@@ -55,7 +58,7 @@ namespace CncGraF.Tests.CncFileEdit
             myTest.App.Document.Load(FileEditApp.Data("job.nc"), false);
             SyntaxEditor editor = myTest.App.SyntaxEditor;
             editor.Focus();
-            FileEditApp.Pump(() => !editor.Document.ReadOnly, 2);
+            Assert.True(FileEditApp.Pump(() => !editor.Document.ReadOnly, 30), "the editor did not get the focus");
             Assert.StartsWith("%\r\n(Testprogramm)", editor.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
 
             myTest.Click("findReplaceTextToolStripMenuItem");
@@ -86,9 +89,10 @@ namespace CncGraF.Tests.CncFileEdit
             myTest.App.Document.Load(FileEditApp.Data("square_circle.plt"), false);
             SyntaxEditor editor = myTest.App.SyntaxEditor;
             editor.Focus();
-            FileEditApp.Pump(() => !editor.Document.ReadOnly, 2);
             string[] items = { "syntaxDin66025ToolStripMenuItem", "syntaxHpglToolStripMenuItem", "syntaxNoneToolStripMenuItem" };
-            Assert.Equal("HPGL", editor.Document.Language.Key);      // the plot file brought its language
+            Assert.True(FileEditApp.Pump(() => editor.Document.Language.Key == "HPGL", 30),      // the plot file brought its language
+                "language " + editor.Document.Language.Key + " after the load; windows: " + string.Join(", ", myTest.Dialogs));
+            Assert.True(FileEditApp.Pump(() => !editor.Document.ReadOnly, 30), "the editor did not get the focus");
 
             // Called as their clicks do: the items work only while the editor has the focus.
             string[] keys = { "DIN66025", "HPGL", null };

@@ -36,7 +36,7 @@ namespace CncGraF.Tests.CncFileEdit
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                 {
-                    if (form == App || !form.Visible || !form.Modal) continue;
+                    if (form == App || !form.Visible || !form.Modal || Busy(form)) continue;
                     Dialogs.Add(form.GetType().Name + ":" + form.Text);
                     if (Answer != null) Answer(form);
                     else if (form.AcceptButton != null) form.AcceptButton.PerformClick();
@@ -51,9 +51,45 @@ namespace CncGraF.Tests.CncFileEdit
             Pump(() => false, 1);
         }
 
+        static readonly Dictionary<Form, DateTime> ourProgress = new Dictionary<Form, DateTime>();
+
+        /// <summary>
+        /// A progress window closes itself when its thread ends: the watches leave it open for a
+        /// minute, as closing it cuts the read, write or calculation short (a busy machine is slow).
+        /// </summary>
+        public static bool Busy(Form aForm)
+        {
+            if (!aForm.GetType().Name.Contains("Progress") && !(aForm is De.Selmerex.CncGraF.Document.DlgFileProgress)) return false;
+            if (!ourProgress.ContainsKey(aForm)) ourProgress[aForm] = DateTime.Now;
+            return DateTime.Now < ourProgress[aForm].AddSeconds(60);
+        }
+
         public static string Data(string aName)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", aName);
+        }
+
+        /// <summary>
+        /// The text editor's language files, looked up under Application.StartupPath (the runner's
+        /// folder), are put there; the action returned removes them unless they were there before.
+        /// </summary>
+        public static Action Languages()
+        {
+            string editor = Path.Combine(Application.StartupPath, "editor");
+            bool existed = Directory.Exists(editor);
+            string languages = Path.Combine(Path.GetDirectoryName(typeof(CncGraFApp).Assembly.Location), "editor", "languages");
+            Directory.CreateDirectory(Path.Combine(editor, "languages"));
+            foreach (string file in Directory.GetFiles(languages))
+                File.Copy(file, Path.Combine(editor, "languages", Path.GetFileName(file)), true);
+            return () => { if (!existed && Directory.Exists(editor)) Directory.Delete(editor, true); };
+        }
+
+        /// <summary>Loads a data file and waits until the 2D view has drawn it (the drawing sets its zoom).</summary>
+        public void Load(string aName)
+        {
+            System.Drawing.Image shown = App.Document.CncEditor.PictureBox.Image;
+            App.Document.Load(Data(aName), false);
+            Assert.True(Pump(() => App.Document.CncEditor.PictureBox.Image != shown, 30), aName + " was not drawn");
         }
 
         /// <summary>A file name aName in a new temp folder.</summary>

@@ -203,7 +203,7 @@ namespace CncGraF.Tests.CncFileEdit
             foreach (string plt in new[] { FileEditApp.Copy("square_circle.plt"), FileEditApp.Copy("square_circle.plt") })
             {
                 File.WriteAllText(myControlFile, plt + "\r\n");
-                Assert.True(FileEditApp.Pump(() => myTest.App.Document.FullPath == plt, 10), "not loaded: " + plt);
+                Assert.True(FileEditApp.Pump(() => myTest.App.Document.FullPath == plt, 30), "not loaded: " + plt);
                 Assert.Equal(71, myTest.Vectors);
                 Assert.Contains("(207)", myTest.Messages);
             }

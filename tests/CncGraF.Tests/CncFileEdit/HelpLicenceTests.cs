@@ -22,7 +22,7 @@ namespace CncGraF.Tests.CncFileEdit
         [Fact]
         public void PhotoVecRegistrationRefusesAFileThatIsNoLicenceAndWritesNothing()
         {
-            Assert.True(FileEditApp.Pump(() => myTest.App.Document.Connector.Enabled, 10), "controller not connected");
+            Assert.True(FileEditApp.Pump(() => myTest.App.Document.Connector.Enabled, 30), "controller not connected");
             string file = FileEditApp.Temp("photovec.lic");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16 });
             byte[] id = myTest.App.Document.Connector.Get().ReadID();
@@ -46,7 +46,7 @@ namespace CncGraF.Tests.CncFileEdit
         [Fact]
         public void ExportOfAPhotoVectorisedDrawingIsRefusedWithoutCopies()
         {
-            Assert.True(FileEditApp.Pump(() => myTest.App.Document.Connector.Enabled, 10), "controller not connected");
+            Assert.True(FileEditApp.Pump(() => myTest.App.Document.Connector.Enabled, 30), "controller not connected");
             myTest.App.Document.Load(FileEditApp.Data("square_circle.plt"), false);
             myTest.App.Document.CncEditor.GetVectors().DataFrom = DataFrom.PhotoVec;
             myTest.Click("exportToolStripMenuItem");

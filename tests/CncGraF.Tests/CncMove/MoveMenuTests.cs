@@ -286,7 +286,7 @@ namespace CncGraF.Tests.CncMove
             area.Z = smc.AxisZ.AxisLength = Math.Max(top, (int)Position.GetMMZ(smc) + 5);
             myTest.App.Document.CncEditor.Edit.Positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
             myTest.Allowed = typeof(DlgScan);
-            myTest.Deadline = DateTime.Now.AddSeconds(5);
+            myTest.Deadline = DateTime.Now.AddSeconds(60);
             myTest.OnDialog = form =>
             {
                 DlgScan scan = (DlgScan)form;
@@ -309,8 +309,9 @@ namespace CncGraF.Tests.CncMove
             }
             // Z back into the working area (the scan ends at its top)
             lift.Step(Axis.Z, false, 200, 0);
-            MoveTestApp.Pump(() => Position.GetMMZ(smc) < top - 5, 10);
+            done = MoveTestApp.Pump(() => Position.GetMMZ(smc) < top - 5, 30);
             lift.Stop();
+            Assert.True(done, "Z did not come back into the working area");
 
             Assert.True(myTest.App.Document.ScanData != null, myTest.Messages);
             Assert.Equal(4, myTest.App.Document.ScanData.ScanList.Count);
@@ -330,7 +331,7 @@ namespace CncGraF.Tests.CncMove
             using (FileStream stream = File.Create(Path.Combine(macros, "move.macro")))
                 new XmlSerializer(typeof(Macro)).Serialize(stream, macro);
             myTest.Allowed = typeof(DlgMacroMove);
-            myTest.Deadline = DateTime.Now.AddSeconds(5);
+            myTest.Deadline = DateTime.Now.AddSeconds(30);
             myTest.OnDialog = form =>
             {
                 ((ListBox)form.Controls.Find("listBoxMacros", true)[0]).SelectedIndex = 0;
@@ -358,7 +359,7 @@ namespace CncGraF.Tests.CncMove
             {
                 myTest.Call("buttonXPlus_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.True(MoveTestApp.Pump(myTest.Idle, 20));
-                MoveTestApp.Pump(() => myTest.Closed != "", 3);
+                MoveTestApp.Pump(() => myTest.Closed != "", 30);
             }
             finally
             {

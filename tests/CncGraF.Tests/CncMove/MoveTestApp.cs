@@ -100,7 +100,7 @@ namespace CncGraF.Tests.CncMove
                     myHandled.Add(form);
                     OnDialog(form);
                 }
-                if (form is CncGraFApp || (form.GetType() == Allowed && DateTime.Now < Deadline))
+                if (form is CncGraFApp || (form.GetType() == Allowed && DateTime.Now < Deadline) || CncFileEdit.FileEditApp.Busy(form))
                     continue;
                 Closed += form.Text + ";";
                 form.Close();

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using CncGraF.Tests.CncFileEdit;
 using De.Selmerex.CncGraF;
 using De.Selmerex.CncGraF.Dialog.Settings;
 using SlimDX.DirectInput;
@@ -17,10 +18,7 @@ namespace CncGraF.Tests.CncSettings
 
         public KeypadJoystickTests()
         {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!myTest.App.Document.Connector.Enabled && DateTime.Now < end)
-                SettingsApp.Pump(0.1);
-            Assert.True(myTest.App.Document.Connector.Enabled, "controller not connected");
+            Assert.True(FileEditApp.Pump(() => myTest.App.Document.Connector.Enabled, 30), "controller not connected");
         }
 
         public void Dispose()
@@ -34,9 +32,7 @@ namespace CncGraF.Tests.CncSettings
         void WaitIdle()
         {
             SettingsApp.Pump(0.3);
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (myTest.App.Document.RunTime.IsRun() && DateTime.Now < end)
-                SettingsApp.Pump(0.1);
+            Assert.True(FileEditApp.Pump(() => !myTest.App.Document.RunTime.IsRun(), 30), "the move did not end");
         }
 
         void Key(string aHandler, Keys aKey)

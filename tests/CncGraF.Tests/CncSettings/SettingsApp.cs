@@ -27,7 +27,7 @@ namespace CncGraF.Tests.CncSettings
             myWatch.Tick += delegate
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                    if (form != App && form.Visible && form.Modal && (Answer == null || !Answer(form)))
+                    if (form != App && form.Visible && form.Modal && !CncFileEdit.FileEditApp.Busy(form) && (Answer == null || !Answer(form)))
                         form.Close();
             };
             myWatch.Start();

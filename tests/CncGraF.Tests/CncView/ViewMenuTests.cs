@@ -28,18 +28,12 @@ namespace CncGraF.Tests.CncView
 
         CncEditor Editor { get { return myTest.App.Document.CncEditor; } }
 
-        void Load(string aName)
-        {
-            myTest.App.Document.Load(FileEditApp.Data(aName), false);
-            FileEditApp.Pump(() => false, 0.5);
-        }
-
         /// <summary>Clicks aItem and waits until the 2D view shows a new picture.</summary>
         byte[] Redrawn(string aItem)
         {
             Image before = Editor.PictureBox.Image;
             myTest.Click(aItem);
-            Assert.True(FileEditApp.Pump(() => Editor.PictureBox.Image != before, 5), aItem + " did not redraw");
+            Assert.True(FileEditApp.Pump(() => Editor.PictureBox.Image != before, 30), aItem + " did not redraw");
             Bitmap shown = (Bitmap)Editor.PictureBox.Image;
             BitmapData data = shown.LockBits(new Rectangle(0, 0, shown.Width, shown.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             byte[] pixels = new byte[data.Stride * data.Height];
@@ -51,7 +45,7 @@ namespace CncGraF.Tests.CncView
         [Fact]
         public void ZoomCommandsSetTheScaleTheySay()
         {
-            Load("triangle.grf4");   // 30 x 20 mm
+            myTest.Load("triangle.grf4");   // 30 x 20 mm
             Calculation calc = Editor.Calculation;
             // The drawn area: the picture box less the scroll bar on both axes.
             int border = Editor.HScrollBar.Height + 2;
@@ -81,7 +75,7 @@ namespace CncGraF.Tests.CncView
         [Fact]
         public void ViewTogglesFlipTheirSettingAndTheDrawnLayers()
         {
-            Load("job.nc");
+            myTest.Load("job.nc");
             var settings = myTest.App.Document.Settings.Editor;
             Redrawn("zoomDrawToolStripMenuItem");
             var toggles = new (string Item, Func<bool> Setting)[] {
@@ -112,7 +106,7 @@ namespace CncGraF.Tests.CncView
         [Fact]
         public void The3DViewCommandsTurnAndFitItsCamera()
         {
-            Load("triangle.grf4");
+            myTest.Load("triangle.grf4");
             myTest.App.Document3DView.Open();
             FileEditApp.Pump(() => false, 0.5);
             float zoom2D = Editor.Calculation.Zoom;

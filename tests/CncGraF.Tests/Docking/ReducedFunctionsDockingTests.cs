@@ -46,8 +46,7 @@ namespace CncGraF.Tests.Docking
                 Assert.True(path.IsOpen && path.Collapsed);
                 path.OpenDocked(WindowOpenMethod.OnScreenActivate);
                 path.Collapsed = false;
-                SettingsApp.Pump(0.5);
-                Assert.True(path.Visible && path.Width > 40 && path.Height > 40, path.Bounds.ToString());
+                Assert.True(CncFileEdit.FileEditApp.Pump(() => path.Visible && path.Width > 40 && path.Height > 40, 30), path.Bounds.ToString());
 
                 myTest.Click("dockingWindowsSetDefaultToolStripMenuItem");
                 Assert.True(path.IsOpen && path.Collapsed && !path.Visible);

@@ -36,8 +36,7 @@ namespace CncGraF.Tests.Editor
             // square A 10..20 and square B 40..50, tool 1; one drill at (30, 30)
             myEditor.SetVectors(List(Square(10, 10, 10), Square(40, 10, 10)));
             myEditor.SetDrills(List(Drill(30, 30)));
-            myEditor.View.Draw(Drawing.ZoomAll);
-            Pump();
+            Draw(Drawing.ZoomAll);
         }
 
         public void Dispose()
@@ -82,6 +81,14 @@ namespace CncGraF.Tests.Editor
         {
             DateTime end = DateTime.Now.AddMilliseconds(250);
             while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        /// <summary>Draws the view and waits for its new picture: the drawing sets the zoom.</summary>
+        void Draw(Drawing aDrawing)
+        {
+            Image shown = myEditor.PictureBox.Image;
+            myEditor.View.Draw(aDrawing);
+            Assert.True(CncFileEdit.FileEditApp.Pump(() => myEditor.PictureBox.Image != shown, 30), aDrawing + " was not drawn");
         }
 
         Point Screen(double aX, double aY)
@@ -151,8 +158,7 @@ namespace CncGraF.Tests.Editor
             Assert.InRange(min.Y, 0, box.Height);
             Assert.True(max.X - min.X > box.Width * 3 / 4, "the drawing fills the width");
             float zoom = myEditor.Calculation.Zoom;
-            myEditor.View.Draw(Drawing.ZoomPlus);
-            Pump();
+            Draw(Drawing.ZoomPlus);
             Assert.Equal(zoom / 1.2f, myEditor.Calculation.Zoom, 4);
         }
 

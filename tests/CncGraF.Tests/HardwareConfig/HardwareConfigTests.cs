@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using HardwareConfig;
 using Xunit;
@@ -155,7 +154,7 @@ namespace CncGraF.Tests.HardwareConfig
                 Config.Save(config);
             }
             Assembly.Load("StartApp").EntryPoint.Invoke(null, null);
-            for (int i = 0; i < 50 && !File.Exists(Prog("started")); i++) Thread.Sleep(100);
+            Assert.True(CncFileEdit.FileEditApp.Pump(() => File.Exists(Prog("started")) && File.ReadAllText(Prog("started")) != "", 30), "StartApp started nothing");
             Assert.Equal(aStarted, File.ReadAllText(Prog("started")).Trim());
         }
     }

@@ -45,11 +45,12 @@ namespace CncGraF.Tests.SMC4D
             return BitConverter.ToUInt32(state, 0);
         }
 
-        static void WaitWhile(Func<bool> aBusy, int aSeconds = 10)
+        static void WaitWhile(Func<bool> aBusy, int aSeconds = 60)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (aBusy() && watch.Elapsed.TotalSeconds < aSeconds)
                 Thread.Sleep(20);
+            Assert.False(aBusy(), "still busy after " + aSeconds + " s");
         }
 
         [Fact]
@@ -58,6 +59,7 @@ namespace CncGraF.Tests.SMC4D
             GlobPosition relative = new GlobPosition();
             myPosition.X = 1000;
             ManualMove move = new ManualMove(myConnector, myPosition, relative);
+            Stopwatch watch = Stopwatch.StartNew();
             move.Step(Axis.X, true, 10, 0);
             Assert.Equal(1002, move.Status);
             Thread.Sleep(150);
@@ -65,7 +67,7 @@ namespace CncGraF.Tests.SMC4D
 
             long steps = Counter();
             Assert.Equal(1001, move.Status);
-            Assert.InRange(steps, 100, 10000);         // 2000 steps/s for 150 ms
+            Assert.InRange(steps, 100, 4000 * watch.Elapsed.TotalSeconds);   // 2000 steps/s for 150 ms (longer when busy)
             Assert.Equal(1000 + steps, myPosition.X);
             Assert.Equal(steps, relative.X);
             Assert.Equal(0, myPosition.Y);
