@@ -31,7 +31,7 @@ try:
 except Exception:
     text = open(sys.argv[2], errors='replace').read()
     total, failed, skipped = len(re.findall(r'\[FINISHED\]', text)), len(re.findall(r'\[FAIL\]', text)), 0
-    if total == 0: failed = 1
+    if total == 0 or not re.search(r'^  Finished:', text, re.M): failed += 1   # no run, or ended by the time-out
 print(f"{total - failed - skipped} passed, {failed} failed")
 sys.exit(1 if failed else 0)
 PY
