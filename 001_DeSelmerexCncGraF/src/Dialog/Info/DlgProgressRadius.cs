@@ -16,6 +16,7 @@ namespace De.Selmerex.CncGraF.Dialog.Info
 		public DlgProgressRadius(string aCaption, Thread aThread, RadiusCorrection aRadiusCorrection)
 			: base(aCaption, aThread, "DlgProgressRadius")
 		{
+			aThread.IsBackground = true;
 			myRadiusCorrection = aRadiusCorrection;
 		}
 

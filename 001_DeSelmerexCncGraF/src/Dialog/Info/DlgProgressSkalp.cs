@@ -11,7 +11,7 @@ namespace De.Selmerex.CncGraF.Dialog.Info
 	public class DlgProgressSkalp : DlgProgressThread
 	{
 		public DlgProgressSkalp(string aCaption, SkalpCorrection aSkalp)
-			: base(aCaption, new Thread(new ThreadStart(aSkalp.Create)) { Name = "SkalpCorrection.Create" }, "DlgProgressSkalp")
+			: base(aCaption, new Thread(new ThreadStart(aSkalp.Create)) { Name = "SkalpCorrection.Create", IsBackground = true }, "DlgProgressSkalp")
 		{
 			labelText.Text = "Skalp calculation...";
 			progressBar.Style = ProgressBarStyle.Marquee;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace De.Selmerex.CncGraF.Dialog.Info
 {
 	/// <summary>
-	/// Modal window of a calculation on a thread of its own: starts the thread when shown, updates
+	/// Modal window of work on a thread of its own: starts the thread when shown, updates
 	/// its progress every 100 ms (UpdateProgress) and closes when the thread ends. Abort stops the
 	/// thread, and Aborted then tells the caller to drop the result.
 	/// </summary>
@@ -39,7 +39,6 @@ namespace De.Selmerex.CncGraF.Dialog.Info
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			myThread.IsBackground = true;
 			myThread.Start();
 			timer.Start();
 		}
