@@ -644,11 +644,12 @@ namespace De.Selmerex.CncGraF
                     MessageBoxIcon.Error
                     );
             }
-            // A single command-line argument is loaded as a file. With no argument or several, the
-            // most recent file is loaded, but only if auto-load is on and the list is not empty.
+            // A single command-line argument is loaded as a file, its unit applied as File > Open does.
+            // With no argument or several, the most recent file is loaded, but only if auto-load is on
+            // and the list is not empty.
             if( myArgs != null && myArgs.Length == 1 )
             {
-                myDocument.Load(myArgs[0],"*.*", false, true, false );
+                myDocument.Load(myArgs[0],"*.*", true, true, false );
             }
             else
             {

@@ -23,7 +23,8 @@ namespace CncGraF.Tests.CncFileEdit
         readonly System.Windows.Forms.Timer myWatch = new System.Windows.Forms.Timer { Interval = 150 };
 
         /// <param name="aSettings">changes to the settings before the window is made, as a settings file would bring them</param>
-        public FileEditApp(Action<GeneralSettings> aSettings = null)
+        /// <param name="aArgs">cnc.exe's command line</param>
+        public FileEditApp(Action<GeneralSettings> aSettings = null, string[] aArgs = null)
         {
             // As Program.CheckSettingDirectories does at the start: the work files go there.
             Directory.CreateDirectory(new De.Selmerex.CncGraF.ApplicationConfiguration.C_cncGraF().ConfigDirectory);
@@ -46,7 +47,7 @@ namespace CncGraF.Tests.CncFileEdit
             // Started first: the constructor already shows a message when the runner's folder lacks
             // the editor's language file.
             myWatch.Start();
-            App = new CncGraFApp(De.Selmerex.CncGraF.Entries.Entry.Get(), new string[0], settings);
+            App = new CncGraFApp(De.Selmerex.CncGraF.Entries.Entry.Get(), aArgs ?? new string[0], settings);
             App.Show();
             Pump(() => false, 1);
         }

@@ -209,4 +209,20 @@ namespace CncGraF.Tests.CncFileEdit
             }
         }
     }
+
+    /// <summary>A file named on cnc.exe's command line is loaded at the start in its unit, as Open loads it.</summary>
+    public class CommandLineFileTests
+    {
+        [Fact]
+        public void AFileOnTheCommandLineIsLoadedInItsUnit()
+        {
+            using (var test = new FileEditApp(null, new[] { FileEditApp.Data("layers.dxf") }))
+            {
+                Assert.True(FileEditApp.Pump(() => test.App.Document.FullPath == FileEditApp.Data("layers.dxf"), 30), "not loaded");
+                Assert.Equal(83, test.Vectors);
+                // fresh settings: the editor's unit is 1 mil until a file brings its own; a DXF comes in mm
+                Assert.Equal(test.App.Document.Settings.FileType.DXFProperties.Unit, test.App.Document.Settings.Editor.Unit);
+            }
+        }
+    }
 }
