@@ -17,7 +17,7 @@ namespace De.Selmerex.CncGraF.Dialog.Info
 
 		protected System.Windows.Forms.Label labelText;
 		protected System.Windows.Forms.ProgressBar progressBar;
-		private System.Windows.Forms.Button buttonAbort;
+		protected System.Windows.Forms.Button buttonAbort;
 		private System.Windows.Forms.Timer timer;
 
 		protected DlgProgressThread(string aCaption, Thread aThread, string aName)
@@ -63,6 +63,14 @@ namespace De.Selmerex.CncGraF.Dialog.Info
 		private void buttonAbort_Click(object sender, EventArgs e)
 		{
 			myAborted = true;
+			Abort();
+		}
+
+		/// <summary>
+		/// Stops the work at once: the thread is aborted and the window closes.
+		/// </summary>
+		protected virtual void Abort()
+		{
 			timer.Stop();
 			if (myThread.IsAlive)
 			{
