@@ -10,7 +10,10 @@ for s in stubs/*/build.sh; do
 done
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 xml=$(mktemp); log=$(mktemp)
-timeout 1800 xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -verbose -xml "$xml" "$@" > "$log" 2>&1 &
+# A home of its own: Mono keeps the file dialogs' last folder in ~/.mono/mwf_config; one left by
+# an earlier run in a folder now gone makes each Open/Save answer "does not exist" (the program's
+# dialogs set no folder of their own), and the tests' answer to the dialog waits for ever.
+HOME=$(mktemp -d) timeout 1800 xvfb-run -a mono "$runner" tests/CncGraF.Tests/bin/CncGraF.Tests.dll -noshadow -verbose -xml "$xml" "$@" > "$log" 2>&1 &
 pid=$!
 # Mono's AppDomain unload can deadlock after the last test; then the counts come from the log.
 while kill -0 $pid 2>/dev/null; do
@@ -31,7 +34,9 @@ try:
 except Exception:
     text = open(sys.argv[2], errors='replace').read()
     total, failed, skipped = len(re.findall(r'\[FINISHED\]', text)), len(re.findall(r'\[FAIL\]', text)), 0
-    if total == 0 or not re.search(r'^  Finished:', text, re.M): failed += 1   # no run, or ended by the time-out
+    if total == 0 or not re.search(r'^  Finished:', text, re.M): total, failed = total + 1, failed + 1   # no run, or ended by the time-out
+    for name in set(re.findall(r'^\s+(\S+) \[STARTING\]', text, re.M)) - set(re.findall(r'^\s+(\S+) \[FINISHED\]', text, re.M)):
+        print(f"[NOT FINISHED] {name}")
 print(f"{total - failed - skipped} passed, {failed} failed")
 sys.exit(1 if failed else 0)
 PY
