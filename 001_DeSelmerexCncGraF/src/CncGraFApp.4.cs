@@ -107,13 +107,15 @@ namespace De.Selmerex.CncGraF
             double y;
             double z;
             double aAxis;
-            // double.Parse uses the thread's CurrentCulture, which SetCulture fixed earlier. With
+            // double.TryParse uses the thread's CurrentCulture, which SetCulture fixed earlier. With
             // DecimalAlwaysPoint on, the culture is invariant and a point is expected. A field
-            // that is empty or not a number throws FormatException before any motion starts.
-            x = double.Parse(this.textBoxExX.Text);
-            y = double.Parse(this.textBoxExY.Text);
-            z = double.Parse(this.textBoxExZ.Text);
-            aAxis = double.Parse(this.textBoxExA.Text);
+            // that is empty or not a number leaves the run state and returns before any motion starts.
+            if (!double.TryParse(this.textBoxExX.Text, out x) || !double.TryParse(this.textBoxExY.Text, out y)
+                || !double.TryParse(this.textBoxExZ.Text, out z) || !double.TryParse(this.textBoxExA.Text, out aAxis))
+            {
+                RunDialogStatus(false);
+                return;
+            }
             // With material zero selected, the typed values are offsets from the stored zero
             // point. Adding that point turns them into absolute machine coordinates, so X 10 with
             // zero X 50 moves to X 60.

@@ -348,6 +348,27 @@ namespace CncGraF.Tests.CncMove
         }
 
         [Fact]
+        public void GoToWithAnEmptyTargetFieldMovesNothingAndLeavesTheWindowReady()
+        {
+            var target = (System.Windows.Forms.TextBox)myTest.Field("textBoxExX");
+            string text = target.Text;
+            int x = Position.X;
+            target.Text = "";
+            try
+            {
+                myTest.Call("buttonStart_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                target.Text = text;
+            }
+
+            Assert.True(((Button)myTest.Field("buttonStart")).Enabled);
+            Assert.True(MoveTestApp.Pump(myTest.Idle, 5));
+            Assert.Equal(x, Position.X);
+        }
+
+        [Fact]
         public void ManualMoveIntoARestrictedAreaIsRefusedWithTheProgramsMessage()
         {
             var smc = myTest.App.Document.Settings.SMC;
