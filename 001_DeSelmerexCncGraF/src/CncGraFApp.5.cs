@@ -399,9 +399,10 @@ namespace De.Selmerex.CncGraF
 				ViewToolStripMenuItem.DropDownItems.Add(pathToolStripMenuItem);
 				ViewToolStripMenuItem.DropDownItems.Add(radiusToolStripMenuItem);
 				ViewToolStripMenuItem.DropDownItems.Add(toolStripSeparator17);
-				// heightScanDeviationToolStripMenuItem is removed in the reduced branch and is not
-				// added back, so after a restore it stays missing from the View menu.
+				// heightScanDeviationToolStripMenuItem is added back right after the interface item,
+				// in the same order as in the reduced branch.
 				ViewToolStripMenuItem.DropDownItems.Add(interfaceToolStripMenuItem);
+				ViewToolStripMenuItem.DropDownItems.Add(heightScanDeviationToolStripMenuItem);
 				ViewToolStripMenuItem.DropDownItems.Add(toolStripSeparator18);
 				ViewToolStripMenuItem.DropDownItems.Add(rasterToolStripMenuItem);
 				ViewToolStripMenuItem.DropDownItems.Add(scanAreaToolStripMenuItem);
