@@ -157,12 +157,17 @@ namespace De.Selmerex.CncGraF
 
 			myDocument.Settings.ManualMove.Commute = radioButtonPendeln.Checked;
 
-			// double.Parse uses the current culture and throws on empty or non-numeric text in
-			// these boxes. Those values are written here before the speeds that follow.
-			myDocument.Settings.ManualMove.Move.X = double.Parse(textBoxExX.Text);
-			myDocument.Settings.ManualMove.Move.Y = double.Parse(textBoxExY.Text);
-			myDocument.Settings.ManualMove.Move.Z = double.Parse(textBoxExZ.Text);
-			myDocument.Settings.ManualMove.Move.A = double.Parse(textBoxExA.Text);
+			// double.TryParse uses the current culture; empty or non-numeric text in these boxes
+			// keeps the stored value.
+			double theMoveValue;
+			if (double.TryParse(textBoxExX.Text, out theMoveValue))
+				myDocument.Settings.ManualMove.Move.X = theMoveValue;
+			if (double.TryParse(textBoxExY.Text, out theMoveValue))
+				myDocument.Settings.ManualMove.Move.Y = theMoveValue;
+			if (double.TryParse(textBoxExZ.Text, out theMoveValue))
+				myDocument.Settings.ManualMove.Move.Z = theMoveValue;
+			if (double.TryParse(textBoxExA.Text, out theMoveValue))
+				myDocument.Settings.ManualMove.Move.A = theMoveValue;
 
 			if (radioButtonZeroMaterial.Checked == true)
 				myDocument.Settings.ManualMove.ZeroMaterialArea = true;

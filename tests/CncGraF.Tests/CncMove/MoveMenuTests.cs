@@ -46,6 +46,28 @@ namespace CncGraF.Tests.CncMove
             Assert.Equal("X= " + Math.Round(mm + 10, 3), ((ToolStripStatusLabel)myTest.Field("toolStripStatusLabelAbsXCoordinates")).Text);
         }
 
+        [Fact]
+        public void AnEmptyTargetFieldKeepsItsStoredValueWhileTheManualMoveSettingsAreStored()
+        {
+            var move = myTest.App.Document.Settings.ManualMove;
+            var target = (System.Windows.Forms.TextBox)myTest.Field("textBoxExX");
+            string text = target.Text;
+            double stored = move.Move.X;
+            ((FloatingUpDown.FloatingUpDown)myTest.Field("floatingUpDownMove1")).Value = 7;
+            target.Text = "";
+            try
+            {
+                myTest.App.UpdateSettingsFromManualMoveDialog();
+            }
+            finally
+            {
+                target.Text = text;
+            }
+
+            Assert.Equal(stored, move.Move.X);
+            Assert.Equal(7.0, move.MoveValue1);
+        }
+
         static readonly MouseEventArgs Press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
         /// <summary>
