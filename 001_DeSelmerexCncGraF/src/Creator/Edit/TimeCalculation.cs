@@ -39,6 +39,8 @@ namespace De.Selmerex.CncGraF.Creator.Edit
         De.Selmerex.SMC4D.Mill.TimeCalculation
                                         aCalculation;
 
+        aDialog                         = null;
+
         switch (aState)
         {
           case 1 :
@@ -76,7 +78,7 @@ namespace De.Selmerex.CncGraF.Creator.Edit
             return;
         }
 
-        // If Prepare fails on the first pass, no dialog exists and the method ends.
+        // If Prepare fails, no dialog exists for this pass and the method ends.
         if (aDialog == null)
         {
           return;
