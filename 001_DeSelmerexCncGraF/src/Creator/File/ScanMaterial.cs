@@ -79,7 +79,14 @@ namespace De.Selmerex.CncGraF.Creator.File
 					ShowDeviation();
 					// Every successful scan is written as scan.xml in the current directory in the
 					// .scan XML format, overwriting the previous one.
-					Save(myDocument.CurrentDirectory + @"\scan.xml", C_ScanFile);
+					try
+					{
+						Save(myDocument.CurrentDirectory + @"\scan.xml", C_ScanFile);
+					}
+					catch (Exception ex)
+					{
+						myParent.ShowOK("cncGraF_19", 19, new string[2] {myDocument.CurrentDirectory + @"\scan.xml", ex.Message}, MessageBoxIcon.Error);
+					}
 					break;
 
 				case (-1):		
