@@ -154,6 +154,22 @@ namespace CncGraF.Tests.CncSettings
         }
 
         [Fact]
+        public void PostscriptViewPropertiesChangedInTheFileTypeOptionsAreKept()
+        {
+            bool view = !myTest.Settings.FileType.AIProperties.ViewPropertiesDialog;
+            myTest.Answer = f =>
+            {
+                De.Selmerex.CncGraF.Dialog.Settings.Options.DlgOptions dlg = f as De.Selmerex.CncGraF.Dialog.Settings.Options.DlgOptions;
+                if (dlg == null) return false;
+                dlg.Postscript.ViewProperties = view;
+                SettingsApp.Find<Button>(dlg, "buttonOK").PerformClick();
+                return true;
+            };
+            myTest.Click("optionsToolStripMenuItem");
+            Assert.Equal(view, myTest.Settings.FileType.AIProperties.ViewPropertiesDialog);
+        }
+
+        [Fact]
         public void LanguageEntrySetsTheCulture()
         {
             myTest.Click("deutschToolStripMenuItem");

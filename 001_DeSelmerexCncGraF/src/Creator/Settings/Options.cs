@@ -561,6 +561,9 @@ namespace De.Selmerex.CncGraF.Creator.Settings
             myDocument.Settings.FileType.HpglProperties.ViewPropertiesDialog = aDlgOptions.Hpgl.ViewProperties;
             myDocument.Settings.FileType.HpglProperties.ArcSolution = (De.Selmerex.Utility.Formulary.ArcDetail)aDlgOptions.Hpgl.ArcSolution;
 
+            myDocument.Settings.FileType.AIProperties.ArcSolution = (De.Selmerex.Utility.Formulary.ArcDetail)aDlgOptions.Postscript.ArcSolution;
+            myDocument.Settings.FileType.AIProperties.ViewPropertiesDialog = aDlgOptions.Postscript.ViewProperties;
+
             myDocument.Settings.FileType.SiebMaierProperties.Always5SiebMaier = aDlgOptions.SiebMaier.Always5SiebMaier;
             myDocument.Settings.FileType.SiebMaierProperties.Unit = aDlgOptions.SiebMaier.Unit;
             myDocument.Settings.FileType.SiebMaierProperties.ViewPropertiesDialog = aDlgOptions.SiebMaier.ViewProperties;
