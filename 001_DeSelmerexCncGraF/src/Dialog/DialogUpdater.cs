@@ -83,7 +83,9 @@ namespace De.Selmerex.CncGraF.Dialog {
                     mySettings.Job.AfterEndReferenceSpeed = true;
                     break;
                 case 5:
-                    mySettings.AutoToolChange.SetAfterEndPutOff(true);
+                    if (mySettings.AutoToolChange != null) {
+                        mySettings.AutoToolChange.SetAfterEndPutOff(true);
+                    }
                     break;
             }
 
@@ -187,7 +189,9 @@ namespace De.Selmerex.CncGraF.Dialog {
                     mySettings.Job.AfterEndReferenceSpeed = true;
                     break;
                 case 5:
-                    mySettings.AutoToolChange.SetAfterEndPutOff(true);
+                    if (mySettings.AutoToolChange != null) {
+                        mySettings.AutoToolChange.SetAfterEndPutOff(true);
+                    }
                     break;
             }
 
