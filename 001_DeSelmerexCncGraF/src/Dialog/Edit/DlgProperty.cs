@@ -174,6 +174,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit {
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
 			if( disposing ) {
+				if(myCncEditor != null) {
+					myCncEditor.Edit.SelectorRectPreparer.SelectorPoint.OnDeSelectedEventHandler -= new SelectorPoint.DeSelectEventHandler(this.OnDeSelectedEventHandler);
+					myCncEditor.Edit.SelectorRectPreparer.SelectorPoint.OnSelectedEventHandler -= new SelectorPoint.PropertyEventHandler(this.OnSelectedEventHandler);
+				}
 				if(components != null) {
 					components.Dispose();
 				}
