@@ -299,7 +299,10 @@ namespace De.Selmerex.CncGraF.Dialog.Edit
         
         private void buttonApply_Click(object sender, EventArgs e)
         {
-            // The dialog always closes after Apply, whichever mode ran.
+            // A field that is empty or not a number leaves the dialog open. Otherwise the dialog
+            // always closes after Apply, whichever mode ran.
+            double d, a;
+            if (!Double.TryParse(TextBoxExD.Text, out d) || !Double.TryParse(textBoxExFromAngle.Text, out a)) return;
             UpdateFrom();
             if (myParent.Document.Settings.RoundedCorner.AllTools)
             {
