@@ -73,6 +73,7 @@ namespace De.Selmerex.CncGraF.Dialog.File
                 // previous image is released before a new one is loaded.
                 if (pbxPreview.Image != null)
                     pbxPreview.Image.Dispose();
+                pbxPreview.Image = null;
                 try
                 {
                     checkBoxG0203Relativ.Visible = false;
