@@ -68,7 +68,12 @@ namespace De.Selmerex.CncGraF.Dialog.File.OS
 	public struct NMHDR
 	{
 		public IntPtr hwndFrom;
-		public uint idFrom;
+		private UIntPtr idFromPtr;
+		public uint idFrom
+		{
+			get { return (uint)idFromPtr.ToUInt64(); }
+			set { idFromPtr = new UIntPtr(value); }
+		}
 		public uint code;
 	}
 	/// <summary>
