@@ -223,6 +223,8 @@ namespace De.Selmerex.CncGraF.Dialog.Info
             else
             {
                 // The stored number is the 1-based label parsed back. Item "2" stores 2.
+                if (comboBoxTools.SelectedIndex < 0)
+                    return;
                 myParent.Document.Settings.Editor.AutoTool.SelectedToolNumber = Int32.Parse((string)comboBoxTools.Items[comboBoxTools.SelectedIndex]);
             }
             SaveSettings();
