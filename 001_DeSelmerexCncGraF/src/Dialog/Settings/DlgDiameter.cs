@@ -191,7 +191,12 @@ namespace De.Selmerex.CncGraF.Dialog.Settings {
 			// This is the width of a V-shaped tip at the given depth: 2 * depth * tan(angle / 2).
 			// A 90 degree tip cut 1.5 mm deep gives 2 * 1.5 * tan(45°) = 3 mm. Both fields are
 			// parsed with the current culture.
-			myDiameter	= Math.Tan(MathEx.Radian(float.Parse(textBoxExAngle.Text) / 2)) * float.Parse(textBoxExDepth.Text) * 2;
+			float angle, depth;
+			if (!float.TryParse(textBoxExAngle.Text, out angle) || !float.TryParse(textBoxExDepth.Text, out depth)) {
+				this.DialogResult	= DialogResult.None;
+				return;
+			}
+			myDiameter	= Math.Tan(MathEx.Radian(angle / 2)) * depth * 2;
 		}
 
 		private void textBoxExAngle_Leave(object sender, EventArgs e) {
