@@ -2208,11 +2208,13 @@ namespace De.Selmerex.CncGraF.Dialog.Settings
 				if (myMacroList.Count == 0 && myMacroZero == null)
 				{
 					tabControlComands.Controls.Clear();
+					tabControlComands.Controls.Add(tabPageOperation);
 					tabControlComands.Controls.Add(tabPageVector);
 					tabControlComands.Controls.Add(tabPageWait);
 					tabControlComands.Controls.Add(tabPageSwitch);
 					tabControlComands.Controls.Add(tabPageZeroPoint);
 					tabControlComands.Controls.Add(tabPageStop);
+					tabControlComands.Controls.Add(tabPageReference);
 				}
 			}
 		}
