@@ -147,6 +147,8 @@ namespace De.Selmerex.CncGraF.Dialog.Settings {
 			if (File.Exists(myFullPath)) {
 				if (myParent.ShowYesNoAndIgnoreDisableMessageBoxes("cncGraF_21", 21, myFullPath, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2)) {
 					Close();
+				} else {
+					DialogResult = System.Windows.Forms.DialogResult.None;
 				}
 			}
 		}
