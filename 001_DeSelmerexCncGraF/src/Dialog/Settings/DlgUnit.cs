@@ -429,6 +429,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings
         if (unitControl.UnitFreeDev.Length== 0 || float.Parse(unitControl.UnitFreeDev) == 0.0f)
         {
           this.myParent.ShowOK("cncGraF_2", 2, System.Windows.Forms.MessageBoxIcon.Warning);
+          this.DialogResult = System.Windows.Forms.DialogResult.None;
           return;
         }
       }
