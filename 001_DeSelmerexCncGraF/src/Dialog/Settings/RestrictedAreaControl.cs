@@ -285,7 +285,11 @@ namespace De.Selmerex.CncGraF.Dialog.Settings
         /// </summary>
         private void buttonAdd_Click(object sender, EventArgs e) 
         {
-            this.AddNewRestrictedArea();
+            try {
+                this.AddNewRestrictedArea();
+            } catch (FormatException) {
+                return;
+            }
             this.myParent.Document.CncEditor.View.Redraw();
         }
 
