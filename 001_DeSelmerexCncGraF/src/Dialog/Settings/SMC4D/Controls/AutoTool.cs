@@ -922,6 +922,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D.Controls
 			// 
 			resources.ApplyResources(this.checkBoxAutoChangeTO, "checkBoxAutoChangeTO");
 			this.checkBoxAutoChangeTO.Name = "checkBoxAutoChangeTO";
+			this.checkBoxAutoChangeTO.CheckedChanged += new System.EventHandler(this.checkBoxAutoChangeTO_CheckedChanged);
 			// 
 			// groupBoxOffsetGroup
 			// 
