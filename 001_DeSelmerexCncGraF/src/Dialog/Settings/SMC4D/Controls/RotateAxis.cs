@@ -83,9 +83,10 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D.Controls
         {
             // The circumference shows only while the axis is on and a diameter is entered;
             // otherwise the field is blank.
-            if (this.textBoxExRotateDiameter.Text.Length > 0 && this.checkBoxRotateOn.Checked)
+            float value;
+            if (this.textBoxExRotateDiameter.Text.Length > 0 && this.checkBoxRotateOn.Checked
+                && float.TryParse(this.textBoxExRotateDiameter.Text, out value))
             {
-                float value = float.Parse(this.textBoxExRotateDiameter.Text);
                 // Rounded to 3 places and printed through decimal; a diameter of 50 gives
                 // 157.0796…, shown as 157.08.
                 this.textBoxExExtent.Text = ((decimal)Math.Round(De.Selmerex.Utility.Formulary.MathEx.GetExtent(value), 3)).ToString();
