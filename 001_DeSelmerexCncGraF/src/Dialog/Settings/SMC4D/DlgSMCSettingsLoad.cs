@@ -342,6 +342,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D
           // through the catch below.
           File.Copy(openFileDialog.FileName, myDocument.CurrentDirectory + "\\machine\\" + Path.GetFileName(openFileDialog.FileName));
           this.SetListBox();
+          this.InitDialog();
         }
         catch (Exception exception)
         {
@@ -383,6 +384,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D
       wizard.Create();
       // The list is rebuilt whatever the wizard's outcome.
       this.SetListBox();
+      this.InitDialog();
     }
 
   }
