@@ -647,6 +647,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
             // 
             resources.ApplyResources(this.checkBoxAutoChangeTO, "checkBoxAutoChangeTO");
             this.checkBoxAutoChangeTO.Name = "checkBoxAutoChangeTO";
+            this.checkBoxAutoChangeTO.CheckedChanged += new System.EventHandler(this.checkBoxAutoChangeTO_CheckedChanged);
             // 
             // labelWaitTime
             // 
