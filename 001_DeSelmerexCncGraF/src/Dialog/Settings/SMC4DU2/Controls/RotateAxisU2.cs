@@ -142,11 +142,12 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4DU2.Controls
         private void SetRotateRange()
         {
             // An empty diameter or a switched-off axis blanks the result without parsing.
-            if ((this.textBoxExRotateDiameter.Text.Length > 0) && this.checkBoxRotateOn.Checked)
+            float iDiameter;
+            if ((this.textBoxExRotateDiameter.Text.Length > 0) && this.checkBoxRotateOn.Checked
+                && float.TryParse(this.textBoxExRotateDiameter.Text, out iDiameter))
             {
-                // float.Parse uses the current culture and throws on text that is not a number, so
-                // the field must hold a complete value whenever the timer fires.
-                float iDiameter = float.Parse(this.textBoxExRotateDiameter.Text);
+                // float.TryParse uses the current culture. Text that is not yet a complete number
+                // blanks the result until the next tick.
 
                 // Rounded to three places and shown through decimal, so a result of 31.4159265
                 // appears as "31.416".
