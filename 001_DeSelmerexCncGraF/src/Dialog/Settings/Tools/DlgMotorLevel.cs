@@ -253,8 +253,12 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
                 if (i < this.myParent.Document.Settings.MotorLevel.MotorLevel.Count)
                 {
                     De.Selmerex.CncGraF.Settings.MotorLevel myMotorLevel = this.myParent.Document.Settings.MotorLevel.MotorLevel[i];
-                    // The speed cell must hold integer text, or int.Parse throws.
-                    myMotorLevel.Speed = int.Parse((string)this.treeListSpindleSpeed.Nodes[i][1]);
+                    // A speed cell without integer text keeps the stored speed.
+                    int mySpeed;
+                    if (int.TryParse((string)this.treeListSpindleSpeed.Nodes[i][1], out mySpeed))
+                    {
+                        myMotorLevel.Speed = mySpeed;
+                    }
                     if ((string)this.treeListSpindleSpeed.Nodes[i][3] == "-")
                     {
                         myMotorLevel.Relay = -1;
