@@ -163,6 +163,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.Tools
               myParent.Document.CurrentDirectory + "\\tools" + tPath + "\\drilltools.xml");
           }
           SetListBox();
+          InitDialog();
         }
         catch (Exception e1)
         {
