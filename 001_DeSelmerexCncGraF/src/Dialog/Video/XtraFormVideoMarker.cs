@@ -197,6 +197,8 @@ namespace De.Selmerex.CncGraF.Dialog.Video
                 }
             }
 
+            // No move was started, so no status event follows; tracking is hooked again here.
+            calibrationCtrl.CameraUpdate += new System.EventHandler(calibrationCtrl_CameraUpdate);
         }
         #endregion
 
