@@ -59,9 +59,8 @@ namespace De.Selmerex.CncGraF.Document {
 							myParent.ShowOK("cncGraF_132", 132, new String[] {((int)myParent.CNCEditor.GetVectors().GetDimension() + 1).ToString(), ((int)aFileReader.Vectors.GetDimension() + 1).ToString()}, MessageBoxIcon.Information);
 							return;
 						}
-					} else {
-						SetUnitCalculated(aFileReader.Vectors, myDlgInsertUnit.Unit);
 					}
+					SetUnitCalculated(aFileReader.Vectors, myDlgInsertUnit.Unit);
 				}
 				if (aFileReader.Drills != null) {
 					aFileReader.Drills.Init(0);

@@ -117,6 +117,29 @@ namespace CncGraF.Tests.CncFileEdit
         }
 
         [Fact]
+        public void InsertIntoADrawingWithoutVectorsScalesTheVectorsToTheChosenUnit()
+        {
+            Load(FileEditApp.Data("square_circle.plt"));
+            PolygonList read = myTest.App.Document.CncEditor.GetVectors();
+            float width = read.Max.X - read.Min.X;
+            // A drawing of drills only: its vectors have no dimension yet, the file's are 2D.
+            Load(FileEditApp.Data("drills.drl"));
+            double unit = myTest.App.Document.CncEditor.Settings.Unit;
+            myTest.Answer = FileEditApp.Files(FileEditApp.Data("square_circle.plt"), delegate(Form form)
+            {
+                if (form is De.Selmerex.CncGraF.Dialog.File.DlgInsertUnit)   // unit 1/1000 mm
+                    FileEditApp.Control<RadioButton>(FileEditApp.Control<Control>(form, "unitControl"), "myRadioButton1_1000").Checked = true;
+                if (form.AcceptButton != null) form.AcceptButton.PerformClick();
+                else form.Close();
+            });
+            myTest.Click("insertFileToolStripMenuItem");
+
+            PolygonList inserted = myTest.App.Document.CncEditor.GetVectors();
+            Assert.Equal(71, myTest.Vectors);
+            Assert.Equal(width * 0.001 / unit, inserted.Max.X - inserted.Min.X, 2);
+        }
+
+        [Fact]
         public void UnreadableFileShowsTheReadErrorAndKeepsTheDrawing()
         {
             Load(FileEditApp.Data("drills.drl"));
