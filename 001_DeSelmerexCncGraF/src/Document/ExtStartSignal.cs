@@ -32,9 +32,9 @@ namespace De.Selmerex.CncGraF.Document {
         /// </summary>
         private bool myStart = true;
         /// <summary>
-        /// Last seen pin level: index 0 for job start and job continue, index 1 for reference.
+        /// Last seen pin level: index 0 for job start, index 1 for reference, index 2 for job continue.
         /// </summary>
-        private bool[] mySwitches = new bool[2];
+        private bool[] mySwitches = new bool[3];
 
         private ExternStartCounter myJobExternStartCounter = new ExternStartCounter();
         private ExternStartCounter myJobContinueExternStartCounter = new ExternStartCounter();
@@ -183,9 +183,8 @@ namespace De.Selmerex.CncGraF.Document {
                 if (myParent.Document.Settings.ExternStartSignals.JobContinue) {
                     if (((mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1] && myParent.Document.Settings.ExternStartSignals.JobContinueInvert) ||
                        (!mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1] && !myParent.Document.Settings.ExternStartSignals.JobContinueInvert))) {
-                        // Compares with mySwitches[0], the same slot as job start, so with both
-                        // enabled each sees the other's last level.
-                        if (!myStart && mySwitches[0] != mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1]) {
+                        // Compares with mySwitches[2], the slot of job continue only.
+                        if (!myStart && mySwitches[2] != mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1]) {
                             myParent.Document.KeyExecutor.ExecuteJobFromPause();
                             myJobContinueExternStartCounter.Reset();
                         }
@@ -195,8 +194,8 @@ namespace De.Selmerex.CncGraF.Document {
                     } else {
                         myJobContinueExternStartCounter.Reset();
                     }
-                    // Overwrites the level job start saved this tick.
-                    mySwitches[0] = mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1];
+                    // Saves the level of job continue in its own slot.
+                    mySwitches[2] = mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.JobContinuePin - 1];
                 }
                 if (myParent.Document.Settings.ExternStartSignals.Reference) {
                     if (((mySwitch.Switches[myParent.Document.Settings.ExternStartSignals.ReferencePin - 1] && myParent.Document.Settings.ExternStartSignals.ReferenceInvert) ||

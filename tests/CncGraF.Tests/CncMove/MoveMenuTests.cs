@@ -250,6 +250,41 @@ namespace CncGraF.Tests.CncMove
         }
 
         [Fact]
+        public void ExternalJobStartWithJobContinueOnAnotherPinStartsTheJobOncePerPress()
+        {
+            LoadSquare();
+            // inside the working area also after a reference tour
+            myTest.App.Document.CncEditor.Edit.Positions.Save(new Position(3, 20, 20, 20, 0, "zero", true));
+            var signals = myTest.App.Document.Settings.ExternStartSignals;
+            signals.JobStart = signals.JobContinue = true;          // pins 8 and 9, active at low level
+            signals.JobInvert = signals.JobContinueInvert = false;
+            string inputs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usbsim.in");
+            bool ran = false;
+            Func<bool> run = () => ran |= !myTest.Idle();
+            try
+            {
+                myTest.App.Document.ExtStartSignal.Start();
+                File.WriteAllText(inputs, "FF70");                   // job start held: its first polls only arm the inputs
+                MoveTestApp.Pump(() => run() && false, 5);
+                Assert.False(ran, "a held input started the job");
+                File.WriteAllText(inputs, "FFF0");
+                MoveTestApp.Pump(() => false, 2);
+                File.WriteAllText(inputs, "FF70");                   // pressed again, and held on
+                Assert.True(MoveTestApp.Pump(run, 5), "the press did not start the job");
+                Assert.True(MoveTestApp.Pump(myTest.Idle, 60), "job did not end");
+                ran = false;
+                MoveTestApp.Pump(() => run() && false, 4);
+                Assert.False(ran, "the job started again without a press");
+            }
+            finally
+            {
+                signals.JobStart = signals.JobContinue = false;
+                myTest.App.Document.ExtStartSignal.Stop();
+                File.Delete(inputs);
+            }
+        }
+
+        [Fact]
         public void SimulationOfTheDrawingRunsToItsLastLineAndLeavesThePositionAsItWas()
         {
             LoadSquare();
