@@ -267,7 +267,8 @@ namespace De.Selmerex.CncGraF.Document
             if (aAddPotoVec)
             {
                 myOpenFilter += "|JPG (*.jpg)|*.jpg|BMP (*.bmp)|*.bmp";
-                myFilters.Add("JPG (*.jpg)|*.jpg|BMP (*.bmp)|*.bmp");
+                myFilters.Add("*.jpg");
+                myFilters.Add("*.bmp");
             }
         }
 
