@@ -155,7 +155,8 @@ namespace De.Selmerex.CncGraF.SMC4D.Keypad.Functions
 							MessageBoxIcon.Error);
 					}
 				}
-				myParent.Document.RunTime.Kill();
+				if (myReference.Status != 1001)
+					myParent.Document.RunTime.Kill();
 				myStatus = myReference.Status;
 			}
 		}
