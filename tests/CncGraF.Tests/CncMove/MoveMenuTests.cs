@@ -285,6 +285,50 @@ namespace CncGraF.Tests.CncMove
         }
 
         [Fact]
+        public void JobRepetitionOfADrawingWithTwoToolsRunsBothToolsOncePerPassAndEnds()
+        {
+            var doc = myTest.App.Document;
+            var at = doc.Settings.Editor.AutoTool;
+            var job = doc.Settings.Job;
+            var smc = doc.Settings.SMC;
+            doc.CncEditor.Edit.Positions.Save(new Position(3, 0, 0, 20, 0, "zero", true));
+            // a drawing, not G-code, so the job's repetition applies: pen 1 and pen 2 draw 1 mm each
+            doc.Load(Path.GetFullPath("Data/CncMove/pens.plt"), "*.*", false, true, false);
+            at.Position = new De.Selmerex.Utility.Formulary.PointF3D(30, 10, 30);
+            while (at.AutoToolOffset.Count < 2)
+                at.AutoToolOffset.Add(new De.Selmerex.Editor.Settings.AutoToolOffset { Offset = new System.Drawing.PointF(at.AutoToolOffset.Count * 10, 0) });
+            doc.Settings.AutoToolChange.Speed = 10;
+            doc.Settings.AutoToolChange.SetAfterEndPutOff(true);
+            at.SelectedToolNumber = -1;
+            at.On = job.ChangeTools = true;
+            job.Repetition = true;
+            job.RepetitionCounter = 1;
+            // two passes, each fetching and putting off both tools; a further change ends the wait
+            const string twice = "1@30;-1@30;2@40;-1@40;1@30;-1@30;2@40;-1@40;";
+            string tools = "";
+            int last = -1;
+            try
+            {
+                new StartJob(myTest.App).Execute();
+                MoveTestApp.Pump(() =>
+                {
+                    int tool = at.SelectedToolNumber;
+                    if (tool != last)
+                        tools += (last = tool) + "@" + Math.Round(Position.GetMMX(smc)) + ";";
+                    return tools.Length > twice.Length || tools == twice && Math.Abs(Position.GetMMZ(smc) - 30) < 0.01 && myTest.Idle();
+                }, 240);
+            }
+            finally
+            {
+                at.On = job.ChangeTools = job.Repetition = false;
+                job.RepetitionCounter = 0;
+                doc.Settings.AutoToolChange.SetAfterEndPutOff(false);
+            }
+            Assert.Equal(twice, tools);
+            Assert.True(myTest.Idle(), "the job did not end");
+        }
+
+        [Fact]
         public void SimulationOfTheDrawingRunsToItsLastLineAndLeavesThePositionAsItWas()
         {
             LoadSquare();

@@ -698,9 +698,9 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 						Dispose();
 						if (NextTool())
 						{
-							// A new tool restarts the pass count, except for per-tool repetition,
+							// A new tool restarts the pass count only for per-tool repetition,
 							// where each tool counts its own passes.
-							if (!this.myParent.Document.Settings.Job.IsRepetition(this.myParent.Document.FileType))
+							if (this.myParent.Document.Settings.Job.IsRepetition(this.myParent.Document.FileType))
 							{
 								this.myRepeat.Reset();
 							}
@@ -922,24 +922,31 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 			int aIndex = aPauseIndex;
 			De.Selmerex.SMC4D.Mill.StepReader aStepReader = new De.Selmerex.SMC4D.Mill.StepReader(myParent.Document.CurrentDirectory + "\\cnc.$$$");
 			De.Selmerex.SMC4D.Mill.Step aStep = null;
-			do
+			De.Selmerex.SMC4D.Mill.Step aFound = null;
+			int aStepDirection = 0;
+			try
 			{
-				aStep = aStepReader.ReadStep(aIndex);
-				if (aStep != null && aStep.LineIndex != aPauseIndex)
+				while (true)
 				{
-					if (aStep.LineIndex < aPauseIndex)
+					aStep = aStepReader.ReadStep(aIndex);
+					int aDirection = (aStep == null || aStep.LineIndex > aPauseIndex) ? -1 : (aStep.LineIndex < aPauseIndex ? 1 : 0);
+					if (aStep != null)
 					{
-						aIndex++;
+						aFound = aStep;
 					}
-					else
+					if (aDirection == 0 || aDirection == -aStepDirection || aIndex + aDirection < 0)
 					{
-						aIndex--;
+						break;
 					}
+					aStepDirection = aDirection;
+					aIndex += aDirection;
 				}
 			}
-			while (aStep.LineIndex != aPauseIndex);
-			aStepReader.Close();
-			return aStep;
+			finally
+			{
+				aStepReader.Close();
+			}
+			return aFound;
 		}
 
 		/// <summary>
