@@ -100,7 +100,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill {
 					}
 					// The index points at the last added active tool, which is an earlier one if
 					// the current tool is inactive.
-					if (i == pauseIndex && myTxxList.Count > 0) {
+					if (i / 37 == pauseIndex && myTxxList.Count > 0) {
 						myTxxIndex = myTxxList.Count - 1;
 					}
 				}
