@@ -2134,9 +2134,10 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions {
 
 			SendEvent(aStatus);
 
-			// The flag is never reset here, so once a move from the switch has run, every later
-			// successful run of this instance repeats the X2/Y2 adjust.
+			// The flag is reset here, so the X2/Y2 adjust only follows the run that moved away
+			// from the switch.
 			if (myIsMoveFromSwitchAfterReference) {
+				myIsMoveFromSwitchAfterReference = false;
 				if (aStatus == 1001) {
 					X2Y2AxesAdjust();
 				}
