@@ -85,9 +85,9 @@ namespace De.Selmerex.CncGraF.SMC4D
 						myObject = aObject;
 						return true;
 					case C_Kill :
-						if(OnRunTimeKilled != null)
+						if(OnRunTimeKilled != null && myObject != null)
 						{
-							// When a handler is attached, a job must have been set, because its
+							// The handler is called only when a job has been set, because its
 							// RunName is read.
 							args = new RunTimeEventArgs(((I_Runtime)myObject).RunName);
 							OnRunTimeKilled(this, args);
