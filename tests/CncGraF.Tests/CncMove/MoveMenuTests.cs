@@ -420,6 +420,32 @@ namespace CncGraF.Tests.CncMove
         }
 
         [Fact]
+        public void DinExportOfAScanLiftsAtTheStartOfEachRowOfDivXPlus1Points()
+        {
+            // rows of 3 points (DivX 2), 2 rows (DivY 1)
+            var scan = new System.Collections.ArrayList();
+            for (int y = 0; y < 2; y++)
+                for (int x = 0; x < 3; x++)
+                    scan.Add(new De.Selmerex.CncGraF.SMC4D.Scan.Area.ScanPoint { X = 10 * x, Y = 10 * y, Z = 5 });
+            var settings = new De.Selmerex.Editor.Settings.ScanSettings { DivX = 2, DivY = 1 };
+            string file = Path.GetTempFileName();
+            myTest.Allowed = typeof(De.Selmerex.CncGraF.Dialog.File.DlgScanToDin);
+            myTest.Deadline = DateTime.Now.AddSeconds(10);
+            myTest.OnDialog = form =>
+            {
+                ((De.Selmerex.CncGraF.Dialog.File.DlgScanToDin)form).Vectors = true;
+                MoveTestApp.Click(form, "buttonOK");
+            };
+
+            new De.Selmerex.CncGraF.SMC4D.Scan.Area.Export.DinPublisher(myTest.App).Save(file, new De.Selmerex.CncGraF.SMC4D.Scan.Area.ScanData(settings, scan));
+
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal(new[] { "N10 G00 Z7 T1", "N60 G00 Z7" }, Array.FindAll(lines, l => l.Contains("G00")));
+            Assert.Contains("N90 X10 Y10 Z5", lines);
+        }
+
+        [Fact]
         public void MacroRunReplaysItsMoves()
         {
             string macros = Path.Combine(myTest.App.Document.CurrentDirectory, "macros");

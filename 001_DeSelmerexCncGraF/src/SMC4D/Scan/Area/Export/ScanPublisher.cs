@@ -233,14 +233,14 @@ namespace De.Selmerex.CncGraF.SMC4D.Scan.Area.Export
 			{
 				hStreamWriter=new StreamWriter(aFileName,false);
 				hStreamWriter.Write("("+C_CncName.ToString()+" NC SCAN FILE)\n");
-				// Starting at DivY+1 makes the first point open a new row, with a lift, move over
+				// Starting at DivX+1 makes the first point open a new row, with a lift, move over
 				// and plunge.
-				int hY=aScanData.ScanSettings.DivY+1;
+				int hY=aScanData.ScanSettings.DivX+1;
 				for(int i=0;i<aScanData.ScanList.Count;i++)
 				{
-					// Rows here are counted with DivY+1 points; each new row starts with a rapid
+					// Rows here are counted with DivX+1 points; each new row starts with a rapid
 					// lift to the flight height.
-					if(hY==aScanData.ScanSettings.DivY+1)
+					if(hY==aScanData.ScanSettings.DivX+1)
 					{
 						// Blocks are numbered in steps of 10; T1 is added only on the very first
 						// block.
