@@ -187,7 +187,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Scan.Vector
 				if (myOutputList.Count > 0)
 				{
 					float aZ     = (float)myParent.Document.CoordinateAdmin.AbsolutGlobPosition.GetMMZ(myParent.Document.Settings.SMC);
-					aStepList.AddZ(aZ + myParent.Document.Settings.VectorScan.ScanLift, (float)myParent.Document.Settings.SMC.MaximumSpeedXY);
+					aStepList.AddZ(aZ + myParent.Document.Settings.VectorScan.ScanLift, (float)myParent.Document.Settings.SMC.AxisZ.MaximumSpeed);
 				}
 				aStepList.AddXY(myStep.X, myStep.Y, (float)myParent.Document.Settings.SMC.MaximumSpeedXY);
 				myLocation.Move(aStepList);
