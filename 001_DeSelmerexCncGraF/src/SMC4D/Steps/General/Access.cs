@@ -86,7 +86,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps.General
                 Polygon _polygon;
                 for (int i = aStartIndex; i > 0; i--)
                 {
-                    _polygon = new Polygon(aPolygonList.List[i]);
+                    _polygon = GetPolygon(aPolygonList, i);
                     if (_polygon.SpindleSpeed != -1)
                     {
                         mySpindleSpeed = _polygon.SpindleSpeed;
