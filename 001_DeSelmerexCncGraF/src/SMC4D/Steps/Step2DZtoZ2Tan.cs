@@ -284,13 +284,15 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps {
                         Math.Round(myLocalStep.Z, 3).ToString());
             }
             // Motorlevel neu laden, falls Mot 5-8 gesetzt ist.
-            if (ControlByte.IsOne(1 << 3, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte))
+            if (ControlByte.IsOne(1 << 3, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte) &&
+                    !ControlByte.IsOne(1 << 3, myLocalStep.OutBytes[0]))
             {
                 // The bits are added, not set, so they are only added when the copy does not
                 // already hold them from myStep.
                 myLocalStep.OutBytes[0] += 1 << 3;
             }
-            if (ControlByte.IsOne(1 << 4, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte))
+            if (ControlByte.IsOne(1 << 4, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte) &&
+                    !ControlByte.IsOne(1 << 4, myLocalStep.OutBytes[0]))
             {
                 myLocalStep.OutBytes[0] += 1 << 4;
             }
