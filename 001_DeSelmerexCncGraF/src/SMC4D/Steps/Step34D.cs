@@ -1018,16 +1018,15 @@ namespace De.Selmerex.CncGraF.SMC4D.Steps
         }
       }
 
-      // Bits 8 and 16 are added with +=, not ORed, so they are only correct when the step does not
-      // already carry them; if it does, the addition carries into higher bits.
+      // Bits 8 and 16 are ORed in, so a step that already carries them keeps the same value.
       if (ControlByte.IsOne(8, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte))
       {
-        step.OutBytes[0] += 8;
+        step.OutBytes[0] |= 8;
       }
 
       if (ControlByte.IsOne(16, myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte))
       {
-        step.OutBytes[0] += 16;
+        step.OutBytes[0] |= 16;
       }
 
       // myLastStep holds the written, filled-in step. The Z-only speed test and the height sensor
