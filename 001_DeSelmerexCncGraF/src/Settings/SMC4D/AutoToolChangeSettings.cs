@@ -111,7 +111,7 @@ namespace De.Selmerex.CncGraF.Settings.SMC4D
 			{
 				aOff=(AutoToolOffset)aAutoToolSettings.AutoToolOffset[aTxx];
 			}
-			else if(aAutoToolSettings.AutoToolOffset.Count>aTxx-1 && aTxx>0)
+			else if(!aAutoToolSettings.UseT0 && aAutoToolSettings.AutoToolOffset.Count>aTxx-1 && aTxx>0)
 			{
 				aOff=(AutoToolOffset)aAutoToolSettings.AutoToolOffset[aTxx-1];
 			}
