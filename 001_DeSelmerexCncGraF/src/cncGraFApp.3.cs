@@ -748,8 +748,7 @@ namespace De.Selmerex.CncGraF
 		// serializes the button functions between SPINDLE, PUMP and TOOLHOLD
 		private void SerializeBurttons(int aButton)
 		{
-            // Locks the form so that spindle, pump and clamp switching cannot interleave. Any
-            // return inside this block skips the ExtStartSignal.Start at the end.
+            // Locks the form so that spindle, pump and clamp switching cannot interleave.
             lock(this)
             {
                 // Serialisierung
@@ -766,8 +765,9 @@ namespace De.Selmerex.CncGraF
                     // switched on. Switching it off is still allowed.
                     if (myDocument.Settings.SMC.Hood.ON && myDocument.Connector.Get().IsPinOn(myDocument.Settings.SMC.Hood.Invert, (int)myDocument.Settings.SMC.Hood.Pin) && !ControlByte.IsOne(myDocument.CoordinateAdmin.AbsolutGlobPosition.SwitchByte, myDocument.Settings.Pins.Spindle))
                     {
-                        // Returns early and leaves the external start signal stopped.
+                        // Returns early after enabling the external start signal again.
                         ShowOKAndIgnoreDisableMessageBoxes("cncGraF_187", 187, MessageBoxIcon.Warning);
+                        myDocument.ExtStartSignal.Start();
                         return;
                     }
 
