@@ -300,6 +300,9 @@ public class CNCLetter : ISerializable
 
     public void FilterPath()
     {
+        if (_pathPoints.Count == 0)
+            return;
+
         // Statistics are computed once and cached, so later calls with new cutoff factors only
         // move the thresholds. A negative value means nothing has been computed yet.
         if (_curMedian < 0 || _curDeviation < 0)
@@ -314,8 +317,7 @@ public class CNCLetter : ISerializable
                 avgWidth += pp.Value.DistToParents;
             }
 
-            // With no path points this divides by zero, giving NaN, and calcMedian would then
-            // index an empty list.
+            // There is at least one path point here, so the division and calcMedian are safe.
             avgWidth /= _pathPoints.Count;
 
             foreach (KeyValuePair<int, PathPoint> pp in _pathPoints)
@@ -442,7 +444,7 @@ public class CNCLetter : ISerializable
                 PathPoint p2 = _pathPoints[cnn.ToId];
 
                 // draw normal or safe, but let extra properties calculate target point
-                if (p1.Visible && p2.Visible)
+                if (p1.Visible && p2.Visible && visiblePoints.ContainsKey(p2.Id))
                 {
                     if (cnn.ConnectionType == PathPointConnectionType.Normal)
                     {
