@@ -46,6 +46,11 @@ namespace De.Selmerex.Joystick
         }
         catch (DirectInputException)
         {
+          if (myJoystick != null)
+          {
+            myJoystick.Dispose();
+          }
+          myJoystick = null;
         }
       }
 
