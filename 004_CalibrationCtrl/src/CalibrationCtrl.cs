@@ -124,9 +124,15 @@ namespace CalibrationCtrl
                 // resizeImage must run before drawObjects because it sets destWidth and
                 // destHeight, which the draw methods scale by. It returns null when the picture
                 // box has zero size, and drawObjects then returns at once.
-                tmpbmp = (Bitmap)resizeImage(tmpbmp, this.pictureBoxCameraImg.Size);
+                Bitmap resized = (Bitmap)resizeImage(tmpbmp, this.pictureBoxCameraImg.Size);
+                if (tmpbmp != pictureBoxCameraImg.Image)
+                    tmpbmp.Dispose();
+                tmpbmp = resized;
                 drawObjects(tmpbmp);
+                Image oldImage = pictureBoxCameraImg.Image;
                 pictureBoxCameraImg.Image = tmpbmp;
+                if (oldImage != null)
+                    oldImage.Dispose();
                 UpdateLogText();
             }
 
@@ -791,9 +797,12 @@ namespace CalibrationCtrl
 
         private void simpleButtonCalibrate_Click(object sender, EventArgs e)
         {
-            // int.Parse throws on empty or non-numeric text. The raster value goes into both
+            // Empty or non-numeric text leaves calibration unstarted. The raster value goes into both
             // Settings and config before calibration starts.
-            Settings.CalibrationRasterDistance = this.config.Raster = int.Parse(textEditRasterCal.Text);
+            int raster;
+            if (!int.TryParse(textEditRasterCal.Text, out raster))
+                return;
+            Settings.CalibrationRasterDistance = this.config.Raster = raster;
             this.StartCalibration();
             this.simpleButtonStopCalibration.Enabled = true;
             this.simpleButtonCalibrate.Enabled = false;
