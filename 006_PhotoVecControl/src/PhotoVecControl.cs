@@ -444,7 +444,7 @@ namespace PhotoVecControl {
 		/// 0.5 rounds to the nearest whole unit.
 		/// </summary>
 		private void spinW_ValueChanged(object sender, System.EventArgs e) {
-			if(checkBoxProportional.Checked) {
+			if(checkBoxProportional.Checked && aspectRatio != 0) {
 				spinH.Value = spinW.Value / aspectRatio;
 				PicHeight = (int)spinH.Value;
 			}
@@ -845,17 +845,19 @@ namespace PhotoVecControl {
 				
 				depthF = float.Parse(depth)*-1f;
 				depthsList.Add(depthF);
-				if(depthF<maxDepth)
+				if(depthF*-1>maxDepth)
 					maxDepth = depthF*-1;
 				yAbstandList.Add(float.Parse(abstand));
 				if(!this.Standalone)
 					tool = tool.Substring(0,tool.IndexOf(' '));
-				currToolNr = byte.Parse(tool);
 				if(!this.Standalone) {
+					currToolNr = byte.Parse(tool);
 					tp = this.myToolList.GetTool(currToolNr);
 					dia = (float)tp.Diameter;
-				} else
-					dia = (float)currToolNr;
+				} else {
+					dia = float.Parse(tool);
+					currToolNr = (byte)dia;
+				}
 				diameterList.Add(dia);
 			}
 		}
@@ -1376,14 +1378,15 @@ namespace PhotoVecControl {
 			int gugg = richtung;
 			xx=-1001;
 			steigung = 0;
+			Polygon zp = poly;
 			for(int i = 0; i < ((int)(diameter/diameterOrg))+1; i++) {
 				for(int k = 0; k < ((diameter/diameterOrg))+1; k++) {
 					if(this.richtung == 1 && nr < this.polyListImage.List.Count)
-						poly = new Polygon(this.polyListImage.List[nr++]);
+						zp = new Polygon(this.polyListImage.List[nr++]);
 					else if(nr < this.polyListImage.List.Count)
-						poly = new Polygon(this.polyListImage.List[nr--]);
-					if(poly.Z > ret)
-						ret = poly.Z;
+						zp = new Polygon(this.polyListImage.List[nr--]);
+					if(zp.Z > ret)
+						ret = zp.Z;
 					// currDepth is the layer depth negated, so this floor limits how deep the
 					// layer cuts.
 					if(ret<currDepth)
@@ -2829,7 +2832,7 @@ namespace PhotoVecControl {
 					if(!Standalone)
 						cfg.LayersList.Add(int.Parse(tool.Substring(0,tool.IndexOf(' '))));
 					else {
-						cfg.LayersList.Add(int.Parse(tool));
+						cfg.LayersList.Add((int)float.Parse(tool));
 					}
 				}
 			}
