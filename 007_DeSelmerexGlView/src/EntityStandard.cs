@@ -272,14 +272,16 @@ namespace De.Selmerex.GlView
 				gl.End();
 			}
 			/// <summary>
-			/// The copy starts with vIndex and length at 0, so its Length is 0 and Closed is false
-			/// until vertices are added.
+			/// The copy carries over vIndex and length, so its Length and Closed match the
+			/// original.
 			/// </summary>
 			public override EntityStandard Duplicate()
 			{
 				Polyline node=new Polyline(numVertices, color);
 				node.vertices=(float[,]) vertices.Clone();
 				node.vertices2D=(float[,]) vertices2D.Clone();
+				node.vIndex=vIndex;
+				node.length=length;
 				return node;
 			}
 
