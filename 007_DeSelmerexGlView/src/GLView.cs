@@ -640,6 +640,7 @@ namespace De.Selmerex.GlView
             // initParams needs polyList to be set through PolyList beforehand.
             // createBoundingPoints then uses the MinX..MaxZ values it computes.
             initParams();
+            polyListGo = polyList;
             createBoundingPoints();
             // layerID was just reset to 0, so the main path always compiles into list 10. Pass
             // three uses 11 and the up-move pass uses 5.
@@ -957,6 +958,8 @@ namespace De.Selmerex.GlView
             gl.EndList();
             openGLControlProfessional1.myPaint = true;
             openGLControlProfessional1.Invalidate();
+            progressBar1.Visible = false;
+            aa = bb = false;
             FinalizeReady = 0x01;
         }
 
@@ -1089,7 +1092,7 @@ namespace De.Selmerex.GlView
                                 }
                                 else
                                 {
-                                    if (t.Activ)
+                                    if (t != null && t.Activ)
                                     {
                                         gl.Color3d(c.R / 256d, c.G / 256d, c.B / 256d);
                                     }
@@ -1111,7 +1114,7 @@ namespace De.Selmerex.GlView
                                     // RepetitionOfProcessing * CorrectionOfImmersionDepth. For
                                     // example, depth 2, 3 repetitions and correction 0.5 give a
                                     // face 3.5 deep.
-                                    if (MinZ == MaxZ)
+                                    if (MinZ == MaxZ && t != null)
                                     {
                                         gl.Begin(gl.GL_QUADS);
                                         gl.Vertex3f(poly1.X, poly1.Y, poly1.Z);
@@ -1132,7 +1135,7 @@ namespace De.Selmerex.GlView
                             if (bb)
                                 drawRadCrCircle(t, poly);
                             poly1 = poly2;
-                            if (!t.Activ)
+                            if (t == null || !t.Activ)
                                 lineStipple(false);
                         }
                     }
@@ -1152,6 +1155,8 @@ namespace De.Selmerex.GlView
         /// </summary>
         void drawRadCrCircle(ToolProperty t, Polygon p)
         {
+            if (t == null)
+                return;
             gl.LineWidth(1);
             gl.Begin(gl.GL_LINES);
             int i;
