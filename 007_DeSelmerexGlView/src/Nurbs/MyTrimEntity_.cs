@@ -228,7 +228,8 @@ namespace De.Selmerex.GlView.Nurbs
             
             for (int i = 0; i < subdivisions; i++)
             {
-                float[] pt = new float[3];
+                double a = (startAngle + i * deltaAngle / subdivisions) * Math.PI / 180.0;
+                float[] pt = new float[3] { (float)(radius * Math.Cos(a)), (float)(radius * Math.Sin(a)), 0f };
 
                 nodes[index, 0] = xCenter + pt[0];
                 nodes[index, 1] = yCenter + pt[1];
