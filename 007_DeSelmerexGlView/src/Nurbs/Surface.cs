@@ -237,7 +237,7 @@ namespace De.Selmerex.GlView.Nurbs
 			defaultBoundary.Add(new TrimLine(uEnd, vStart, uEnd, vEnd, vSubdivision));
 			defaultBoundary.Add(new TrimLine(uEnd, vEnd, uStart, vEnd, uSubdivision));
 			defaultBoundary.Add(new TrimLine(uStart, vEnd, uStart, vStart, vSubdivision));
-			// Each run allocates new display lists and a new triangle array.
+			// Each run rebuilds the display lists and allocates a new triangle array.
 			Tessellate();
 		}
 
@@ -382,11 +382,16 @@ namespace De.Selmerex.GlView.Nurbs
 			time2 = Environment.TickCount - time1;
 			time1 = Environment.TickCount;
 
-			this.drawList = gl.GenLists(1);
+			if (this.drawList == 0)
+			{
+				this.drawList = gl.GenLists(1);
+			}
 			gl.NewList(this.drawList, (uint)gl.COMPILE);
 
 			gl.Begin(gl.TRIANGLES);
 			int ind = 0;
+			int uDeg = uKnots.Length - ctrlPoints.GetLength(0) - 1;
+			int vDeg = vKnots.Length - ctrlPoints.GetLength(1) - 1;
 			// noShow counts exactly the kept triangles, so ind fills the array without gaps.
 			this.triangles = new TriangularFace[noShow];
 			for (int i = 1; i <= n; i++)
@@ -394,15 +399,15 @@ namespace De.Selmerex.GlView.Nurbs
 				if (!del.Triangle[i].toBeRemoved)
 				{
 					float[] p1 = new float[4];
-					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, 3, 3, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref p1);
+					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref p1);
 					gl.Normal3f(del.Vertex[del.Triangle[i].vv0].nx, del.Vertex[del.Triangle[i].vv0].ny, del.Vertex[del.Triangle[i].vv0].nz);
 					gl.Vertex3fv(p1);
 					float[] p2 = new float[4];
-					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, 3, 3, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv1].x, del.Vertex[del.Triangle[i].vv1].y, ref p2);
+					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv1].x, del.Vertex[del.Triangle[i].vv1].y, ref p2);
 					gl.Normal3f(del.Vertex[del.Triangle[i].vv1].nx, del.Vertex[del.Triangle[i].vv1].ny, del.Vertex[del.Triangle[i].vv1].nz);
 					gl.Vertex3fv(p2);
 					float[] p3 = new float[4];
-					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, 3, 3, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv2].x, del.Vertex[del.Triangle[i].vv2].y, ref p3);
+					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv2].x, del.Vertex[del.Triangle[i].vv2].y, ref p3);
 					gl.Normal3f(del.Vertex[del.Triangle[i].vv2].nx, del.Vertex[del.Triangle[i].vv2].ny, del.Vertex[del.Triangle[i].vv2].nz);
 					gl.Vertex3fv(p3);
 					this.triangles[ind] = new TriangularFace(p1, p2, p3, Color.Black);
@@ -423,10 +428,10 @@ namespace De.Selmerex.GlView.Nurbs
 				{
 					float[] p = new float[4];
 					float[,] dst = new float[3, 3];
-					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, 3, 3, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref p);
+					this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref p);
 					// dst rows are 0 for the point, 1 for the derivative in v and 2 for the
 					// derivative in u, following the k*2+l layout in ComputeFirstDerSurf4D.
-					this.ComputeFirstDerSurf4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, 3, 3, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref dst);
+					this.ComputeFirstDerSurf4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, del.Vertex[del.Triangle[i].vv0].x, del.Vertex[del.Triangle[i].vv0].y, ref dst);
 
 					gl.Vertex3fv(p);
 					gl.Vertex3f(p[0] + dst[1, 0] / 100.0F, p[1] + dst[1, 1] / 100.0F, p[2] + dst[1, 2] / 100.0F);
@@ -453,13 +458,17 @@ namespace De.Selmerex.GlView.Nurbs
 			time2 = Environment.TickCount - time1;
 			time1 = Environment.TickCount;
 
-			this.drawEdgeList = gl.GenLists(1);
+			if (this.drawEdgeList == 0)
+			{
+				this.drawEdgeList = gl.GenLists(1);
+			}
 			gl.NewList(this.drawEdgeList, (uint)gl.COMPILE);
 			if(this.trimmingLoops != null)
 			{
 				foreach (float[,] polyline in trimmingLoops)
 				{
 					gl.Begin(gl.LINE_LOOP);
+					EmitPolyline(polyline, uDeg, vDeg);
 					gl.End();
 				}
 			}
@@ -480,11 +489,22 @@ namespace De.Selmerex.GlView.Nurbs
 			{
 				float[,] polyline = defaultBoundary.GetPolyline(1.0F);
 				gl.Begin(gl.LINE_LOOP);
+				EmitPolyline(polyline, uDeg, vDeg);
 				gl.End();
 			}
 			gl.EndList();
 
 			time2 = Environment.TickCount - time1;
+		}
+
+		private void EmitPolyline(float[,] polyline, int uDeg, int vDeg)
+		{
+			for (int k = 0; k < polyline.GetLength(0); k++)
+			{
+				float[] pt = new float[4];
+				this.SurfacePoint4D(ctrlPoints.GetLength(0) - 1, ctrlPoints.GetLength(1) - 1, uDeg, vDeg, uKnots, vKnots, ctrlPoints, polyline[k, 0], polyline[k, 1], ref pt);
+				gl.Vertex3fv(pt);
+			}
 		}
 
 		public virtual TrimCurve DefaultOuterLoop()
