@@ -133,7 +133,7 @@ namespace De.Selmerex.GlView
 
 		public void ZoomPolyList()
 		{
-			if(entities.Count > 0)
+			if(entities.Count > 0 && bound1 != null)
 			{
 				UpdateBoundingRect(3);
 				ZoomWindow((int)globalLeft, (int)globalBottom, (int)globalRight, (int)globalTop);
