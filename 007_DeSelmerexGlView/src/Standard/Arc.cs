@@ -400,8 +400,16 @@ namespace De.Selmerex.GlView.Standard
         /// <param name="t"></param>
         public override void ApplyTransform(Transformation t)
         {
-            // Combines the passed transformation into the one already held.
-            this.t.Add(t);
+            // Combines the passed transformation into the one already held, or takes a copy of it
+            // when none is held yet.
+            if (this.t == null)
+            {
+                this.t = t.Duplicate();
+            }
+            else
+            {
+                this.t.Add(t);
+            }
         }
 
         /// <summary>
