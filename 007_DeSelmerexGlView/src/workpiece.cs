@@ -147,6 +147,7 @@ namespace De.Selmerex.GlView
 				{
 					gl.Enable(gl.LIGHTING);
 					gl.Color4ub(color.R, color.G, color.B, blendingValuePiece);
+					gl.Normal3fv(normal);
 				}
 				else if (Name=="workarea")
 				{
