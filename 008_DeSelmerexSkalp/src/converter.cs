@@ -73,6 +73,8 @@ namespace De.Selmerex.Skalp
             {
                 if (i == myInputList.List.Count)
                 {
+                    if (myPolygon == null)
+                        break;
                     SetEndPolygon();
                 }
                 else
@@ -453,8 +455,9 @@ namespace De.Selmerex.Skalp
         private void ArcPlus(double a_alfa, double b_alfa)
         {
             Polygon myPoly = new Polygon(myTxx);
-            // For a turn no larger than one step, only the end point is written.
-            if (Math.Abs(a_alfa - b_alfa) > mySettings.StartAngle)
+            // For a turn no larger than one step, or a step that is not positive, only the end
+            // point is written.
+            if (mySettings.StartAngle > 0 && Math.Abs(a_alfa - b_alfa) > mySettings.StartAngle)
             {
                 for (double i = a_alfa; i < b_alfa; i += mySettings.StartAngle)
                 {
@@ -493,7 +496,7 @@ namespace De.Selmerex.Skalp
         private void ArcMinus(double a_alfa, double b_alfa)
         {
             Polygon myPoly = new Polygon(myTxx);
-            if (Math.Abs(a_alfa - b_alfa) > mySettings.StartAngle)
+            if (mySettings.StartAngle > 0 && Math.Abs(a_alfa - b_alfa) > mySettings.StartAngle)
             {
                 for (double i = a_alfa; i > b_alfa; i -= mySettings.StartAngle)
                 {
