@@ -444,6 +444,8 @@ namespace De.Selmerex.Editor {
         public void Init(PointF3D aCrossLocation) {
             // The view and editor are created only if missing, so after InitializeEditor the cross
             // location given here has no effect.
+            if(myMouseCapture == null)
+                myMouseCapture = new MouseCapture(this);
             if(myCncView == null) 
                 myCncView = new CncView(this,myMouseCapture,myCalculation.GetPointFromMMToFile(mySettings.Unit,aCrossLocation.X,aCrossLocation.Y,aCrossLocation.Z)); 
             if(myCncEdit == null) 
