@@ -236,12 +236,14 @@ namespace De.Selmerex.Editor.Edit
 					if (!myStartPointCase)
 						break;
 
-					if (myLength > 0 && aList.Count > 0)
+					if (myLength > 0 && aList.Count > 1)
 					{
 						mystartIndex					= 0;
 						myPolygon2						= null;
 						myPolygon1						= null;
 					}
+					else
+						break;
 				} while (myLength > 0);
 
 				return true;
