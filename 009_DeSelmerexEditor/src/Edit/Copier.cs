@@ -92,9 +92,10 @@ namespace De.Selmerex.Editor.Edit
 				myPolygonList = myCncEditor.GetVectors();
 				PointD distance = myCalculation.GetPointFromMMToFile(myCncEditor.Settings.Unit, (double)aDistance.X, (double)aDistance.Y);
 				// The step comes from the vector bounds only, and the drill points are shifted by
-				// that same step.
-				distance.X += myPolygonList.Max.X - myPolygonList.Min.X;
-				distance.Y += myPolygonList.Max.Y - myPolygonList.Min.Y;
+				// that same step. Without vectors the drill bounds give the step.
+				De.Selmerex.Utility.CNC.PolygonList bounds = myPolygonList.List.Count > 0 ? myPolygonList : myCncEditor.GetDrills();
+				distance.X += bounds.Max.X - bounds.Min.X;
+				distance.Y += bounds.Max.Y - bounds.Min.Y;
 
 				Copy(distance, aNumber);
 
@@ -210,6 +211,22 @@ namespace De.Selmerex.Editor.Edit
 				}
 
 				cncFirst = polygon;
+			}
+
+			// A list with a single entry has no pair, so that entry is copied on its own.
+			if(cncFirst != null && myPolygonList.List.Count == 1 && (mySelected == false || IsSelected(cncFirst, cncFirst) || aAll))
+			{
+				if(cncFirst.X != -1e+30f)
+				{
+					cncFirst.X +=(float)aDistance.X;
+				}
+
+				if(cncFirst.Y != -1e+30f)
+				{
+					cncFirst.Y +=(float)aDistance.Y;
+				}
+
+				myList.Add(cncFirst.ToByteArray());
 			}
 		}
 
