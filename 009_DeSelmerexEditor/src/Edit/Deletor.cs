@@ -221,7 +221,7 @@ namespace De.Selmerex.Editor.Edit
 					if (before)
 					{
 						aList.List.RemoveAt(j - 1);
-						j++;
+						j--;
 					}
 					before = true;
 				}
