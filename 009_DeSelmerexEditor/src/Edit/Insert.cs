@@ -61,7 +61,7 @@ namespace De.Selmerex.Editor.Edit
             }
             else if (Polygon.IsDown(aList[0]))
             {
-                Polygon start = new Polygon(aSource.List[0]);
+                Polygon start = new Polygon(aList[0]);
                 start.SetUp();
                 aList.Insert(0, start.ToByteArray());
             }
@@ -88,8 +88,8 @@ namespace De.Selmerex.Editor.Edit
                 }
             }
 
-            // Inserts at aIndex, not at index; after a removed up point these differ by one.
-            aSource.List.InsertRange(aIndex, aList);
+            // Inserts at index, which is one less than aIndex after a removed up point.
+            aSource.List.InsertRange(index, aList);
         }
         /// <summary>
         /// Add List to set on List

@@ -261,6 +261,22 @@ namespace CncGraF.Tests.Editor
         }
 
         [Fact]
+        public void NewStartPointOnTheLastContourAfterTwoTravelMovesKeepsTheContour()
+        {
+            Polygon travel = new Polygon(30, 30, 0, 1);
+            travel.SetUp();
+            myEditor.SetVectors(List(Square(10, 10, 10), new[] { travel }, Square(40, 10, 10)));
+            myEditor.Edit.StartPoint.Start();
+            myEditor.Edit.StartPoint.NextSet(Screen(50, 15));
+            List<PointF> vectors = Points(myEditor.GetVectors());
+            Near(A, vectors.GetRange(0, 5));
+            Assert.True(vectors.Count > 5, "B is gone");
+            Near(P(50, 15, 50, 20, 40, 20, 40, 10), vectors.GetRange(5, 4), 2 * myEditor.Calculation.Zoom);
+            foreach (Form dialog in Application.OpenForms.OfType<De.Selmerex.Editor.Dialogs.StartPointControl>().ToList())
+                dialog.Close();
+        }
+
+        [Fact]
         public void DrillConverterTurnsPlungesAndCrossesIntoDrills()
         {
             // two lines crossing at (65, 25), a plunge at (70, 5), a last travel move
