@@ -139,6 +139,7 @@ namespace De.Selmerex.Editor.Edit
                     {
                         myUndo = false;
                         myCncEditor.Edit.Undo.Save();
+                        myCncEditor.RadiusListClear();
                     }
                     MirrorPolygon(aList.List[n], PointCentre, aXAxis);
                 }
