@@ -99,12 +99,12 @@ namespace De.Selmerex.Editor.Edit
 				float		myX			= Polygon.GetX((byte[]) aList.List[i]);
 				float		myY			= Polygon.GetY((byte[]) aList.List[i]);
 
-				if (myX != C_NoCoordinate)
+				if (myX != C_NoCoordinate && myY != C_NoCoordinate)
 				{
 					float	Xt			= (myX - aPoint.X) * CosA + (myY - aPoint.Y) * SinA + aPoint.X;
 					Polygon.SetX((byte[]) aList.List[i], Xt);
 				}
-				if (myY != C_NoCoordinate)
+				if (myX != C_NoCoordinate && myY != C_NoCoordinate)
 				{
 					float	Yt			= (myY - aPoint.Y) * CosA - (myX - aPoint.X) * SinA + aPoint.Y;
 					Polygon.SetY((byte[]) aList.List[i], Yt);
