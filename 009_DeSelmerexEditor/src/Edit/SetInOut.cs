@@ -135,18 +135,18 @@ namespace De.Selmerex.Editor.Edit
                                                        aP, 
                                                        mySelectorPointPreparer.SelectedVectorList.List);
                             // An index past the end of the list falls back to the first polygon;
-                            // either way the stored start index becomes 0.
+                            // either way the stored start index becomes the contour's program position.
                             if (myStartIndex < mySelectorPointPreparer.SelectedVectorList.List.Count)
                             {
                                 myFirst = new Utility.CNC.Polygon(mySelectorPointPreparer.SelectedVectorList.List[myStartIndex]);
                                 myLast = new Utility.CNC.Polygon(mySelectorPointPreparer.SelectedVectorList.List[mySelectorPointPreparer.SelectedVectorList.List.Count - 1]);
-                                myStartIndex = 0;
+                                myStartIndex = mySelectorPointPreparer.SelectorPoint.SelectedPolygonStartIndex;
                             }
                             else
                             {
                                 myFirst = new Utility.CNC.Polygon(mySelectorPointPreparer.SelectedVectorList.List[0]);
                                 myLast = new Utility.CNC.Polygon(mySelectorPointPreparer.SelectedVectorList.List[mySelectorPointPreparer.SelectedVectorList.List.Count - 1]);
-                                myStartIndex = 0;
+                                myStartIndex = mySelectorPointPreparer.SelectorPoint.SelectedPolygonStartIndex;
                             }
                         }
                         else
@@ -348,7 +348,7 @@ namespace De.Selmerex.Editor.Edit
                         }
                         else
                         {
-                            mySelectorPointPreparer.SelectedVectorList.List.InsertRange(aC, myPolygonList);
+                            mySelectorPointPreparer.SelectedVectorList.List.InsertRange(aC + 1, myPolygonList);
                             break;
                         }
                     }

@@ -323,6 +323,25 @@ namespace CncGraF.Tests.Editor
         }
 
         [Fact]
+        public void LeadInOnTheSecondContourKeepsItsPlaceInTheProgram()
+        {
+            myEditor.Edit.SetInOut.Start(ArcDetail.Low);
+            De.Selmerex.Editor.Dialogs.DlgSetInOut dialog = myEditor.Edit.SetInOut.DlgSetInOut;
+            Check(dialog, "radioButtonLine");
+            ((Button)dialog.Controls.Find("buttonStartLine", true)[0]).PerformClick();
+            ((CheckBox)dialog.Controls.Find("checkBoxStartEndOnly", true)[0]).Checked = false;
+            Click(45, 10.2);    // B now starts on its lower edge, at (45, 10)
+            Point target = Screen(45, 0);
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(myEditor.PictureBox, new object[] { new MouseEventArgs(MouseButtons.None, 0, target.X, target.Y, 0) });
+            Click(45, 0);
+            List<PointF> vectors = Points(myEditor.GetVectors());
+            Near(A, vectors.GetRange(0, 5));
+            Near(P(45, 0), vectors.GetRange(5, 1), 2 * myEditor.Calculation.Zoom);
+            dialog.Close();
+        }
+
+        [Fact]
         public void WorkSequencingReordersTheContoursInClickOrder()
         {
             WhenOpen<De.Selmerex.Editor.Dialogs.DlgWorkSequencing>("buttonStart");
