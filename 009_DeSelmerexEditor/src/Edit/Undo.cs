@@ -104,25 +104,24 @@ namespace De.Selmerex.Editor.Edit
                 if (myList.Count == myIndex)
                 {
                     Save(true);
-                    mySavedIndex = myIndex;
+                    mySavedIndex = (short)(myIndex - 1);
                     myIndex--;
                 }
 
 				myIndex--;
                 
-                // Selection is removed after restoring, because a snapshot can be shared with
-                // later restores and the views must start unselected.
-                myCncEditor.GetVectors().List = ((UndoMoment)myList[myIndex]).DrawList.List;
+                // Selection is removed after restoring, so the views start unselected.
+                myCncEditor.GetVectors().List = ((PolygonList)((UndoMoment)myList[myIndex]).DrawList.Clone()).List;
                 myCncEditor.GetVectors().UpdateActiveToolNumbers();
                 myCncEditor.GetVectors().UpdateMinMax();
                 myCncEditor.GetVectors().RemoveSelect();
                 
-                myCncEditor.GetDrills().List = ((UndoMoment)myList[myIndex]).DrillList.List;
+                myCncEditor.GetDrills().List = ((PolygonList)((UndoMoment)myList[myIndex]).DrillList.Clone()).List;
                 myCncEditor.GetDrills().UpdateActiveToolNumbers();
                 myCncEditor.GetDrills().UpdateMinMax();
                 myCncEditor.GetDrills().RemoveSelect();
                 
-                myCncEditor.GetRadius().List = ((UndoMoment)myList[myIndex]).RadiusList.List;
+                myCncEditor.GetRadius().List = ((PolygonList)((UndoMoment)myList[myIndex]).RadiusList.Clone()).List;
 
                 myCncEditor.View.Draw(Drawing.Redraw);
                 
@@ -137,17 +136,17 @@ namespace De.Selmerex.Editor.Edit
 		{
             if (myList.Count > myIndex + 1 && (myIndex + 1) != -1)
 			{
-                myCncEditor.GetVectors().List = ((UndoMoment)myList[myIndex+1]).DrawList.List;
+                myCncEditor.GetVectors().List = ((PolygonList)((UndoMoment)myList[myIndex+1]).DrawList.Clone()).List;
                 myCncEditor.GetVectors().UpdateActiveToolNumbers();
                 myCncEditor.GetVectors().UpdateMinMax();
                 myCncEditor.GetVectors().RemoveSelect();
                 
-                myCncEditor.GetDrills().List = ((UndoMoment)myList[myIndex+1]).DrillList.List;
+                myCncEditor.GetDrills().List = ((PolygonList)((UndoMoment)myList[myIndex+1]).DrillList.Clone()).List;
                 myCncEditor.GetDrills().UpdateActiveToolNumbers();
                 myCncEditor.GetDrills().UpdateMinMax();
                 myCncEditor.GetDrills().RemoveSelect();
                 
-                myCncEditor.GetRadius().List = ((UndoMoment)myList[myIndex + 1]).RadiusList.List;
+                myCncEditor.GetRadius().List = ((PolygonList)((UndoMoment)myList[myIndex + 1]).RadiusList.Clone()).List;
 
                 myIndex++;
                 

@@ -204,6 +204,30 @@ namespace CncGraF.Tests.Editor
         }
 
         [Fact]
+        public void UndoAfterAnEditOfARestoredDrawingGivesBackEachEarlierDrawing()
+        {
+            List<PointF> start = Points(myEditor.GetVectors());
+            myEditor.Edit.Move.MoveVectorsRelative(5, 0, true);
+            List<PointF> once = Points(myEditor.GetVectors());
+            myEditor.Edit.Move.MoveVectorsRelative(5, 0, true);
+            // each move below shifts the points of the drawing that Back or Redo gave back
+            myEditor.Edit.Undo.Back();
+            myEditor.Edit.Move.MoveVectorsRelative(0, 5, true);
+            foreach (List<PointF> expected in new[] { once, once, start })
+            {
+                myEditor.Edit.Undo.Back();
+                Near(expected, Points(myEditor.GetVectors()));
+            }
+            myEditor.Edit.Undo.Redo();
+            myEditor.Edit.Move.MoveVectorsRelative(0, 5, true);
+            foreach (List<PointF> expected in new[] { once, once, once, start })
+            {
+                myEditor.Edit.Undo.Back();
+                Near(expected, Points(myEditor.GetVectors()));
+            }
+        }
+
+        [Fact]
         public void MoveRotateAndMirrorTheWholeDrawing()
         {
             myEditor.Edit.Move.MoveVectorsRelative(5, -5, true);
