@@ -228,6 +228,10 @@ namespace De.Selmerex.Editor.Edit
 			//DlgWorkGroupSequencing wieder auf null setzten,
 			//Falls der Dialog vom Benutzer gescheißen wurde,
 			//und danach noch einmal versucht werden sollte zu arbeiten
+			if (!ReferenceEquals(sender, myDlgWorkGroupSequencing))
+			{
+				return;
+			}
 			myDlgWorkGroupSequencing = null;
 			Reset();
             GC.Collect();

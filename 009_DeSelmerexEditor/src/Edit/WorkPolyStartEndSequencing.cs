@@ -193,6 +193,10 @@ namespace De.Selmerex.Editor.Edit
         }
         private void Disposed(object sender, EventArgs e)
         {
+            if (!ReferenceEquals(sender, myDlgWorkGroupSequencing))
+            {
+                return;
+            }
             myDlgWorkGroupSequencing = null;
             myIsOn = false;
             Reset ();
