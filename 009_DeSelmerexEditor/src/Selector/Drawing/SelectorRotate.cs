@@ -83,7 +83,8 @@ namespace De.Selmerex.Editor.Selector.Drawing
 						oCentre, 
 						aAbsAngle,
 						aBack,true);
-					SetMinMax(myCncEditor.Edit.SelectorRectPreparer.SelectedDrillList, false);
+					SetMinMax(myCncEditor.Edit.SelectorRectPreparer.SelectedDrillList,
+						myCncEditor.Edit.SelectorRectPreparer.SelectedVectorList.List.Count == 0);
 				}
 			}
 		}
