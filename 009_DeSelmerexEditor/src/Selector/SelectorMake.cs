@@ -53,7 +53,7 @@ namespace De.Selmerex.Editor.Selector
                 (myCncEditor.Edit.SelectorRectPreparer.SelectedMode == SelectorMode.Vectors) ||
                 (myCncEditor.Edit.SelectorRectPreparer.SelectedMode == SelectorMode.Polygons))
             {
-                myResult = this.MovePoints(
+                myResult |= this.MovePoints(
                     myCncEditor.GetVectors(),
                     myCncEditor.Edit.SelectorRectPreparer.SelectedVectorList,
                     myMove, true);
