@@ -44,7 +44,10 @@ namespace De.Selmerex.Editor.Settings
                 if (myX == myY)
                     if (myX == myZ)
                         if (myX != 1.0)
+                        {
                             myType = C_FactorXYZA;
+                            myXYZ = myX;
+                        }
                 if ((myX == 1.0) && (myY == 1.0) && (myZ == 1.0))
                     myType = C_FactorNone;
                 if ((myX != myY) || (myX != myZ))

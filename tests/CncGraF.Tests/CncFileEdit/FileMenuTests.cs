@@ -74,6 +74,21 @@ namespace CncGraF.Tests.CncFileEdit
         }
 
         [Fact]
+        public void SaveAsGrf4AndReopenKeepsTheScaleFactorOfAllAxes()
+        {
+            Load(FileEditApp.Data("square_circle.plt"));
+            myTest.App.Document.Settings.Editor.Factor.XYZ = 2;
+            myTest.App.Document.Settings.Editor.Factor.Type = De.Selmerex.Editor.Settings.Factor.C_FactorXYZA;
+            string file = FileEditApp.Temp("factor.grf4");
+
+            myTest.Answer = FileEditApp.Files(file);
+            myTest.Click("saveAsToolStripMenuItem");
+            myTest.Answer = null;
+            Load(file);
+            Assert.Equal(2, myTest.App.Document.Settings.Editor.Factor.GetSelectedFactor().X);
+        }
+
+        [Fact]
         public void RecentFilesListTheLoadedFilesNewestFirstAndReopenThem()
         {
             ToolStripMenuItem item1 = myTest.App.ItemLastFile1, item2 = myTest.App.ItemLastFile2;
