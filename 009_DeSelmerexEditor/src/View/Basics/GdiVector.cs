@@ -218,7 +218,8 @@ namespace De.Selmerex.Editor.View.Basics
 						GetToolProperty(Polygon.GetTx(aBytes, i));
 					actualPointF = new PointF(Polygon.GetX(aBytes, i), Polygon.GetY(aBytes, i));
 					actualP = Get(actualPointF, aMove);
-					if (actStart)
+					if (actStart && (myColorTypical.ToolProperty.Activ ||
+						myCncEditor.Settings.View.ViewOffTools))
 					{
 						if (myCncEditor.Calculation.LineInArray(lastReal, actualP))
 						{
