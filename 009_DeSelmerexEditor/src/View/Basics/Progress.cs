@@ -169,8 +169,7 @@ namespace De.Selmerex.Editor.View.Basics
                         if (myVectors)
                         {
                             // Vectors are drawn up to Index, but drills only up to LastIndex.
-                            // GetRange throws if Index is greater than the list count.
-                            myVector.Draw(aBitmap, myProgData.PolygonList.GetRange(0, myProgData.Index));
+                            myVector.Draw(aBitmap, myProgData.PolygonList.GetRange(0, Math.Min(myProgData.Index, myProgData.PolygonList.Count)));
                         }
                         else
                         {
@@ -205,7 +204,7 @@ namespace De.Selmerex.Editor.View.Basics
                         myProgressRun = true;
 
                         UpdateLastPosition();
-                        _Count = GetCount();
+                        _Count = Math.Min(GetCount(), myProgData.PolygonList.Count - myProgData.LastIndex);
 
                         if (_Count > 0)
                         {
