@@ -103,8 +103,8 @@ namespace De.Selmerex.Editor.View.Basics
 
 			float myPos = RasterDist;
 			// Starts at one step, not zero, so no line is drawn on the axis itself; a step of zero
-			// or below would never end this loop.
-			while (myPos < myCncEditor.Settings.AxisLength.X)
+			// or below draws nothing, as it would never end this loop.
+			while (RasterDist > 0 && myPos < myCncEditor.Settings.AxisLength.X)
 			{
 				myFromPoint = myCncEditor.Calculation.GetPointFromMMToScreen(myPos, 0);
 				myToPoint = myCncEditor.Calculation.GetPointFromMMToScreen(myPos, myCncEditor.Settings.AxisLength.Y);
@@ -136,8 +136,8 @@ namespace De.Selmerex.Editor.View.Basics
 			}
 
 			float myPos = RasterDist;
-			// Same rule as for X: a spacing of zero or below would loop forever.
-			while (myPos < myCncEditor.Settings.AxisLength.Y)
+			// Same rule as for X: a spacing of zero or below draws nothing, as it would loop forever.
+			while (RasterDist > 0 && myPos < myCncEditor.Settings.AxisLength.Y)
 			{
 				myFromPoint = myCncEditor.Calculation.GetPointFromMMToScreen(0, myPos);
 				myToPoint = myCncEditor.Calculation.GetPointFromMMToScreen(myCncEditor.Settings.AxisLength.X, myPos);
