@@ -236,10 +236,13 @@ namespace De.Selmerex.Editor.View
                         {
                             case 0:
                                 CreateBitmap();
-                                DrawBitmap();
-                                // The picture box gets a clone so later overlay drawing on
-                                // myBitmap does not change the displayed image directly.
-                                myCncEditor.PictureBox.Image = (Bitmap)myBitmap.Clone();
+                                if (myBitmap != null)
+                                {
+                                    DrawBitmap();
+                                    // The picture box gets a clone so later overlay drawing on
+                                    // myBitmap does not change the displayed image directly.
+                                    myCncEditor.PictureBox.Image = (Bitmap)myBitmap.Clone();
+                                }
                                 myVHScrollBar.SetPosition();
                                 myCncEditor.View.CursorLook.DisableWait();
                                 break;
