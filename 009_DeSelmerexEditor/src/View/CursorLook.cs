@@ -141,15 +141,8 @@ namespace De.Selmerex.Editor.View
 				if (myLastCursor == System.Windows.Forms.Cursors.WaitCursor)
 					myLastCursor						= System.Windows.Forms.Cursors.Default;
 				
-				// The wait cursor is set through BeginInvoke from a pool thread, so the change is
-				// queued on the UI thread rather than applied immediately.
-				System.Threading.ThreadPool.QueueUserWorkItem(delegate
-				{
-					myCncEditor.BeginInvoke(new Action(delegate
-					{
-                        myCncEditor.PictureBox.Cursor	= System.Windows.Forms.Cursors.WaitCursor;
-					}));
-				});
+				// The wait cursor is set directly, so the change is applied immediately.
+                myCncEditor.PictureBox.Cursor			= System.Windows.Forms.Cursors.WaitCursor;
 			}
 		}
 
