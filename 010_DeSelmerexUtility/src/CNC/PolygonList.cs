@@ -639,8 +639,10 @@ namespace De.Selmerex.Utility.CNC
 
 			polyList.LoadExactly = myLoadExactly;
 
-			// Extents are recomputed from the copied lines. myBytes is not copied, so a packed
-			// list clones with no moves.
+			if (myBytes != null)
+				polyList.myBytes = (byte[])myBytes.Clone();
+
+			// Extents are recomputed from the copied lines or the copied packed bytes.
 			polyList.UpdateMinMax();
 
 			return polyList;
@@ -872,7 +874,7 @@ namespace De.Selmerex.Utility.CNC
 		{
 			if (myBytes != null)
 			{
-                for (int i = 0; i < myBytes.Length - 37; i += 37)
+                for (int i = 0; i <= myBytes.Length - 37; i += 37)
                 {
                     if (Polygon.GetTx(myBytes, i) == aOldNumber)
                     {
@@ -906,7 +908,7 @@ namespace De.Selmerex.Utility.CNC
 				// Mapping: a line whose tool number equals position j gets the value aNumbers[j].
 				// Lines with a tool number at or above aNumbers.Count keep their tool. The break
 				// stops a line from being remapped a second time within the same pass.
-				for (int i=0; i<myBytes.Length-37; i+=37)
+				for (int i=0; i<=myBytes.Length-37; i+=37)
 				{
 					for (int j=0; j<aNumbers.Count; j++)
 					{
