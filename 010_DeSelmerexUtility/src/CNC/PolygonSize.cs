@@ -13,6 +13,7 @@ namespace De.Selmerex.Utility.CNC
 		PointF4D myMax = new PointF4D();
 		PointF4D myMin = new PointF4D();
 		bool myFirst;
+		bool[] myFirstAxis = new bool[4];
 		bool myFirstSpeed = true;
 		double myMinSpeed;
 		double myMaxSpeed;
@@ -86,6 +87,7 @@ namespace De.Selmerex.Utility.CNC
 		public void SetBegin()
 		{
 			myFirst = true;
+			myFirstAxis = new bool[] {true, true, true, true};
 		}
 		/// <summary>
 		/// Sendet das Polygon an die Methode MinMax, falls es abgesenkt ist.
@@ -202,31 +204,35 @@ namespace De.Selmerex.Utility.CNC
 				// -1e+30 marks an axis without a value, and such axes are left out of the bounds.
 				if(aPolygon.X != -1e+30f) 
 				{
-					if(myMax.X < aPolygon.X || myFirst)
+					if(myMax.X < aPolygon.X || myFirstAxis[0])
 						myMax.X = aPolygon.X;
-					if(myMin.X > aPolygon.X || myFirst)
+					if(myMin.X > aPolygon.X || myFirstAxis[0])
 						myMin.X = aPolygon.X;
+					myFirstAxis[0] = false;
 				}
 				if(aPolygon.Y != -1e+30f) 
 				{
-					if(myMax.Y < aPolygon.Y || myFirst)
+					if(myMax.Y < aPolygon.Y || myFirstAxis[1])
 						myMax.Y = aPolygon.Y;
-					if(myMin.Y > aPolygon.Y || myFirst)
+					if(myMin.Y > aPolygon.Y || myFirstAxis[1])
 						myMin.Y = aPolygon.Y;
+					myFirstAxis[1] = false;
 				}
 				if(aPolygon.Z != -1e+30f) 
 				{
-					if(myMax.Z < aPolygon.Z || myFirst)
+					if(myMax.Z < aPolygon.Z || myFirstAxis[2])
 						myMax.Z = aPolygon.Z;
-					if(myMin.Z > aPolygon.Z || myFirst)
+					if(myMin.Z > aPolygon.Z || myFirstAxis[2])
 						myMin.Z = aPolygon.Z;
+					myFirstAxis[2] = false;
 				}
 				if(aPolygon.A != -1e+30f) 
 				{
-					if(myMax.A < aPolygon.A || myFirst)
+					if(myMax.A < aPolygon.A || myFirstAxis[3])
 						myMax.A = aPolygon.A;
-					if(myMin.A > aPolygon.A || myFirst)
+					if(myMin.A > aPolygon.A || myFirstAxis[3])
 						myMin.A = aPolygon.A;
+					myFirstAxis[3] = false;
 				}
 				// Speed -1 marks a missing speed; the flag stays set until a real speed is found.
 				if(myMaxSpeed < aPolygon.Speed || myFirstSpeed)
@@ -242,7 +248,7 @@ namespace De.Selmerex.Utility.CNC
 						myFirstSpeed = false;
 					}
 				}
-			// After the first polygon every axis compares against stored values; SetBegin resets
+			// After its first value each axis compares against stored values; SetBegin resets
 			// this for a new run.
 			myFirst = false; // Das erste Element einer Sequenz
 			// muss sinvollerweise bearbeitet werden. Soll ein neuertr Min / Max
