@@ -120,10 +120,12 @@ namespace De.Selmerex.Utility.CNC
             myCorrectionOfImmersionDepth = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
             myRadiusType = (RadiusType)BitConverter.ToInt32(aBytes, myIndex);
+            // myIndex now points at the last byte read, as the checks below expect.
+            myIndex += 3;
 
             if (aBytes.Length > myIndex + 1)
             {
-                myIndex += 4;
+                myIndex += 1;
                 if (aBytes[myIndex] == 1)
                 {
                     myRadiusCorrection = true;
