@@ -121,7 +121,7 @@ namespace De.Selmerex.Utility.File.Txt
 					myPosition = myFileInfo.Length;
 					return false;
 				}
-				myPosition += myFile.BaseStream.Position+2;
+				myPosition += myLine.Length+2;
 				return true;
 			} 
 			catch (IOException aException)
