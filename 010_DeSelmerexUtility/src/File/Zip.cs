@@ -111,6 +111,8 @@ namespace De.Selmerex.Utility.File
 				// last remains.
 				while (zipInputStream.GetNextEntry() != null)
 				{
+					if (fileStream != null)
+						fileStream.Close();
 					fileStream = System.IO.File.Create(aUnZipFile);
 				
 					int size = 2048;
