@@ -182,8 +182,8 @@ namespace De.Selmerex.Utility.Formulary
         public void SetParams(double aXCentre, double aYCentre, double aEndX, double aEndY, double aEndZ, int aGxx, Polygon aStartPolygon, bool aG91, float aRelativX, float aRelativY)
         {
 
-            // Unlike the string overload, the plane flag stays 0 and myFullArc is not reset, so
-            // the previous value of this instance still applies.
+            // Unlike the string overload, the plane flag stays 0 and myFullArc keeps the false
+            // set by Init.
             Init(aGxx, aStartPolygon);
 
             myX = aEndX;
@@ -223,6 +223,8 @@ namespace De.Selmerex.Utility.Formulary
             myZ = 0;
             myIsK = 0;
             myDeltaxyz = 0;
+            myFullArc = false;
+            myIndex = 0;
         }
 
 
