@@ -26,9 +26,9 @@ namespace De.Selmerex.Utility.Formulary
 			double h = aX2*aX2+aY2*aY2-aX3*aX3-aY3*aY3;
 			// Collinear points make the denominator zero, so the result is infinite or NaN.
 			myCentre.Y = (u*z-h*x)/(g*x-y*u);
-			// X is solved from whichever of the two line equations is chosen by this threshold;
+			// X is solved from whichever of the two line equations is chosen by this comparison;
 			// both give the same centre when the equations hold.
-			if(x < 1)
+			if(System.Math.Abs(x) < System.Math.Abs(u))
 			{
 				myCentre.X = (-h-myCentre.Y*g)/u;
 			}
