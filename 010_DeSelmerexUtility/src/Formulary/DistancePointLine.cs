@@ -48,19 +48,18 @@ namespace De.Selmerex.Utility.Formulary
 		/// <returns></returns>	
 		public bool ISNearLine(PointF aP1, PointF aP2, PointF aPoint)
 			{
-			// The endpoints are replaced by the bounding box corners. The distance is therefore
-			// measured to the box diagonal, which follows the line only when the line rises with
-			// X.
+			// The bounding box corners define the regions checked below. The distance is
+			// measured to the straight line through the endpoints.
 			PointF myMinPoint = MathEx.GetMinXY(aP1,aP2);
 			PointF myMaxPoint = MathEx.GetMaxXY(aP1,aP2);
 				
 			double myDistance = DistancePointStraightLine.Get(
-				myMinPoint,myMaxPoint, aPoint);
+				aP1,aP2, aPoint);
 							
 			if (myDistance < myFang)
 				{
-				// Each branch accepts one region relative to the box. Points lying exactly on a
-				// box edge, or in a corner region, are never accepted.
+				// Each branch accepts one region relative to the box. Points in a corner region
+				// are never accepted.
 				if (aPoint.X < myMinPoint.X && aPoint.X < myMaxPoint.X
 					&& aPoint.Y > myMinPoint.Y && aPoint.Y < myMaxPoint.Y)
 						{
@@ -89,8 +88,8 @@ namespace De.Selmerex.Utility.Formulary
 						return true;
 						}
 						
-				if (aPoint.X > myMinPoint.X && aPoint.X < myMaxPoint.X
-					&& aPoint.Y > myMinPoint.Y && aPoint.Y < myMaxPoint.Y)
+				if (aPoint.X >= myMinPoint.X && aPoint.X <= myMaxPoint.X
+					&& aPoint.Y >= myMinPoint.Y && aPoint.Y <= myMaxPoint.Y)
 						{
 						this.myDistance = myDistance;
 						return true;
