@@ -26,13 +26,13 @@ namespace De.Selmerex.Utility.Formulary
 
             double myK = CreateK();
             
-            if (Math.Round(myK, 6) > -1 && myK != 0)
+            if (Math.Round(myK, 6) > -1)
             {
                 double myC = Math.Sqrt(myWParam1 * myWParam1 + myWParam2 * myWParam2 - 2 * myWParam1 * myWParam2 * myK);
                 double myA = (myWParam2 * myWParam2 - myWParam1 * myWParam1 + myC * myC) / (2 * myC);
                 double myH = Math.Sqrt((myWParam2 * myWParam2) - (myA * myA));
                
-                myRadius = (myWParam2 * myWParam1) / myH;                                    
+                myRadius = (myWParam2 * myWParam1) / (2 * myH);                                    
             }
             return myRadius;
         }
