@@ -174,7 +174,7 @@ namespace De.Selmerex.PolygonRoute.Correction
             if (a == 0)
             {
                 y = (float)(-c / b);
-                x = aFirst2.X;
+                x = -(f * y + g) / d;
             }
             else
             {
