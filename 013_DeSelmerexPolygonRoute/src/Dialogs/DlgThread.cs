@@ -59,7 +59,15 @@ namespace De.Selmerex.PolygonRoute.Dialogs
             // float.Parse throws on empty or unparsable text and uses the current culture, the
             // same culture as ToString in UpdateTo. The timer enables this button only when all
             // four fields are non-empty.
-            theSettings.UpdateFrom(this);
+            try
+            {
+                theSettings.UpdateFrom(this);
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(this, ex.Message);
+                return;
+            }
             myThreadListSettings.List.Add(theSettings);
             listBoxThreads.Items.Add(theSettings.Name);
         }
