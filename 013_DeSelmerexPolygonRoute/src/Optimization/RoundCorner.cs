@@ -60,6 +60,7 @@ namespace De.Selmerex.PolygonRoute.Optimization
                 polygon2 = null;
                 polygon1 = null;
                 List<Polygon> Liste = new List<Polygon>();
+                bool arcEnd = false;
 
                 for (int i = 0; i < lines.Count; i++)
                 {
@@ -72,6 +73,7 @@ namespace De.Selmerex.PolygonRoute.Optimization
                         polygon2 = lines[i + 1].Clone();
                         polygon3 = lines[i + 2].Clone();
                         Liste.Add(polygon1.Clone());
+                        arcEnd = false;
                         // Only corners of three distinct points that are all down are rounded. Any
                         // other window just advances the carry.
                         if (!polygon1.EqualsXYZA(polygon2) && !polygon2.EqualsXYZA(polygon3) && !polygon3.EqualsXYZA(polygon1))
@@ -106,6 +108,7 @@ namespace De.Selmerex.PolygonRoute.Optimization
                                             Liste.Add(new Polygon(polygonList));
                                         }
                                         polygon1 = new Polygon(myArc.PolygonList[myArc.PolygonList.Count - 1]);
+                                        arcEnd = true;
                                     }
                                     else
                                     {
@@ -126,6 +129,10 @@ namespace De.Selmerex.PolygonRoute.Optimization
                     }
                     if (polygon1 != null)
                     {
+                        if (!arcEnd)
+                        {
+                            Liste.Add(polygon1.Clone());
+                        }
                         for (int n = i + 1; n < lines.Count; n++)
                         {
                             Liste.Add(lines[n].Clone());
