@@ -223,7 +223,7 @@ namespace De.Selmerex.TextBox
 				{
 					if(this.m_decimalOnly||this.m_SignDecimalOnly || this.m_digitOnly)
 					{
-						if(Text[0]==this.myDecimal || Text[0]=='-')
+						if(base.Text[0]==this.myDecimal || base.Text[0]=='-')
 						{
 							Text=(string)myDefaultText.Clone();
 						}
@@ -255,9 +255,9 @@ namespace De.Selmerex.TextBox
 				// OnLeave.
 				if(mySetDefaultText)
 				{
-					myDefaultText=(string)value.Clone();
+					myDefaultText=(value==null) ? "" : (string)value.Clone();
 				}
-				base.Text = (string)value.Clone();}
+				base.Text = (value==null) ? "" : (string)value.Clone();}
 		}
 	}
 }
