@@ -879,10 +879,10 @@ namespace De.Selmerex.Din66025
             // A Z word ends a deferred G40 before the move is built, so the Z move itself already
             // has compensation off.
             G40();   
-				    // With ZPresageChange the sign is flipped after adding the relative base, so
-				    // relative Z steps also flip.
+				    // With ZPresageChange the sign of the Z word is flipped before adding the
+				    // relative base, so relative Z steps also flip.
 				    if(myProperties.ZPresageChange)
-						    myPolygon.Z = -(myCoordinate + myRelativZ);						  
+						    myPolygon.Z = myRelativZ - myCoordinate;
 				    else
 					    myPolygon.Z = myCoordinate + myRelativZ;
             if(myIsG91 == true)
