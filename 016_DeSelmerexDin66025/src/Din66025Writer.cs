@@ -89,14 +89,15 @@ namespace De.Selmerex.Din66025
                         line= "N"+ncounting;
                         line+= " T"+aPolygon.T;
                         lastTool= aPolygon.T;
-                        // Depth used for every plunge comes from the first polygon's tool only;
-                        // later tool changes do not update it.
+                        // Depth used for plunges comes from the current tool; it is updated on
+                        // each tool change.
                         aTool= myList.Tools.GetTool(aPolygon.T);
                         sw.WriteLine(line);
                         ncounting+= myProperties.GCodeNCounting;
                         go0= false;
                     } // if
                     line= "N"+ncounting;
+                    aTool= myList.Tools.GetTool(aPolygon.T);
 
                     // G0, G1, ...
                     if (aPolygon.IsDown())
