@@ -45,15 +45,15 @@ namespace De.Selmerex.Din66025
 			myPolygonList = new ArrayList();
 			
 			// The float != test ends because the last step assigns exactly (float)aG87.Z. If Z is
-			// 0 the body never runs.
-			for (myZ = 0;  myZ != (float)aG87.Z; )
+			// 0 the body runs once.
+			for (myZ = 0;  myFirst || myZ != (float)aG87.Z; )
 			{
 				// From the second level on, an arc first leads back from the last point to the
 				// centre.
 				if (!myFirst)
 					CreateStartEbene(myLastZ);
 			
-				if (myZ - aG87.D > aG87.Z)
+				if (aG87.D > 0 && myZ - aG87.D > aG87.Z)
 					myZ -= (float)aG87.D;
 				else
 					myZ = (float)aG87.Z;
@@ -141,7 +141,7 @@ namespace De.Selmerex.Din66025
 			do
 			{
 				// The radius grows by K per turn. The last turn is clamped to the finished radius.
-				if (myRadVar + aG87.K < myAbsRad)
+				if (aG87.K > 0 && myRadVar + aG87.K < myAbsRad)
 					myRadVar += aG87.K;
 				else
 					myRadVar = myAbsRad;
