@@ -420,6 +420,18 @@ namespace De.Selmerex.Din66025
                case 8:
                   aPolygon.Commands[1] = De.Selmerex.Utility.Formulary.BitNr.Reset(128, aPolygon.Commands[1]);
                   break;
+               case 10:
+                  aPolygon.Commands[2] = De.Selmerex.Utility.Formulary.BitNr.Reset(1, aPolygon.Commands[2]);
+                  break;
+               case 11:
+                  aPolygon.Commands[2] = De.Selmerex.Utility.Formulary.BitNr.Reset(2, aPolygon.Commands[2]);
+                  break;
+               case 12:
+                  aPolygon.Commands[2] = De.Selmerex.Utility.Formulary.BitNr.Reset(4, aPolygon.Commands[2]);
+                  break;
+               case 13:
+                  aPolygon.Commands[2] = De.Selmerex.Utility.Formulary.BitNr.Reset(8, aPolygon.Commands[2]);
+                  break;
                case 14:
                   aPolygon.Commands[2] = De.Selmerex.Utility.Formulary.BitNr.Reset(16, aPolygon.Commands[2]);
                   break;
