@@ -58,12 +58,12 @@ namespace De.Selmerex.Din66025
          {
             for(int i = 0; i < C_NCP.Length; i++)
             {
-               // Only the first term found, in array order, is replaced, though every occurrence
-               // of it is. The search is case-sensitive, so the line must already be upper case.
+               // Every term found is replaced, in array order, and every occurrence of it.
+               // The search is case-sensitive, so the line must already be upper case.
                int theIndex = aString.IndexOf(C_NCP[i]);
                if (theIndex != -1)
                {
-                  return aString.Replace(C_NCP[i], C_DIN[i]);
+                  aString = aString.Replace(C_NCP[i], C_DIN[i]);
                }
             }
          }
