@@ -58,7 +58,7 @@ namespace De.Selmerex.Joystick
 				ResourceManager rm = new ResourceManager(ResourceLink,typeof(JoystickAdmin).Assembly);
 				// Both strings are looked up in the culture given to the constructor, so an
 				// invalid culture name throws here.
-				MessageBox.Show(myControl,rm.GetString("joystick_1", new CultureInfo(myCultureName)),rm.GetString("joystick_2",new CultureInfo(myCultureName)),MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly);
+				MessageBox.Show(myControl,rm.GetString("joystick_1", new CultureInfo(myCultureName)),rm.GetString("joystick_2",new CultureInfo(myCultureName)),MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
 			}
 
