@@ -73,5 +73,17 @@ namespace CncGraF.Tests.SMC4D
             Assert.Equal(2000, pos.Z);
             Assert.Equal(2, pos.SwitchByte);
         }
+
+        [Fact]
+        public void DiagonalMoveRunsNoFasterThanItsSlowerAxisMay()
+        {
+            SMCSettings settings = new SMCSettings();
+            settings.AxisY.MaximumSpeed = 5;         // X may run at 20 mm/s
+            StepList move = new StepList(new GlobPosition(), settings);
+            move.AddXY(10, 10, 20);                  // 45°: X and Y make the same number of steps
+
+            foreach (ControlLine line in Charge(settings, move, false))
+                Assert.InRange(line.CKR[1], 1, 45);  // 5 mm/s at 200 steps/mm, 22 steps/s per unit
+        }
     }
 }

@@ -75,18 +75,18 @@ namespace De.Selmerex.SMC4D.Internal.Base
           ResultASpeed = MaxOfA;
       }
 
-      // Only a strictly largest delta selects the dominant axis. On a tie no branch matches and
-      // the first non-zero axis speed in X, Y, Z, A order is returned without scaling.
-      if ((aDeltaX != 0) && (Math.Abs(aDeltaX) > Math.Abs(aDeltaY)) && (Math.Abs(aDeltaX) > Math.Abs(aDeltaZ)) && (Math.Abs(aDeltaX) > Math.Abs(aDeltaA)))
+      // The largest delta selects the dominant axis. On a tie the first of the tied axes in
+      // X, Y, Z, A order is taken as dominant.
+      if ((aDeltaX != 0) && (Math.Abs(aDeltaX) >= Math.Abs(aDeltaY)) && (Math.Abs(aDeltaX) >= Math.Abs(aDeltaZ)) && (Math.Abs(aDeltaX) >= Math.Abs(aDeltaA)))
         return (byte)GetSpeed(aDeltaX, ResultXSpeed, new double[] { ResultYSpeed, ResultZSpeed, ResultASpeed }, 
                                                           new double[] { aDeltaY, aDeltaZ, aDeltaA });
-      if ((aDeltaY != 0) && (Math.Abs(aDeltaY) > Math.Abs(aDeltaX)) && (Math.Abs(aDeltaY) > Math.Abs(aDeltaZ)) && (Math.Abs(aDeltaY) > Math.Abs(aDeltaA)))
+      if ((aDeltaY != 0) && (Math.Abs(aDeltaY) >= Math.Abs(aDeltaX)) && (Math.Abs(aDeltaY) >= Math.Abs(aDeltaZ)) && (Math.Abs(aDeltaY) >= Math.Abs(aDeltaA)))
         return (byte)GetSpeed(aDeltaY, ResultYSpeed, new double[] { ResultXSpeed, ResultZSpeed, ResultASpeed }, 
                                                           new double[] { aDeltaX, aDeltaZ, aDeltaA });
-      if ((aDeltaZ != 0) && (Math.Abs(aDeltaZ) > Math.Abs(aDeltaX)) && (Math.Abs(aDeltaZ) > Math.Abs(aDeltaY)) && (Math.Abs(aDeltaZ) > Math.Abs(aDeltaA)))
+      if ((aDeltaZ != 0) && (Math.Abs(aDeltaZ) >= Math.Abs(aDeltaX)) && (Math.Abs(aDeltaZ) >= Math.Abs(aDeltaY)) && (Math.Abs(aDeltaZ) >= Math.Abs(aDeltaA)))
         return (byte)GetSpeed(aDeltaZ, ResultZSpeed, new double[] { ResultXSpeed, ResultYSpeed, ResultASpeed }, 
                                                           new double[] { aDeltaX, aDeltaY, aDeltaA });
-      if ((aDeltaA != 0) && (Math.Abs(aDeltaA) > Math.Abs(aDeltaX)) && (Math.Abs(aDeltaA) > Math.Abs(aDeltaY)) && (Math.Abs(aDeltaA) > Math.Abs(aDeltaZ)))
+      if ((aDeltaA != 0) && (Math.Abs(aDeltaA) >= Math.Abs(aDeltaX)) && (Math.Abs(aDeltaA) >= Math.Abs(aDeltaY)) && (Math.Abs(aDeltaA) >= Math.Abs(aDeltaZ)))
         return (byte)GetSpeed(aDeltaA, ResultASpeed, new double[] { ResultXSpeed, ResultYSpeed, ResultZSpeed }, 
                                                           new double[] { aDeltaX, aDeltaY, aDeltaZ });
       // Achse auswählen
@@ -144,7 +144,7 @@ namespace De.Selmerex.SMC4D.Internal.Base
       // a byte, without the 254 limit.
       if (aWParam != 0)
       {
-        // X wins ties here, unlike GetSpeed where a tie selects no axis. The factor |delta| /
+        // Ties go to the first tied axis in X, Y, Z, A order, as in GetSpeed. The factor |delta| /
         // aWParam scales the feed to the share of the dominant axis.
         if ((aDeltaX != 0) && Math.Abs(aDeltaX) >= Math.Abs(aDeltaY) && Math.Abs(aDeltaX) >= Math.Abs(aDeltaZ) && Math.Abs(aDeltaX) >= Math.Abs(aDeltaA))
         {
@@ -152,13 +152,13 @@ namespace De.Selmerex.SMC4D.Internal.Base
           if ((int)aSpeed > C_MaxSpeed)
             return C_MaxSpeed;
         }
-        if ((aDeltaY != 0) && Math.Abs(aDeltaY) > Math.Abs(aDeltaX) && Math.Abs(aDeltaY) > Math.Abs(aDeltaZ) && Math.Abs(aDeltaY) > Math.Abs(aDeltaA))
+        if ((aDeltaY != 0) && Math.Abs(aDeltaY) > Math.Abs(aDeltaX) && Math.Abs(aDeltaY) >= Math.Abs(aDeltaZ) && Math.Abs(aDeltaY) >= Math.Abs(aDeltaA))
         {
           aSpeed = aSpeed * mySettings.GetStepsMMY() / LocateConstSpeed() * (Math.Abs(aDeltaY) / aWParam);
           if ((int)aSpeed > C_MaxSpeed)
             return C_MaxSpeed;
         }
-        if ((aDeltaZ != 0) && Math.Abs(aDeltaZ) > Math.Abs(aDeltaX) && Math.Abs(aDeltaZ) > Math.Abs(aDeltaY) && Math.Abs(aDeltaZ) > Math.Abs(aDeltaA))
+        if ((aDeltaZ != 0) && Math.Abs(aDeltaZ) > Math.Abs(aDeltaX) && Math.Abs(aDeltaZ) > Math.Abs(aDeltaY) && Math.Abs(aDeltaZ) >= Math.Abs(aDeltaA))
         {
           aSpeed = aSpeed * mySettings.GetStepsMMZ() / LocateConstSpeed() * (Math.Abs(aDeltaZ) / aWParam);
           if ((int)aSpeed > C_MaxSpeed)
