@@ -121,6 +121,7 @@ namespace De.Selmerex.SMC4D.Internal.Mill.General {
                     // Braking is needed if this line runs faster than the line after it may start,
                     // or faster than its own end speed. The lower of the two targets is used.
                     if (line.Speed > myLastBrakeEndSpeed || line.Speed > line.EndSpeed) {
+                        myRampStart = true;
                         if (line.Speed > myLastBrakeEndSpeed) {
                             SetRamp(line, myLastBrakeEndSpeed, line.Speed, false);
                         } else {
@@ -262,7 +263,7 @@ namespace De.Selmerex.SMC4D.Internal.Mill.General {
         }
         private void SetBackwardSpeed(De.Selmerex.SMC4D.Internal.Mill.General.GeneralLine aGeneralLine, byte aEndSpeed) {
             // The first braking piece keeps its start speed, so the ramp begins exactly at the
-            // target end speed. The flag is reset at the start of each brake pass.
+            // target end speed. The flag is reset at the start of each brake ramp.
             if (myRampStart) {
                 aGeneralLine.EndSpeed = aGeneralLine.Speed;
                 myRampStart = false;
