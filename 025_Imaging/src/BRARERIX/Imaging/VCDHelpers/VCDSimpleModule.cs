@@ -97,7 +97,10 @@ public class VCDSimpleModule
       Element = VCDGUIDs.VCDElement_StrobeMode;
     }
     else if (IdToResolve == VCDGUIDs.VCDID_Strobe)
+    {
       Id = VCDGUIDs.VCDID_Strobe;
+      Element = VCDGUIDs.VCDElement_Value;
+    }
     // A missing element and one not exposing the switch interface both end in the
     // ArgumentException below.
     VCDSwitchProperty vcdSwitchProperty2 = props.Find(Id, Element, VCDGUIDs.VCDInterface_Switch) as VCDSwitchProperty;
