@@ -64,7 +64,15 @@ namespace De.Selmerex.CncGraF.Creator.Edit
 		private void OnSetThreadEventHandler()
 		{
 			PolygonList tmpList = null;
-			myParent.Document.Settings.Thread.UpdateFrom(myDlgThread);
+			try
+			{
+				myParent.Document.Settings.Thread.UpdateFrom(myDlgThread);
+			}
+			catch (FormatException ex)
+			{
+				MessageBox.Show(myDlgThread, ex.Message);
+				return;
+			}
 			InOutThread tmpInOutThread = new InOutThread();
 			// Offset-path selection takes precedence over vector selection. The new curve is
 			// inserted at the first selected index, the selected originals are deleted, and the
