@@ -101,6 +101,56 @@ namespace CncGraF.Tests.FileFormats
         }
 
         [Fact]
+        public void FlippedZStepsAddUpInG91()
+        {
+            DinProperties properties = new DinProperties();
+            properties.Tools = new ToolList(PolygonList.C_ToolCount);
+            properties.ZPresageChange = true;
+            Din66025Reader reader = new Din66025Reader(properties, FileData.Temp());
+            reader.Create(FileData.Write("G00 X0 Y0 Z0\r\nG91\r\nG01 Z-1\r\nG01 Z-1\r\nG01 Z-1\r\n"));
+            PolygonList list = FileData.Load(reader.GetVectors());
+
+            int n = list.GetCount();
+            Assert.Equal(1f, list.GetPolygon(n - 3).Z);        // each Z-1 step goes one further, sign flipped
+            Assert.Equal(2f, list.GetPolygon(n - 2).Z);
+            Assert.Equal(3f, list.GetPolygon(n - 1).Z);
+        }
+
+        [Fact]
+        public void G87PocketAtZeroDepthIsRead()
+        {
+            PolygonList list = FileData.Load(Create(FileData.Write("G00 X50 Y50 Z5\r\nG87 X50 Y50 Z0 R10 K2 H5\r\n")).GetVectors());
+
+            Assert.True(list.GetCount() > 10);
+            Polygon last = list.GetPolygon(list.GetCount() - 1);
+            Assert.True(last.X == 50 && last.Y == 50 && last.Z == 5);   // back at the centre, lifted to H
+            Assert.Equal(0f, list.GetPolygon(list.GetCount() - 2).Z);
+        }
+
+        [Fact]
+        public void PlungeDepthFollowsTheToolInUse()
+        {
+            PolygonList list = new PolygonList(FileData.Temp(), true);
+            list.Tools.GetTool(1).Depth = 1;
+            list.Tools.GetTool(2).Depth = 3;
+            list.Tools.GetTool(3).Depth = 5;
+            float[,] moves = { { 0, 5, 1, 0 }, { 10, -1, 1, 1 }, { 20, 5, 2, 0 }, { 30, -1, 2, 1 }, { 40, 5, 2, 0 }, { 50, -1, 3, 1 } };
+            for (int i = 0; i < moves.GetLength(0); i++)
+            {
+                Polygon p = new Polygon(moves[i, 0], 0, moves[i, 1], (byte)moves[i, 2]);
+                if (moves[i, 3] == 1) p.SetDown(); else p.SetUp();
+                list.List.Add(p.ToByteArray());
+            }
+            string file = FileData.Temp();
+            Din66025Writer writer = new Din66025Writer(list, new Position(), new DinProperties(), file);
+            writer.Save();
+            Assert.True(writer.Saved, writer.Message);
+
+            string[] plunges = File.ReadAllLines(file).Where(l => l.Contains("G01 Z ")).Select(l => l.Substring(l.IndexOf("G01 Z ") + 6).Trim()).ToArray();
+            Assert.Equal(new[] { "-1", "-3", "-5" }, plunges);   // T1, then T2 after an up move, then T3 on the plunge itself
+        }
+
+        [Fact]
         public void SubProgramWithoutANumberAbortsAfterClosingTheTempFile()
         {
             Din66025Reader reader = New();
