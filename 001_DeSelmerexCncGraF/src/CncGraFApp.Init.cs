@@ -19,6 +19,7 @@ using De.Selmerex.CncGraF.SMC4D.Positions;
 using De.Selmerex.CncGraF.Settings;
 using De.Selmerex.CncGraF.SMC4D;
 using De.Selmerex.SMC4D.Basics;
+using De.Selmerex.SMC4D.Move;
 using De.Selmerex.Utility;
 using De.Selmerex.Utility.CNC;
 using De.Selmerex.Utility.Formulary;
@@ -227,7 +228,7 @@ namespace De.Selmerex.CncGraF
         {
             // Stop is sent only in this one manual-move status. Other states are left to their own
             // handling.
-            if (myManualMove.Status == 1002)
+            if (myManualMove.Status == ManualMoveStati.INTERPOLATION)
             {
                 myManualMove.Stop();
             }

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Xml.Serialization;
 using System.Resources;
 using De.Selmerex.SMC4D.Basics;
+using De.Selmerex.SMC4D.Move;
 
 namespace De.Selmerex.CncGraF
 {
@@ -17,7 +18,7 @@ namespace De.Selmerex.CncGraF
 		{
 			buttonXMinus.Update();
 			// Status 1002 blocks any new jog; while it holds, pressing a jog button does nothing.
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				// Speed0 jogs in single steps of C_StepInterval. MoveOff jogs continuously with
 				// interval 0 until Stop is called on release. Any other mode moves by the distance
@@ -46,7 +47,7 @@ namespace De.Selmerex.CncGraF
 			buttonXMinus.Update();
 			// Only the space bar starts a keyboard jog. Its release is handled in buttonSpaceUp,
 			// which stops the move again.
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -92,7 +93,7 @@ namespace De.Selmerex.CncGraF
 		// Y-PLUS
 		private void buttonYPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -116,7 +117,7 @@ namespace De.Selmerex.CncGraF
 
 		private void buttonYPlus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -138,7 +139,7 @@ namespace De.Selmerex.CncGraF
 
 		private void buttonYMinus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -161,7 +162,7 @@ namespace De.Selmerex.CncGraF
 
 		private void buttonYMinus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -200,7 +201,7 @@ namespace De.Selmerex.CncGraF
 		private void buttonZPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			buttonZPlus.Update();
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -222,7 +223,7 @@ namespace De.Selmerex.CncGraF
 		private void buttonZPlus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			buttonZPlus.Update();
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -246,7 +247,7 @@ namespace De.Selmerex.CncGraF
 		private void buttonZMinus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			buttonZMinus.Update();
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -268,7 +269,7 @@ namespace De.Selmerex.CncGraF
 		private void buttonZMinus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			buttonZMinus.Update();
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -321,7 +322,7 @@ namespace De.Selmerex.CncGraF
 			{
 				// In the Z2-to-Z mode the Z button is repainted instead of the Z2 button.
 				buttonZPlus.Update();
-				if(myManualMove.Status!=1002)
+				if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 				{
 					if(radioButtonSpeed0.Checked)
 					{
@@ -350,7 +351,7 @@ namespace De.Selmerex.CncGraF
 			else if(myDocument.Settings.SMC.Z2.OnZ2toZ)
 			{
 				buttonZPlus.Update();
-				if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+				if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 				{
 					if(radioButtonSpeed0.Checked)
 					{
@@ -381,7 +382,7 @@ namespace De.Selmerex.CncGraF
 			else if(myDocument.Settings.SMC.Z2.OnZ2toZ)
 			{
 				buttonZMinus.Update();
-				if(myManualMove.Status!=1002)
+				if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 				{
 					if(radioButtonSpeed0.Checked)
 					{
@@ -410,7 +411,7 @@ namespace De.Selmerex.CncGraF
 			else if(myDocument.Settings.SMC.Z2.OnZ2toZ)
 			{
 				buttonZMinus.Update();
-				if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+				if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 				{
 					if(radioButtonSpeed0.Checked)
 					{
@@ -434,7 +435,7 @@ namespace De.Selmerex.CncGraF
 
 		private void APlus()
 		{
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -455,7 +456,7 @@ namespace De.Selmerex.CncGraF
 
 		private void APlusKey(System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -478,7 +479,7 @@ namespace De.Selmerex.CncGraF
 
 		private void AMinus()
 		{
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -499,7 +500,7 @@ namespace De.Selmerex.CncGraF
 
 		private void AMinusKey(System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -579,7 +580,7 @@ namespace De.Selmerex.CncGraF
 		private void A2Plus()
 		{
 			// A2 jogs axis 9 but takes its speed from the A fields.
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -600,7 +601,7 @@ namespace De.Selmerex.CncGraF
 
 		private void A2PlusKey(System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -623,7 +624,7 @@ namespace De.Selmerex.CncGraF
 
 		private void A2Minus()
 		{
-			if(myManualMove.Status!=1002)
+			if(myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{
@@ -644,7 +645,7 @@ namespace De.Selmerex.CncGraF
 
 		private void A2MinusKey(System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode==Keys.Space&&myManualMove.Status!=1002)
+			if(e.KeyCode==Keys.Space&&myManualMove.Status!=ManualMoveStati.INTERPOLATION)
 			{
 				if(radioButtonSpeed0.Checked)
 				{

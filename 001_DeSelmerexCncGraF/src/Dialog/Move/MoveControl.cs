@@ -449,7 +449,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
             // Repaints the button at once so the pressed look shows before the move is started.
             this.buttonXPYP.Update();
             // No new move is started while Status is 1002.
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 // Registers this control with the document's RunTime before the move starts.
                 this.myParent.Document.RunTime.Set(this);
@@ -462,7 +462,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonXMYP_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonXMYP.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(false, true, ((float)(this.SpeedXY)), 0);
@@ -472,7 +472,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonXMYM_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonXMYM.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(false, false, ((float)(this.SpeedXY)), 0);
@@ -482,7 +482,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonXPYM_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonXPYM.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(true, false, ((float)(this.SpeedXY)), 0);
@@ -495,7 +495,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
             // Only Space starts a move. While Space is held, KeyDown repeats, and each repeat is
             // skipped as long as Status is 1002.
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(true, true, ((float)(this.SpeedXY)), 0);
@@ -506,7 +506,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonXPYM.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(true, false, ((float)(this.SpeedXY)), 0);
@@ -517,7 +517,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonXMYP.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(false, true, ((float)(this.SpeedXY)), 0);
@@ -528,7 +528,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonXMYM.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.StepXY(false, false, ((float)(this.SpeedXY)), 0);
@@ -538,7 +538,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonXPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonXPlus.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 // Axis index 0 is used by the X buttons, 1 by the Y buttons and 2 by the Z
@@ -551,7 +551,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonXPlus.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(0, true, ((float)(this.SpeedXY)), 0);
@@ -561,7 +561,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonXMinus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonXMinus.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(0, false, ((float)(this.SpeedXY)), 0);
@@ -572,7 +572,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonXMinus.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(0, false, ((float)(this.SpeedXY)), 0);
@@ -581,7 +581,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         
         private void buttonYPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 // The Y axis shares the XY speed. Only Z has its own speed input.
@@ -592,7 +592,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonYPlus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(1, true, ((float)(this.SpeedXY)), 0);
@@ -601,7 +601,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         
         private void buttonYMinus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(1, false, ((float)(this.SpeedXY)), 0);
@@ -611,7 +611,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonYMinus_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(1, false, ((float)(this.SpeedXY)), 0);
@@ -621,7 +621,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonZPlus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonZPlus.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 // The Z buttons use SpeedZ instead of SpeedXY.
@@ -633,7 +633,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonZPlus.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(2, true, ((float)(this.SpeedZ)), 0);
@@ -643,7 +643,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void buttonZMinus_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.buttonZMinus.Update();
-            if ((this.myManualMove.Status != 1002))
+            if ((this.myManualMove.Status != ManualMoveStati.INTERPOLATION))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(2, false, ((float)(this.SpeedZ)), 0);
@@ -654,7 +654,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         {
             this.buttonZMinus.Update();
             if (((e.KeyCode == System.Windows.Forms.Keys.Space) 
-                        && (this.myManualMove.Status != 1002)))
+                        && (this.myManualMove.Status != ManualMoveStati.INTERPOLATION)))
             {
                 this.myParent.Document.RunTime.Set(this);
                 this.myManualMove.Step(2, false, ((float)(this.SpeedZ)), 0);
@@ -736,7 +736,7 @@ namespace De.Selmerex.CncGraF.Dialog.Move
         private void Terminate()
         {
             // Unlike the release handlers, Abort stops the move only while Status is 1002.
-            if ((this.myManualMove.Status == 1002))
+            if ((this.myManualMove.Status == ManualMoveStati.INTERPOLATION))
             {
                 this.myManualMove.Stop();
             }
