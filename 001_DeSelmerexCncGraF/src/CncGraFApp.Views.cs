@@ -408,18 +408,18 @@ namespace De.Selmerex.CncGraF
             {
                 // All sizes are converted from millimetres into the file's unit with a factor of
                 // 1.0 before they reach the GL view.
-                double d = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,(double)1.0, Document.CncEditor.Settings.AxisLength.X);
-                double d1 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0, Document.CncEditor.Settings.AxisLength.Y);
+                double d = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,1.0, Document.CncEditor.Settings.AxisLength.X);
+                double d1 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0, Document.CncEditor.Settings.AxisLength.Y);
                 glView.WorkAreaSize = new SizeF((float)d, (float)d1);
                 Position position = CNCEditor.Edit.Positions.GetZero();
-                d = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,(double)1.0, position.X);
-                d1 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,(double)1.0, position.Y);
+                d = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,1.0, position.X);
+                d1 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,1.0, position.Y);
                 // Z passed to the view is the zero point minus the material thickness. For
                 // example, a zero Z of 20 and a thickness of 15 give d2 = 5.
-                double d2 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,(double)1.0, (position.Z - Document.CncEditor.Settings.Material.Size.Z));
-                double d3 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0, (Document.CncEditor.Settings.Material.Size.X));
-                double d4 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0, (Document.CncEditor.Settings.Material.Size.Y));
-                double d5 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0, (Document.CncEditor.Settings.Material.Size.Z));
+                double d2 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit,1.0, (position.Z - Document.CncEditor.Settings.Material.Size.Z));
+                double d3 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0, (Document.CncEditor.Settings.Material.Size.X));
+                double d4 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0, (Document.CncEditor.Settings.Material.Size.Y));
+                double d5 = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0, (Document.CncEditor.Settings.Material.Size.Z));
                 glView.materialColor = Color.FromArgb(Document.Settings.Editor.Material.Color);
                 // The order is: zero X, zero Y, adjusted zero Z, material X, material Y, material
                 // Z. The GL view reads the array by position.
@@ -728,14 +728,14 @@ namespace De.Selmerex.CncGraF
         /// </summary>
         public void InitTool1(int aType,int aApexLength, int aMilllength, int aMillWidth)
         {
-            double tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0,aMilllength);
+            double tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0,aMilllength);
             glView.Tool1Height = tmpVal;
-            tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0,aMillWidth);
+            tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0,aMillWidth);
             glView.Tool1Radius = tmpVal;
 
             if (aType == 0)
             {
-                tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, (double)1.0, aApexLength);
+                tmpVal = Document.CncEditor.Calculation.GetNumberFromMMToFile(Document.CncEditor.Settings.Unit, 1.0, aApexLength);
                 glView.setTool1ToSpitz((float)tmpVal);
             }
             if (aType == 1)
