@@ -100,20 +100,20 @@ namespace De.Selmerex.Utility.CNC
             myIndex += 1;
             myT = aBytes[myIndex];
             myIndex += 1;
-            myArgb = BitConverter.ToInt32(aBytes, (int)myIndex);
+            myArgb = BitConverter.ToInt32(aBytes, myIndex);
             myIndex += 4;
-            myName = ByteArray.GetString(aBytes, (int)myIndex, C_NameLength);            
+            myName = ByteArray.GetString(aBytes, myIndex, C_NameLength);            
             myIndex += C_NameLength;
 
-            myWorkingSpeedXY = BitConverter.ToDouble(aBytes, (int)myIndex);
+            myWorkingSpeedXY = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
-            myWorkingSpeedZ = BitConverter.ToDouble(aBytes, (int)myIndex);
+            myWorkingSpeedZ = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
-            mySpeedOfPullingOutTheTool = BitConverter.ToDouble(aBytes, (int)myIndex);
+            mySpeedOfPullingOutTheTool = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
-            myDepth = BitConverter.ToDouble(aBytes, (int)myIndex);
+            myDepth = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
-            myDiameter = BitConverter.ToDouble(aBytes, (int)myIndex);
+            myDiameter = BitConverter.ToDouble(aBytes, myIndex);
             myIndex += 8;
             myRepetitionOfProcessing = BitConverter.ToInt32(aBytes, myIndex);
             myIndex += 4;

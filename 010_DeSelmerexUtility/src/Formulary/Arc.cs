@@ -238,7 +238,7 @@ namespace De.Selmerex.Utility.Formulary
 
             if (myParser.ParseToFloatNumber(aString, C_I, false))
             {
-                myI = (double)myParser.FloatNumber;
+                myI = myParser.FloatNumber;
                 wIstI = true;
                 if (myIndex < myParser.Index)
                     myIndex = myParser.Index;
@@ -246,7 +246,7 @@ namespace De.Selmerex.Utility.Formulary
 
             if (myParser.ParseToFloatNumber(aString, C_J, false))
             {
-                myJ = (double)myParser.FloatNumber;
+                myJ = myParser.FloatNumber;
                 wIstJ = true;
                 if (myIndex < myParser.Index)
                     myIndex = myParser.Index;
@@ -258,14 +258,14 @@ namespace De.Selmerex.Utility.Formulary
                 if (!wIstI)
                 {
                     myIsK = 1;
-                    myI = (double)myParser.FloatNumber;
+                    myI = myParser.FloatNumber;
 
                 }
                 //Wenn in KY Ebene dann K statt J
                 if (!wIstJ)
                 {
                     myIsK = 2;
-                    myJ = (double)myParser.FloatNumber;
+                    myJ = myParser.FloatNumber;
                 }
 
                 if (myIndex < myParser.Index)
@@ -282,7 +282,7 @@ namespace De.Selmerex.Utility.Formulary
             // height.
             if (myParser.ParseToFloatNumber(aString, C_X, false))
             {
-                myX = (double)myParser.FloatNumber;
+                myX = myParser.FloatNumber;
 
                 if (myParser.Index > myIndex)
                     myIndex = myParser.Index;
@@ -300,7 +300,7 @@ namespace De.Selmerex.Utility.Formulary
 
             if (myParser.ParseToFloatNumber(aString, C_Y, false))
             {
-                myY = (double)myParser.FloatNumber;
+                myY = myParser.FloatNumber;
 
                 if (myParser.Index > myIndex)
                     myIndex = myParser.Index;
@@ -318,7 +318,7 @@ namespace De.Selmerex.Utility.Formulary
 
             if (myParser.ParseToFloatNumber(aString, C_Z, false))
             {
-                myZ = (double)myParser.FloatNumber;
+                myZ = myParser.FloatNumber;
 
                 if (myParser.Index > myIndex)
                     myIndex = myParser.Index;

@@ -57,7 +57,7 @@ namespace De.Selmerex.Utility.File.Txt
 				else
 				{
 					aBufferString = new char[aBytes];          					
-					myFile.Read(aBufferString, 0, (int)aBytes);
+					myFile.Read(aBufferString, 0, aBytes);
 				}
 				myPosition +=aBufferString.Length;
 				return aBufferString;
@@ -91,7 +91,7 @@ namespace De.Selmerex.Utility.File.Txt
 
 			while(myPosition<myBuffer.Length)
 			{				
-				if(myBuffer[myPosition] != (char)'\r' && myBuffer[myPosition] != (char)'\n')
+				if(myBuffer[myPosition] != '\r' && myBuffer[myPosition] != '\n')
 					myStringBuilder.Append(myBuffer[myPosition]);												
 				else if(myStringBuilder.Length>0)
 				{
