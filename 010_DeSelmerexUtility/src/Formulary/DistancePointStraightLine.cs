@@ -17,8 +17,7 @@ namespace De.Selmerex.Utility.Formulary
 			double c = aP2.X * aP1.Y - aP1.X * aP2.Y;
 			// Line through aP1 and aP2 in the form m*x + d*y + c = 0; identical points give a zero
 			// denominator.
-			double retValue = Math.Abs(m * aPoint.X + d * aPoint.Y + c) / Math.Sqrt(Math.Pow(m,2) + Math.Pow(d,2));
-			return retValue;
+			return Math.Abs(m * aPoint.X + d * aPoint.Y + c) / Math.Sqrt(Math.Pow(m,2) + Math.Pow(d,2));
 		}
 	}
 }

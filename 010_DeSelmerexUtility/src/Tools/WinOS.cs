@@ -98,8 +98,7 @@ namespace De.Selmerex.Utility.Tools
 		public static string GetSP()
 		{
 			// Ermitteln des Windows ServicePacks
-			String sr = Environment.OSVersion.ServicePack;
-			return sr;			 
+			return Environment.OSVersion.ServicePack;
 		}
 	}
 }

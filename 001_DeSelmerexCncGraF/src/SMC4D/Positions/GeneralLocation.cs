@@ -31,8 +31,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Positions
         {
             // Builds a fresh step list from the current position on every call, whereas myMove
             // keeps the position from construction.
-            StepList _move = new StepList(myDocument.CoordinateAdmin.AbsolutGlobPosition, myDocument.Settings.SMC);
-            return _move;
+            return new StepList(myDocument.CoordinateAdmin.AbsolutGlobPosition, myDocument.Settings.SMC);
         }
 
         public bool ViewDefault

@@ -175,8 +175,7 @@ namespace De.Selmerex.Editor.View.Basics
 
         private Point GetMoved(Point aPoint, Point aMove)
         {
-            Point Point = new Point(aPoint.X + aMove.X, aPoint.Y + aMove.Y);
-            return Point;
+            return new Point(aPoint.X + aMove.X, aPoint.Y + aMove.Y);
         }
 
         private void SavePath()

@@ -248,8 +248,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Scan.Area
         {
             // The settings are cloned so that later edits do not change a result already taken;
             // the scan list itself is passed as is.
-            ScanData aScanData = new ScanData((ScanSettings)myScanSettings.Clone(), myScanSaver.ScanList);
-            return aScanData;
+            return new ScanData((ScanSettings)myScanSettings.Clone(), myScanSaver.ScanList);
         }
 
 

@@ -193,8 +193,7 @@ namespace De.Selmerex.CncGraF.Dialog.Settings.SMC4D.Controls
                 {
                     // Returns 0 when nothing is selected (index -1 throws) or when the item text
                     // isn't an integer.
-                    int relay = int.Parse((string)comboBoxRelayForEmbossingPen.Items[comboBoxRelayForEmbossingPen.SelectedIndex]);
-                    return relay;
+                    return int.Parse((string)comboBoxRelayForEmbossingPen.Items[comboBoxRelayForEmbossingPen.SelectedIndex]);
                 }
                 catch
                 {
