@@ -2857,7 +2857,7 @@ namespace De.Selmerex.CncGraF
             // 
             resources.ApplyResources(this.tracerToolStripMenuItem, "tracerToolStripMenuItem");
             this.tracerToolStripMenuItem.Name = "tracerToolStripMenuItem";
-            this.tracerToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tracerToolStripMenuItem.Click += new System.EventHandler(this.toolStripButtonTracer_Click);
             // 
             // messageToolStripMenuItem
             // 
@@ -3609,7 +3609,7 @@ namespace De.Selmerex.CncGraF
             this.toolStripButtonTracer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.toolStripButtonTracer, "toolStripButtonTracer");
             this.toolStripButtonTracer.Name = "toolStripButtonTracer";
-            this.toolStripButtonTracer.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripButtonTracer.Click += new System.EventHandler(this.toolStripButtonTracer_Click);
             // 
             // undoToolStripButton
             // 

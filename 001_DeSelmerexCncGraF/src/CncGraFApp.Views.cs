@@ -848,7 +848,7 @@ namespace De.Selmerex.CncGraF
         } 
         #endregion
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripButtonTracer_Click(object sender, EventArgs e)
         {
             dockableWindowTracer.Open();
         }
