@@ -463,7 +463,7 @@ namespace De.Selmerex.CncGraF
         #endregion
 
         #region Video
-        private void toolStripMenuItemVideo_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItemVideo_Click(object sender, EventArgs e)
         {
             // A single calibration form is kept. A second click brings the existing one forward
             // instead of opening another.

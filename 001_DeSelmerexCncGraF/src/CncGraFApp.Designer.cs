@@ -3409,7 +3409,7 @@ namespace De.Selmerex.CncGraF
             // 
             this.toolStripMenuItemVideo.Name = "toolStripMenuItemVideo";
             resources.ApplyResources(this.toolStripMenuItemVideo, "toolStripMenuItemVideo");
-            this.toolStripMenuItemVideo.Click += new System.EventHandler(this.toolStripMenuItemVideo_Click_1);
+            this.toolStripMenuItemVideo.Click += new System.EventHandler(this.toolStripMenuItemVideo_Click);
             // 
             // toolStripSeparator19
             // 
