@@ -700,7 +700,7 @@ namespace De.Selmerex.CncGraF
 			if(e.KeyCode==Keys.Space)
 			{
 				// Release stops only continuous or stepwise jogs. A distance move keeps running to
-				// its target. The external start signal, which SerializeBurttons pauses, is
+				// its target. The external start signal, which SerializeButtons pauses, is
 				// re-enabled here.
 				if(this.radioButtonMoveOff.Checked||myManualMove.Slantwise||myManualMove.StepByStep)
 				{
@@ -721,17 +721,17 @@ namespace De.Selmerex.CncGraF
 
 		private void buttonClampingDevice_Click(object sender, System.EventArgs e)
 		{
-			this.SerializeBurttons(2);
+			this.SerializeButtons(2);
 		}
 
 		private void buttonSpindle_Click(object sender, System.EventArgs e)
 		{
-			this.SerializeBurttons(0);
+			this.SerializeButtons(0);
 		}
 
 		private void buttonPump_Click(object sender, System.EventArgs e)
 		{
-			this.SerializeBurttons(1);
+			this.SerializeButtons(1);
 		}
 
 		/// <summary>
@@ -747,7 +747,7 @@ namespace De.Selmerex.CncGraF
 		} 
 
 		// serializes the button functions between SPINDLE, PUMP and TOOLHOLD
-		private void SerializeBurttons(int aButton)
+		private void SerializeButtons(int aButton)
 		{
             // Locks the form so that spindle, pump and clamp switching cannot interleave.
             lock(this)
