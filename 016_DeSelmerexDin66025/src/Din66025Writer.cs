@@ -89,14 +89,13 @@ namespace De.Selmerex.Din66025
                         line= "N"+ncounting;
                         line+= " T"+aPolygon.T;
                         lastTool= aPolygon.T;
-                        // Depth used for plunges comes from the current tool; it is updated on
-                        // each tool change.
-                        aTool= myList.Tools.GetTool(aPolygon.T);
                         sw.WriteLine(line);
                         ncounting+= myProperties.GCodeNCounting;
                         go0= false;
                     } // if
                     line= "N"+ncounting;
+                    // Depth used for plunges comes from this polygon's tool, so a tool change
+                    // on the plunging move already takes the new depth.
                     aTool= myList.Tools.GetTool(aPolygon.T);
 
                     // G0, G1, ...
