@@ -12,7 +12,7 @@ namespace De.Selmerex.Utility.CNC
 	{
 		PointF4D myMax = new PointF4D();
 		PointF4D myMin = new PointF4D();
-		bool myFirst;
+		// Per axis X, Y, Z, A: true until the axis has its first value; SetBegin sets them for a new run.
 		bool[] myFirstAxis = new bool[4];
 		bool myFirstSpeed = true;
 		double myMinSpeed;
@@ -86,7 +86,6 @@ namespace De.Selmerex.Utility.CNC
 		/// </summary>
 		public void SetBegin()
 		{
-			myFirst = true;
 			myFirstAxis = new bool[] {true, true, true, true};
 		}
 		/// <summary>
@@ -248,11 +247,6 @@ namespace De.Selmerex.Utility.CNC
 						myFirstSpeed = false;
 					}
 				}
-			// After its first value each axis compares against stored values; SetBegin resets
-			// this for a new run.
-			myFirst = false; // Das erste Element einer Sequenz
-			// muss sinvollerweise bearbeitet werden. Soll ein neuertr Min / Max
-			//Wert berechnet werden, so muss man als Nutzer myFirst = true senden.
 		}
 	}
 }
