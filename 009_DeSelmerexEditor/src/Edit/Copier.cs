@@ -179,34 +179,10 @@ namespace De.Selmerex.Editor.Edit
 						if(first)
 						{
 							first = false;
-
-							// -1e+30f marks an unset coordinate, so that axis is left unshifted.
-							if(cncFirst.X != -1e+30f)
-							{
-								cncFirst.X +=(float)aDistance.X;
-							}
-
-							if(cncFirst.Y != -1e+30f)
-							{
-								cncFirst.Y +=(float)aDistance.Y;
-							}
-
-							myList.Add(cncFirst.ToByteArray());
+							AddMoved(cncFirst, aDistance);
 						}
 
-						De.Selmerex.Utility.CNC.Polygon cncPolygon = polygon.Clone();
-
-						if(cncPolygon.X != -1e+30f)
-						{
-							cncPolygon.X +=(float)aDistance.X;
-						}
-
-						if(cncPolygon.Y != -1e+30f)
-						{
-							cncPolygon.Y +=(float)aDistance.Y;
-						}
-
-						myList.Add(cncPolygon.ToByteArray());
+						AddMoved(polygon.Clone(), aDistance);
 					}
 				}
 
@@ -216,18 +192,27 @@ namespace De.Selmerex.Editor.Edit
 			// A list with a single entry has no pair, so that entry is copied on its own.
 			if(cncFirst != null && myPolygonList.List.Count == 1 && (mySelected == false || IsSelected(cncFirst, cncFirst) || aAll))
 			{
-				if(cncFirst.X != -1e+30f)
-				{
-					cncFirst.X +=(float)aDistance.X;
-				}
-
-				if(cncFirst.Y != -1e+30f)
-				{
-					cncFirst.Y +=(float)aDistance.Y;
-				}
-
-				myList.Add(cncFirst.ToByteArray());
+				AddMoved(cncFirst, aDistance);
 			}
+		}
+
+		/// <summary>
+		/// Shifts aPolygon by aDistance and adds it to the copy list.
+		/// </summary>
+		private void AddMoved(De.Selmerex.Utility.CNC.Polygon aPolygon, PointD aDistance)
+		{
+			// -1e+30f marks an unset coordinate, so that axis is left unshifted.
+			if(aPolygon.X != -1e+30f)
+			{
+				aPolygon.X +=(float)aDistance.X;
+			}
+
+			if(aPolygon.Y != -1e+30f)
+			{
+				aPolygon.Y +=(float)aDistance.Y;
+			}
+
+			myList.Add(aPolygon.ToByteArray());
 		}
 
 		/// <summary>
