@@ -199,6 +199,7 @@ namespace De.Selmerex.Utility.Formulary
             {
                 myX += myPolygon.X;
                 myY += myPolygon.Y;
+                myZ += myPolygon.Z;
                 myI += aRelativX;
                 myJ += aRelativY;
             }
