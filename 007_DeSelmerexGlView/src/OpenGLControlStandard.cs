@@ -696,20 +696,23 @@ namespace De.Selmerex.GlView
 						}
 						else
 						{
+							// Hits are polyList indexes, and many can share one Polygon.ID, so each ID
+							// is selected, or with Control toggled, once against the selection from
+							// before the box.
+							ArrayList wasSelected = (ArrayList)selectedPolyIDs.Clone();
 							for(int i = 0 ; i < hits ; i++)
 							{
 								// Hit i's name sits at i * 4 + 3. For example, the third hit (i =
 								// 2) is read from index 11.
 								int entityID = selectBuffer[i * 4 + 3];
-								EntityStandard entity = (EntityStandard)entities[entityID];
 							
-								if(button)
+								if(button && wasSelected.Contains(entityID))
 								{
-									entity.Selected = !entity.Selected;
+									DeselectSameIDs(entityID);
 								}
-								else
+								else if(!selectedPolyIDs.Contains(entityID))
 								{
-									entity.Selected = true;
+									SelectSameIDs(entityID);
 								}
 							}
 						}
@@ -832,7 +835,7 @@ namespace De.Selmerex.GlView
 			// needs a non-empty stack.
 			gl.PushName(0);
 
-			int i = 0;
+			int i = 0, lastIndex = 0;
 			Polygon lastPolygon = null;
 			Polygon curPolygon = null;
 			// With no list, lighting stays disabled and no names are drawn.
@@ -853,22 +856,24 @@ namespace De.Selmerex.GlView
 					if(lastPolygon == null)
 					{
 						lastPolygon = curPolygon;
+						lastIndex = i;
 					}
 					else
 					{
-						// The name is a running count of segments actually emitted. Segment i runs
-						// from the previous valid point to the current one.
-						gl.LoadName((uint)i);
+						// The name is the polyList index of the segment's start point, the previous
+						// valid point; the segment runs from there to the current one.
+						gl.LoadName((uint)lastIndex);
 					// selection start
 						gl.Begin(OpenGL.GL_LINES);
 							gl.Vertex3f(lastPolygon.X + transX, lastPolygon.Y + transY, lastPolygon.Z + transZ);
 							gl.Vertex3f(curPolygon.X + transX, curPolygon.Y + transY, curPolygon.Z + transZ);
 						gl.End();
 					// selection end
-						i++;
 						lastPolygon = curPolygon;
+						lastIndex = i;
 					}
 				}
+				i++;
 			}
 		}
 
