@@ -395,8 +395,8 @@ namespace De.Selmerex.Editor.Edit
         }
 
         /// <summary>
-        /// Adds a relative offset without updating Min and Max, so the bounds stay as they were
-        /// before the move.
+        /// Adds a relative offset and shifts Min and Max by the same amount, so the bounds follow
+        /// the move.
         /// </summary>
         private void MovePolygonsTo(PolygonList aList, PointD aMMPoint)
         {
@@ -415,6 +415,11 @@ namespace De.Selmerex.Editor.Edit
                         Polygon.AddY(((byte[])aList.List[i]), (float)aMMPoint.Y);
                     }
                 }
+
+                aList.Max.X += (float)aMMPoint.X;
+                aList.Min.X += (float)aMMPoint.X;
+                aList.Max.Y += (float)aMMPoint.Y;
+                aList.Min.Y += (float)aMMPoint.Y;
             }
             else if (aList.Bytes != null)
             {
@@ -431,11 +436,16 @@ namespace De.Selmerex.Editor.Edit
                         Polygon.AddY(aList.Bytes, (float)aMMPoint.Y, i);
                     }
                 }
+
+                aList.Max.X += (float)aMMPoint.X;
+                aList.Min.X += (float)aMMPoint.X;
+                aList.Max.Y += (float)aMMPoint.Y;
+                aList.Min.Y += (float)aMMPoint.Y;
             }
         }
 
         /// <summary>
-        /// Like MovePolygonsTo, but it also shifts the cached bounds so that later placing and
+        /// Like MovePolygonsTo, it also shifts the cached bounds so that later placing and
         /// centring calls see the new extent.
         /// </summary>
         private void MovePolygons(PolygonList aList, PointD aMMPoint)

@@ -249,6 +249,14 @@ namespace CncGraF.Tests.Editor
         }
 
         [Fact]
+        public void PlacingAfterARelativeMovePutsTheMovedCornerOnTheTarget()
+        {
+            myEditor.Edit.Move.MoveVectorsRelative(5, -5, true);
+            myEditor.Edit.Move.SetVectorsToArea(0, 0, true);
+            Near(A.Concat(B).Select(p => new PointF(p.X - 10, p.Y - 10)).ToList(), Points(myEditor.GetVectors()));
+        }
+
+        [Fact]
         public void CopyStretchAndSplitTheVectors()
         {
             // two copies side by side, 5 mm apart: the second starts 40 + 5 further right
