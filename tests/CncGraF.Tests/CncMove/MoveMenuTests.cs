@@ -153,6 +153,30 @@ namespace CncGraF.Tests.CncMove
             Assert.True(myTest.App.Document.Connector.ReferenceCreated);
         }
 
+        [Fact]
+        public void ReferenceOfTheExternalSignalWithOnlyMeasuringAfterItEndsAtTheMeasuringPoint()
+        {
+            var location = myTest.App.Document.Settings.Location;
+            var smc = myTest.App.Document.Settings.SMC;
+            myTest.App.Document.CncEditor.Edit.Positions.Save(new Position(2, 30, 25, 0, 0, "measure", true));
+            bool zero = location.ZeroAfterReference, park = location.ParkAfterReference;
+            location.ZeroAfterReference = location.ParkAfterReference = false;
+            location.MeasuringAfterReference = true;
+            try
+            {
+                new De.Selmerex.CncGraF.SMC4D.Keypad.Functions.KeyReference(myTest.App).Execute();
+                Assert.True(MoveTestApp.Pump(myTest.Idle, 60), "the reference did not end");
+            }
+            finally
+            {
+                location.ZeroAfterReference = zero;
+                location.ParkAfterReference = park;
+                location.MeasuringAfterReference = false;
+            }
+            Assert.Equal(30, Position.GetMMX(smc), 2);
+            Assert.Equal(25, Position.GetMMY(smc), 2);
+        }
+
         /// <summary>
         /// Zero point at X0 Y0 Z20, park point at X50 Y40 Z30; the 5 mm square of
         /// Data/CncMove/square.nc loaded.

@@ -124,7 +124,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Keypad.Functions
 						myParent.Document.RunTime.Set(tLocation);
 						tLocation.MovePark(true, true, true, true, true);
 					}
-					if (myParent.Document.Settings.Location.ParkAfterReference)
+					if (myParent.Document.Settings.Location.MeasuringAfterReference)
 					{
                         Location tLocation = new Location(myParent, true, true);
 						myParent.Document.RunTime.Set(tLocation);
@@ -139,7 +139,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Keypad.Functions
 					}
 					else if (!myParent.Document.Settings.Location.ZeroAfterReference &&
 						!myParent.Document.Settings.Location.ParkAfterReference &&
-						!myParent.Document.Settings.Location.ParkAfterReference)
+						!myParent.Document.Settings.Location.MeasuringAfterReference)
 						myParent.Document.RunTime.Kill();
 				}
 				else
