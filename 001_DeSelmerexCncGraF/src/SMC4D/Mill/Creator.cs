@@ -89,6 +89,7 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 
 			try
 			{
+				SetAAxisUnit();
 				switch(myGroup.Type)
 				{
 					case 1 :
@@ -119,7 +120,6 @@ namespace De.Selmerex.CncGraF.SMC4D.Mill
 						myDrawing = false;
 						break;
 				}
-				SetAAxisUnit();
 				SetDeflector();
 			}
 			catch(CNCException ex)
