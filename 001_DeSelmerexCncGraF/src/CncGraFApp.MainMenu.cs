@@ -691,10 +691,12 @@ namespace De.Selmerex.CncGraF
         {
             myDocument.Settings.Editor.View.ShowNeutralLines = !myDocument.Settings.Editor.View.ShowNeutralLines;
             // The neutral lines are rebuilt after the setting toggles and before the 2D redraw.
-            // The 3D view then gets the same on/off state through showUPs.
+            // The 3D view, where OpenGL could create it, then gets the same on/off state through
+            // showUPs.
             InitNeutralLines();
             this.myDocument.CncEditor.View.Draw(Drawing.Redraw);
-            glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
+            if (glView != null)
+                glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
         }
 
         // Menüpunkt Zeichne Farbe transparent an/aus 

@@ -288,7 +288,8 @@ namespace De.Selmerex.CncGraF
                 myDocument.Settings.Editor.View.ShowNeutralLines = !myDocument.Settings.Editor.View.ShowNeutralLines;
                 InitNeutralLines();
                 myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
-                glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
+                if (glView != null)
+                    glView.showUPs(myDocument.Settings.Editor.View.ShowNeutralLines);
         }
 
         #region--------------- 3DView------------
@@ -587,7 +588,8 @@ namespace De.Selmerex.CncGraF
             myDocument.Settings.View3D.ViewMaterial = toolStripButton2DViewMaterial.Checked;
             toolStripButton3DViewMaterialDisable.Checked = toolStripButton2DViewMaterial.Checked;
             myDocument.CncEditor.View.Draw(Editor.View.Drawing.Redraw);
-            glView.showWorkPiece(toolStripButton3DViewMaterialDisable.Checked);
+            if (glView != null)
+                glView.showWorkPiece(toolStripButton3DViewMaterialDisable.Checked);
         }
 
         /// <summary>
