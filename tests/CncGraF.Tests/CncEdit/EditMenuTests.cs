@@ -330,6 +330,18 @@ namespace CncGraF.Tests.CncEdit
             myTest.Click("timecalculationToolStripMenuItem");
             Assert.False(string.IsNullOrEmpty(result), "no time found");
 
+            // Switched to the drills, then closed by its window: the dialog does not open again.
+            int opened = 0;
+            myTest.Answer = form =>
+            {
+                opened++;
+                if (opened == 1) FileEditApp.Control<RadioButton>(form, "radioButtonDrills").Checked = true;
+                else if (opened == 2) form.Close();
+                else FileEditApp.Control<Button>(form, "buttonClose").PerformClick();
+            };
+            myTest.Click("timecalculationToolStripMenuItem");
+            Assert.Equal(2, opened);
+
             // Pause at line 5 of the drawing, then deleted again.
             myTest.Answer = On<DlgPause>(d =>
             {

@@ -38,8 +38,6 @@ namespace De.Selmerex.CncGraF.Dialog.Edit {
             myTSequence = new TSequence(aParent);
 
             Init(aParent.Document);
-            // Clears the value left by the CheckedChanged handlers when Init changes Checked.
-            myChangeSelect = 0;
 
             if (aSelectVectors == true) {
                 radioButtonVectors.Checked = true;
@@ -47,6 +45,9 @@ namespace De.Selmerex.CncGraF.Dialog.Edit {
             else {
                 radioButtonDrills.Checked = true;
             }
+            // Clears the value left by the CheckedChanged handlers when Init and the selection
+            // above change Checked.
+            myChangeSelect = 0;
             myTimeCalculation = aTimeCalculation;
         }
 
