@@ -80,12 +80,13 @@ namespace CalibrationCtrl
             if(getProcessedImage)
                 bmp = convertToBitmap(info, updateThisBitmap);
 
-            // Both arrays stay null when no circles were found or the native copy fails.
+            // Both arrays stay null when neither circles nor lines were found or the native copy
+            // fails.
             circles = null;
             lines = null;
             
             // get the data
-            if(numCircles > 0) 
+            if(numCircles > 0 || numLines > 0) 
             {
                 // allocate unmanaged memory for the native data
                 cvCircleInfo* nativeCircles = (cvCircleInfo*)Marshal.AllocHGlobal(Marshal.SizeOf(typeof(cvCircleInfo)) * numCircles);
