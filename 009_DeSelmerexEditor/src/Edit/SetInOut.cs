@@ -496,7 +496,7 @@ namespace De.Selmerex.Editor.Edit
         }
 
         /// <summary>
-        /// Builds an arc tangent to the contour at aFirst and ending at the mouse point. A null
+        /// Builds an arc tangent to the contour at aFirst, from the mouse point to aFirst. A null
         /// centre gives an empty list, so no preview is drawn and nothing can be inserted.
         /// </summary>
         private List<byte[]> DrawCurve(Graphics aGraphics, Utility.CNC.Polygon aFirst, Point aLocation)
@@ -546,8 +546,8 @@ namespace De.Selmerex.Editor.Edit
             }
             if (myStart == false)
             {
-                // The arc is always built from the contour point outward; for a lead-out it is
-                // reversed so cutting ends at the mouse point.
+                // The arc is always built from the mouse point to the contour point; for a lead-out
+                // it is reversed so cutting ends at the mouse point.
                 myArc.PolygonList.Reverse();
             }
             // Skips drawing for the first point, which has no earlier point to connect to.

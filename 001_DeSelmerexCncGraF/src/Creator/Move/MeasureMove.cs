@@ -28,8 +28,8 @@ namespace De.Selmerex.CncGraF.Creator.Move
     {
        DialogMove               aCreator  = new DialogMove(myParent,
                                                               myParent.Document.CncEditor.Edit.Positions.GetMeasure());
-      // The dialog is always created, because its X, Y and A carry the stored measure position
-      // even when it is not shown.
+      // The dialog is always created, because its X, Y and A say which axes move even when it is
+      // not shown; MoveMeasure takes the stored measure position itself.
       Dialog.Move.I_DlgXYZA  aDlg     = (Dialog.Move.I_DlgXYZA)aCreator.Create("48");
 
       // With the measuring dialog turned off, the move starts at once with no confirmation.

@@ -19,8 +19,8 @@ namespace De.Selmerex.CncGraF.Creator.Move
         public void Move(System.Windows.Forms.IWin32Window owner)
         {
             DialogMove myDialogMove = new DialogMove(myParent, myParent.Document.CncEditor.Edit.Positions.GetPark());
-            // The dialog is created even when it is not shown, because its X, Y, Z and A carry the
-            // park coordinates used for the move.
+            // The dialog is created even when it is not shown, because its X, Y, Z and A say which
+            // axes move; MovePark takes the stored park position itself.
             I_DlgXYZA _dlgXYZA = (I_DlgXYZA)myDialogMove.Create("47");
             // Without the dialog the move starts at once, with no chance to cancel.
             if (!myParent.Document.Settings.Location.ShowParkDialog)
