@@ -395,11 +395,20 @@ namespace De.Selmerex.Editor.Edit
         }
 
         /// <summary>
-        /// Adds a relative offset and shifts Min and Max by the same amount, so the bounds follow
-        /// the move.
+        /// Adds a relative offset; the same shift as MovePolygons, so the bounds follow the move.
         /// </summary>
         private void MovePolygonsTo(PolygonList aList, PointD aMMPoint)
         {
+            MovePolygons(aList, aMMPoint);
+        }
+
+        /// <summary>
+        /// Adds the offset to every point and shifts the cached bounds, so that later placing and
+        /// centring calls see the new extent.
+        /// </summary>
+        private void MovePolygons(PolygonList aList, PointD aMMPoint)
+        {
+
             if (aList.List.Count > 0)
             {
                 for (int i = 0; i < aList.List.Count; i++)
@@ -425,53 +434,6 @@ namespace De.Selmerex.Editor.Edit
             {
                 // The packed form holds one record every 37 bytes, and i is the start of each
                 // record.
-                for (int i = 0; i < aList.Bytes.Length; i += 37)
-                {
-                    if (Polygon.GetX(aList.Bytes, i) != -1e+30f)
-                    {
-                        Polygon.AddX(aList.Bytes, (float)aMMPoint.X, i);
-                    }
-                    if (Polygon.GetY(aList.Bytes, i) != -1e+30f)
-                    {
-                        Polygon.AddY(aList.Bytes, (float)aMMPoint.Y, i);
-                    }
-                }
-
-                aList.Max.X += (float)aMMPoint.X;
-                aList.Min.X += (float)aMMPoint.X;
-                aList.Max.Y += (float)aMMPoint.Y;
-                aList.Min.Y += (float)aMMPoint.Y;
-            }
-        }
-
-        /// <summary>
-        /// Like MovePolygonsTo, it also shifts the cached bounds so that later placing and
-        /// centring calls see the new extent.
-        /// </summary>
-        private void MovePolygons(PolygonList aList, PointD aMMPoint)
-        {
-
-            if (aList.List.Count > 0)
-            {
-                for (int i = 0; i < aList.List.Count; i++)
-                {
-                    if (Polygon.GetX((byte[])aList.List[i]) != -1e+30f)
-                    {
-                        Polygon.AddX(((byte[])aList.List[i]), (float)aMMPoint.X);
-                    }
-                    if (Polygon.GetY((byte[])aList.List[i]) != -1e+30f)
-                    {
-                        Polygon.AddY(((byte[])aList.List[i]), (float)aMMPoint.Y);
-                    }
-                }
-
-                aList.Max.X += (float)aMMPoint.X;
-                aList.Min.X += (float)aMMPoint.X;
-                aList.Max.Y += (float)aMMPoint.Y;
-                aList.Min.Y += (float)aMMPoint.Y;
-            }
-            else if (aList.Bytes != null)
-            {
                 for (int i = 0; i < aList.Bytes.Length; i += 37)
                 {
                     if (Polygon.GetX(aList.Bytes, i) != -1e+30f)
